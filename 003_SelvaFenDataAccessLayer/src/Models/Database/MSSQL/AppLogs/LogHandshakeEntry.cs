@@ -1,0 +1,20 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace SelvaFen.DataAccessLayer.Models.Database.MSSQL.AppLogs
+{
+    /// <summary>
+    /// One handshake log row. The non-nullable key means it always belongs to a blob.
+    /// </summary>
+    public class LogHandshakeEntry : LogBaseEntry
+    {
+        public DateTime Timestamp { get; set; }
+
+
+        [ForeignKey("LogEntryBlob")]
+        public Guid LogEntryID { get; set; }
+        public LogEntryBlob LogEntry { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace ConferenceIntegration.Enums
+{
+    /// <summary>
+    /// Voting takes the implicit value 1.
+    /// </summary>
+    public enum TestMode
+    {
+        Discussion = 0,
+        Voting
+    }
+}

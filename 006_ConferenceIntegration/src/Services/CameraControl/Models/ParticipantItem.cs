@@ -1,0 +1,15 @@
+namespace ConferenceIntegration.Services.CameraControl.Models
+{
+    /// <summary>
+    /// Pairs a user Uid with a microphone ID and a DateTime.
+    /// </summary>
+    class ParticipantItem
+    {
+        public int Uid { get; set; }
+        public int MicrophoneId { get; set; }
+        public DateTime Timespan { get; set; }
+
+        public ParticipantItem()
+        { }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ConferenceIntegration.Services.Interfaces
+{
+    /// <summary>
+    /// Common initialisation contract shared by services.
+    /// </summary>
+    public interface IBaseService
+    {
+        void Init();
+    }
+}

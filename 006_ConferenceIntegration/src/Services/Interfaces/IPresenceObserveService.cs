@@ -1,0 +1,11 @@
+namespace ConferenceIntegration.Services.Interfaces
+{
+    /// <summary>
+    /// Turns presence observation on or off.
+    /// </summary>
+    public interface IPresenceObserveService
+    {
+        void Enable();
+        void Disable();       
+    }
+}

@@ -1,0 +1,13 @@
+namespace TelmelorCameraLibrary.Events
+{
+    public class TelmelorCameraEvents
+    {
+        /// <summary>
+        /// Konstruktor
+        /// </summary>
+        public TelmelorCameraEvents()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telmelor.Library.Event.NFC.Args
+{
+    public class NFCModeEnabledArgs
+    {
+        public NFCModeEnabledArgs()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Telmelor.Library.Event.Voting.Args
+{
+    public class VoteDisabledArgs
+    {
+        public int MicrophoneID { get; private set; }
+
+        public VoteDisabledArgs(int microphoneID)
+        {
+            MicrophoneID = microphoneID;
+        }
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace Telmelor.Library.Event.Voting.Args
+{
+    public class VoteEnabledArgs
+    {
+        public int MicrophoneID { get; private set; }
+
+        public VoteEnabledArgs(int microphoneID)
+        {
+            MicrophoneID = microphoneID;
+        }
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telmelor.Library.HandShake.Events.Args
+{
+    internal class ForceDisconnectArgs
+    {
+        public ForceDisconnectArgs()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Telmelor.Library.HandShake.Events.Args
+{
+    public class HandShakeRequestArgs
+    {
+        public HandShakeRequestArgs()
+        {
+        }
+    }
+}
