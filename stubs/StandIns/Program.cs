@@ -1,0 +1,26 @@
+// Runs one stand-in by hand: dotnet run --project stubs/StandIns -- <name> [port]
+using StandIns;
+
+var name = args.Length > 0 ? args[0].ToLowerInvariant() : "";
+int? port = args.Length > 1 ? int.Parse(args[1]) : null;
+
+IStandIn? standIn = name switch
+{
+    _ => null
+};
+
+if (standIn is null)
+{
+    Console.Error.WriteLine("usage: dotnet run --project stubs/StandIns -- <name> [port]");
+    return 1;
+}
+
+using (standIn)
+{
+    standIn.Start();
+    Console.WriteLine($"{name} listening on 127.0.0.1:{standIn.Port}; Ctrl+C stops it");
+    var stop = new ManualResetEventSlim();
+    Console.CancelKeyPress += (_, e) => { e.Cancel = true; stop.Set(); };
+    stop.Wait();
+}
+return 0;
