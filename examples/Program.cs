@@ -4,6 +4,9 @@ var rest = args.Skip(1).ToArray();
 
 Func<string[], Task<int>>? example = name switch
 {
+    "pinger" => Examples.PingerExample.Run,
+    "cameracgi" => Examples.CameraCgiExample.Run,
+    "shark" => Examples.SharkExample.Run,
     _ => null
 };
 

@@ -28,7 +28,7 @@ namespace Global.Pinger
             set
             {
                 if (value is null)
-                    new ICMPEvents();
+                    this._events = new ICMPEvents();
                 else
                     this._events = value;
             }
@@ -102,8 +102,8 @@ namespace Global.Pinger
 			        }
 
 			        this.MissingPings = 0;
-			        Logger?.Info($"ICMP: PingReply Status: {reply.Status.ToString()}, TTL: {reply.Options.Ttl}, Address: {reply.Address.ToString()}, {reply.RoundtripTime}ms:");
-			        this.Events.HandlerPingResult(this, new PingResultArgs(reply.Status, reply.Options.Ttl, reply.Address.ToString(), reply.RoundtripTime));
+			        Logger?.Info($"ICMP: PingReply Status: {reply.Status.ToString()}, TTL: {reply.Options?.Ttl ?? -1}, Address: {reply.Address.ToString()}, {reply.RoundtripTime}ms:");
+			        this.Events.HandlerPingResult(this, new PingResultArgs(reply.Status, reply.Options?.Ttl ?? -1, reply.Address.ToString(), reply.RoundtripTime));
 		        } else {
 			        this.MissingPings++;
 			        Logger?.Info("ICMP: PingReply Status: " + reply.Status.ToString() + ", Address: " + reply.Address.ToString());

@@ -64,7 +64,7 @@ internal sealed class ralreRoApi : IeSesjaApi
         return await Task.FromResult(client);
     }
 
-    private static async Task<string> ReadMaskedQuery(FormUrlEncodedContent content)
+    internal static async Task<string> ReadMaskedQuery(FormUrlEncodedContent content)
     {
         var query = await content.ReadAsStringAsync();
         // Only the value of a pair starting exactly with "kod=" is hidden, so traces never contain
@@ -473,7 +473,7 @@ internal sealed class ralreRoApi : IeSesjaApi
             {
                 throw new ralreRoRestException("Request getdiscussion.asp failed", formContent, response, stringResponse);
             }
-            var deserialized = JsonConvert.DeserializeObject<DiscussiontList>(stringResponse) ?? throw new Exception("Failed parsed response for getmics.asp. StringResponse: " + stringResponse);
+            var deserialized = JsonConvert.DeserializeObject<DiscussiontList>(stringResponse) ?? throw new Exception("Failed parsed response for getdiscussion.asp. StringResponse: " + stringResponse);
 
             _logger.LogTrace($"Uri: [{response.RequestMessage?.Method.Method}]{response.RequestMessage?.RequestUri}?{await ReadMaskedQuery(formContent)} Return {response.StatusCode} {stringResponse}");
             // ToList materialises the items, so the caller gets a list that is independent of the
@@ -517,7 +517,7 @@ internal sealed class ralreRoApi : IeSesjaApi
         }
         catch (Exception e)
         {
-            _logger.LogError(e, $"ralreRo GetMicList error {e}");
+            _logger.LogError(e, $"ralreRo GetCamsList error {e}");
             throw;
         }
     }
@@ -554,7 +554,7 @@ internal sealed class ralreRoApi : IeSesjaApi
         }
         catch (Exception e)
         {
-            _logger.LogError(e, $"ralreRo GetMicList error {e}");
+            _logger.LogError(e, $"ralreRo GiveFirstUserInQueueVoice error {e}");
             throw;
         }
     }

@@ -182,7 +182,7 @@ namespace Common.Shark
             if (device == null) return;
             if (captureFileWriter == null) return;
             device.StopCapture();
-            captureFileWriter.StopCapture();
+            captureFileWriter.Close();
 
 
         }
@@ -204,6 +204,7 @@ namespace Common.Shark
                 CheckDriveCapacity();
                 device.StopCapture();
                 device.Close();
+                captureFileWriter.Close();
                 InternalCapture();
             }
 
@@ -307,6 +308,8 @@ namespace Common.Shark
             if (InternalCheckInterface())
             {
             }
+            else
+                Events.HandlerNoInterfaceFind(this, new NoInterfaceFindArgs(CaptureDeviceList.Instance.Select(x => x.Description).ToList()));
         }
     }
 }

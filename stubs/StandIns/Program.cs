@@ -6,6 +6,8 @@ int? port = args.Length > 1 ? int.Parse(args[1]) : null;
 
 IStandIn? standIn = name switch
 {
+    "session" => SessionServerStandIn.WithSampleSession(port ?? 80),
+    "cgicamera" => new CgiCameraStandIn(port ?? 8080),
     _ => null
 };
 

@@ -63,14 +63,13 @@ namespace ralreRo.Rest.Client.Exceptions
             if (FormContent != null)
             {
                 // Reads the form content synchronously; it must still be readable when ToString
-                // runs.
-                Sb.Append($"?{FormContent.ReadAsStringAsync().GetAwaiter().GetResult()}");
+                // runs. The code is masked as in the trace lines.
+                Sb.Append($"?{ralreRoApi.ReadMaskedQuery(FormContent).GetAwaiter().GetResult()}");
             }
 
             if (Response != null)
             {
-                // The opening bracket here has no closing bracket, so the status text ends open.
-                Sb.Append($", Status code: [{Response?.StatusCode}");
+                Sb.Append($", Status code: [{Response?.StatusCode}]");
             }
 
             if (!string.IsNullOrEmpty(Raw))

@@ -74,6 +74,8 @@ namespace TelmelorCameraLibrary.Api.Client
             sb.Append(Setting.Api.Schema);
             sb.Append("://");
             sb.Append(CameraSetting.AdressIP);
+            sb.Append(":");
+            sb.Append(CameraSetting.AdressPort);
             sb.Append(Setting.Api.Base);
             System.Diagnostics.Debug.WriteLine("Adres: {0}", sb.ToString());
             return new Uri(sb.ToString());
@@ -130,7 +132,7 @@ namespace TelmelorCameraLibrary.Api.Client
                         System.Diagnostics.Debug.WriteLine(res);
                         throw new ApiClientException();
                     default:
-                        throw new Exception(result.Content.ToString());
+                        throw new Exception(await result.Content.ReadAsStringAsync());
                 }
 
             }
@@ -177,7 +179,7 @@ namespace TelmelorCameraLibrary.Api.Client
                     case HttpStatusCode.UnprocessableEntity:
                         throw new ApiClientException();
                     default:
-                        throw new Exception(result.Content.ToString());
+                        throw new Exception(await result.Content.ReadAsStringAsync());
                 }
 
             }
@@ -220,7 +222,7 @@ namespace TelmelorCameraLibrary.Api.Client
                         System.Diagnostics.Debug.WriteLine(res);
                         throw new ApiClientException();
                     default:
-                        throw new Exception(result.Content.ToString());
+                        throw new Exception(await result.Content.ReadAsStringAsync());
                 }
             }
             catch (HttpRequestException httpExp)
