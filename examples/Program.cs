@@ -7,6 +7,7 @@ Func<string[], Task<int>>? example = name switch
     "pinger" => Examples.PingerExample.Run,
     "cameracgi" => Examples.CameraCgiExample.Run,
     "shark" => Examples.SharkExample.Run,
+    "cameramanager" => Examples.CameraManagerExample.Run,
     _ => null
 };
 

@@ -1,8 +1,13 @@
+using Microsoft.Extensions.DependencyInjection;
 using NLog;
+using NLog.Extensions.Logging;
 using Telmelor.Camera.Manager.Events;
 using Telmelor.Camera.Manager.Events.Args;
 using Telmelor.Camera.Manager.Interface;
+using Telmelor.CameraLibraryOnvif.Components;
+using Telmelor.CameraLibraryOnvif.Events.ExternalEvents;
 using Telmelor.CameraLibraryOnvif.Events.ExternalEvents.Args;
+using Telmelor.CameraLibraryOnvif.Extensions;
 using Telmelor.CameraLibraryOnvif.Interface;
 namespace Telmelor.Camera.Manager;
 
@@ -18,8 +23,8 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
     public TelmelorCameraManagerEvents Events { get { return _events; } set { if (value == null) _events = new TelmelorCameraManagerEvents(); else _events = value; } }
 
     /// <summary>
-    /// Cameras that must report a connection before ManagerReady fires; nothing shown adds to this
-    /// list, so it stays empty.
+    /// Cameras given to AddCamera, by address; each must report a connection before ManagerReady
+    /// fires.
     /// </summary>
     List<string> ExpecetedCamera = new List<string>();
 
@@ -30,7 +35,27 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
     List<string> ActualCamera = new List<string>();
 
 
+    /// <summary>
+    /// The 008 component factory of each camera, at the same index as its address in ExpecetedCamera.
+    /// </summary>
     List<ITelmelorCameraOnvif> telmelorCameras = new List<ITelmelorCameraOnvif>();
+
+    /// <summary>
+    /// Credentials and ONVIF port the manager uses for every camera.
+    /// </summary>
+    public string Username { get; set; } = "admin";
+    public string Password { get; set; } = "admin";
+    public int Port { get; set; } = 81;
+
+    /// <summary>
+    /// 008 builds its components through DI, so the manager keeps its own container; 008 logs go to NLog.
+    /// </summary>
+    readonly IServiceProvider CameraServices = new ServiceCollection().AddLogging(builder => builder.AddNLog()).AddTelmelorCameraOnvif().BuildServiceProvider();
+
+    /// <summary>
+    /// Relays every camera's connection as CameraConnected to Events_CameraConnected.
+    /// </summary>
+    readonly TelmelorCameraExternalEvents CameraEvents = new TelmelorCameraExternalEvents();
 
     NLog.Logger Logger = null;
 
@@ -47,6 +72,7 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
     {
         Logger = logger;
         IsCamera = isCamera;
+        CameraEvents.CameraConnected += Events_CameraConnected;
     }
     public async Task AddCameras(IList<string> camerasIpAddress, bool forceHome)
     {
@@ -63,11 +89,28 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
             await AddCamera(cam);
         }
     }
+    /// <summary>
+    /// Only registers the camera; ControlUnitReconnect connects it.
+    /// </summary>
     public async Task AddCamera(string cameraIpAddress)
     {
+        if (CameraExist(cameraIpAddress)) return;
+        ExpecetedCamera.Add(cameraIpAddress);
+        telmelorCameras.Add(CameraServices.GetRequiredService<ITelmelorCameraOnvif>());
+        Logger?.Info($"Camera [{cameraIpAddress}] added");
     }
+    /// <summary>
+    /// Connects every added camera in turn: its PTZ component sends it home and reports it
+    /// connected, which is relayed as CameraConnected.
+    /// </summary>
     public async Task ControlUnitReconnect()
     {
+        foreach (var cameraIpAddress in ExpecetedCamera.ToList())
+        {
+            await using var camera = GetPTZComponent(cameraIpAddress);
+            camera.Events.ComponentConnected += (sender, e) => CameraEvents.HandlerCameraConnected(sender, new CameraConnectedArgs(cameraIpAddress));
+            await camera.Init();
+        }
     }
     void Events_CameraConnected(object sender, CameraConnectedArgs e)
     {
@@ -98,15 +141,20 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
     #region Move
     private ITelmelorCameraOnvif GetCamera(string cameraIpAddress)
     {
-        return null;
+        var cameraIndex = GetCameraIndex(cameraIpAddress);
+        return cameraIndex == -1 ? null : telmelorCameras[cameraIndex];
     }
     private int GetCameraIndex(string cameraIpAddress)
     {
-        return -1;
+        return ExpecetedCamera.IndexOf(cameraIpAddress);
     }
     private bool CameraExist(string cameraIpAddress)
     {
-        return false;
+        return ExpecetedCamera.Contains(cameraIpAddress);
+    }
+    private VisPTZComponent GetPTZComponent(string cameraIpAddress)
+    {
+        return GetCamera(cameraIpAddress).CreateComponnet<VisPTZComponent>(Username, Password, cameraIpAddress, Port);
     }
     public async Task MoveLeft(string cameraIpAddress)
     {
@@ -115,6 +163,8 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        await using var camera = GetPTZComponent(cameraIpAddress);
+        await camera.MoveLeft();
 
     }
 
@@ -123,6 +173,8 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        await using var camera = GetPTZComponent(cameraIpAddress);
+        await camera.MoveRight();
     }
 
     public async Task MoveUp(string cameraIpAddress)
@@ -130,6 +182,8 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        await using var camera = GetPTZComponent(cameraIpAddress);
+        await camera.MoveUp();
     }
 
     public async Task MoveDown(string cameraIpAddress)
@@ -137,6 +191,8 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        await using var camera = GetPTZComponent(cameraIpAddress);
+        await camera.MoveDown();
     }
 
     public async Task MoveHome(string cameraIpAddress)
@@ -144,6 +200,8 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        await using var camera = GetPTZComponent(cameraIpAddress);
+        await camera.MoveHome();
     }
 
     public async Task MoveStop(string cameraIpAddress)
@@ -151,16 +209,21 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        await using var camera = GetPTZComponent(cameraIpAddress);
+        await camera.MoveStop();
     }
 
     #endregion
     #region Focus
+    // 008 has no focus operation (ONVIF keeps focus in the imaging service, which 008 does not
+    // drive), so the focus calls send nothing to the camera: each only logs a warning.
 
     public async Task FocusIn(string cameraIpAddress)
     {
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        Logger?.Warn($"Camera [{cameraIpAddress}] FocusIn: no focus over ONVIF PTZ, nothing sent");
     }
 
     public async Task FocusOut(string cameraIpAddress)
@@ -168,6 +231,7 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        Logger?.Warn($"Camera [{cameraIpAddress}] FocusOut: no focus over ONVIF PTZ, nothing sent");
     }
 
     public async Task FocusStop(string cameraIpAddress)
@@ -175,6 +239,7 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        Logger?.Warn($"Camera [{cameraIpAddress}] FocusStop: no focus over ONVIF PTZ, nothing sent");
     }
 
     #endregion
@@ -184,6 +249,8 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        await using var camera = GetPTZComponent(cameraIpAddress);
+        await camera.ZoomIn();
     }
 
     public async Task ZoomOut(string cameraIpAddress)
@@ -191,6 +258,8 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        await using var camera = GetPTZComponent(cameraIpAddress);
+        await camera.ZoomOut();
     }
 
     public async Task ZoomStop(string cameraIpAddress)
@@ -198,6 +267,8 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        await using var camera = GetPTZComponent(cameraIpAddress);
+        await camera.ZoomStop();
     }
 
     #endregion
@@ -208,6 +279,7 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        GetPTZComponent(cameraIpAddress).SetPosition(Position);
     }
 
     public void CallPosition(string cameraIpAddress, int Position)
@@ -215,6 +287,7 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
         if (!CameraExist(cameraIpAddress)) return;
         var cameraIndex = GetCameraIndex(cameraIpAddress);
         if (cameraIndex == -1) return;
+        GetPTZComponent(cameraIpAddress).CallPosition(Position);
     }
     #endregion
 
@@ -225,6 +298,13 @@ public sealed class TelmelorCameraManager : ITelmelorCameraManager
     /// </summary>
     public async void TestCamera()
     {
+        // Reads each camera's device information (DNS, hostname, network interfaces, protocols);
+        // 008 logs the results and any failure.
+        foreach (var cameraIpAddress in ExpecetedCamera.ToList())
+        {
+            await using var camera = GetCamera(cameraIpAddress).CreateComponnet<VisManagementComponent>(Username, Password, cameraIpAddress, Port);
+            await camera.Init();
+        }
     }
 
 

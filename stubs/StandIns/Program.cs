@@ -8,6 +8,8 @@ IStandIn? standIn = name switch
 {
     "session" => SessionServerStandIn.WithSampleSession(port ?? 80),
     "cgicamera" => new CgiCameraStandIn(port ?? 8080),
+    "onvifcamera" => new OnvifCameraStandIn(port ?? 81),
+    "vmix" => new VMixStandIn(port ?? 8088),
     _ => null
 };
 

@@ -8,6 +8,7 @@ using Telmelor.CameraLibraryOnvif.Components.Interfaces;
 using Telmelor.CameraLibraryOnvif.Components.VisPTZ.Events;
 using Telmelor.CameraLibraryOnvif.Components.VisPTZ.Events.Args;
 using Telmelor.CameraLibraryOnvif.Enums;
+using Telmelor.CameraLibraryOnvif.Events.ExternalEvents.Args;
 
 namespace Telmelor.CameraLibraryOnvif.Components
 {
@@ -89,7 +90,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
         /// <summary>
         /// Получить список заранее определенных позиций камеры
         /// </summary>
-        private async Task<IEnumerable<PTZPreset>> GetAvailablePresents()
+        public async Task<IEnumerable<PTZPreset>> GetAvailablePresents()
         {
             // The using declaration disposes the client when the method exits, after the finally
             // block has had its chance to close it.
@@ -110,7 +111,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> GetAvailablePresets", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> GetAvailablePresets");
                 // A failure returns an empty list, so callers cannot tell an error from a camera
                 // with no presets; the log holds the difference.
                 return Enumerable.Empty<PTZPreset>();
@@ -225,7 +226,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveLeft", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveLeft");
             }
             finally
             {
@@ -254,7 +255,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveRight", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveRight");
             }
             finally
             {
@@ -283,7 +284,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveUp", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveUp");
             }
             finally
             {
@@ -312,7 +313,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveDown", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveDown");
             }
             finally
             {
@@ -342,7 +343,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveStop", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveStop");
             }
             finally
             {
@@ -378,7 +379,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveHome", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveHome");
             }
             finally
             {
@@ -408,7 +409,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveUpLeft", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveUpLeft");
             }
             finally
             {
@@ -438,7 +439,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveUpRight", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveUpRight");
             }
             finally
             {
@@ -468,7 +469,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveDownLeft", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveDownLeft");
             }
             finally
             {
@@ -498,7 +499,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> MoveDownRight", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> MoveDownRight");
             }
             finally
             {
@@ -536,8 +537,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera [{_cameraParametrize.IpAddress}] -> SetPosition({Position})",
-                    ex);
+                _logger.LogError(ex, $"Camera [{_cameraParametrize.IpAddress}] -> SetPosition({Position})");
             }
             finally
             {
@@ -587,7 +587,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
                 }
                 catch (Exception ex)
                 {
-                    _logger.LogError($"Camera [{_cameraParametrize.IpAddress}] CallPosition " + ex.Message, ex);
+                    _logger.LogError(ex, $"Camera [{_cameraParametrize.IpAddress}] CallPosition " + ex.Message);
                 }
                 finally
                 {
@@ -618,7 +618,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> ZoomIn", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> ZoomIn");
             }
             finally
             {
@@ -647,7 +647,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
             }
             catch (Exception ex)
             {
-                _logger.LogError($"Camera {_cameraParametrize.IpAddress} -> ZoomOut", ex);
+                _logger.LogError(ex, $"Camera {_cameraParametrize.IpAddress} -> ZoomOut");
             }
             finally
             {

@@ -11,11 +11,11 @@ namespace Telmelor.CameraLibraryOnvif.Extensions
         /// Both services are transient, so every CreateComponnet call gets a fresh
         /// ICommonComponents.
         /// </summary>
-        public static void AddTelmelorCameraOnvif(this IServiceCollection services)
+        public static IServiceCollection AddTelmelorCameraOnvif(this IServiceCollection services)
         {
             services.AddTransient<ITelmelorCameraOnvif, TelmelorCameraOnvif>();
             services.AddTransient<ICommonComponents, CommonComponents>();
-
+            return services;
         }
     }
 }
