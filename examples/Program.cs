@@ -8,6 +8,7 @@ Func<string[], Task<int>>? example = name switch
     "cameracgi" => Examples.CameraCgiExample.Run,
     "shark" => Examples.SharkExample.Run,
     "cameramanager" => Examples.CameraManagerExample.Run,
+    "dataaccesslayer" => Examples.DataAccessLayerExample.Run,
     _ => null
 };
 

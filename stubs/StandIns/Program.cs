@@ -10,6 +10,7 @@ IStandIn? standIn = name switch
     "cgicamera" => new CgiCameraStandIn(port ?? 8080),
     "onvifcamera" => new OnvifCameraStandIn(port ?? 81),
     "vmix" => new VMixStandIn(port ?? 8088),
+    "mongodb" => new MongoStandIn(port ?? 27017),
     _ => null
 };
 

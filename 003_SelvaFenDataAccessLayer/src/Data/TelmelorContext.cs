@@ -108,6 +108,11 @@ namespace SelvaFen.DataAccessLayer.Data
         /// <param name="modelBuilder"></param>
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
+            modelBuilder.ApplyConfiguration(new LanguageConfiguration());
+            modelBuilder.ApplyConfiguration(new IntegrationReleaseDownloadTypeConfiguration());
+            modelBuilder.ApplyConfiguration(new IntegrationReleasePublicationStatusConfiguration());
+            modelBuilder.ApplyConfiguration(new IntegrationReleaseStatusConfiguration());
+            modelBuilder.ApplyConfiguration(new ResourceTypeConfiguration());
         }
 
 

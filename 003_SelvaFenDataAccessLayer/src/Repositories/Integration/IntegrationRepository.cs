@@ -31,9 +31,9 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
             Guid guidFileId = Guid.Parse(fileId);
             if (await dbContext.Resources.AnyAsync(x => x.Id.Equals(guidFileId)) == false) return -1;
 
-            // Requires the resource to be linked to at least one release, since First throws
-            // otherwise. With several linked releases, the id of the first one loaded is returned.
-            return (await dbContext.Resources.Include(x => x.IntegrationReleases).SingleAsync(x => x.Id.Equals(guidFileId))).IntegrationReleases.First().Id;
+            // A resource linked to no release also gives -1. With several linked releases, the id
+            // of the first one loaded is returned.
+            return (await dbContext.Resources.Include(x => x.IntegrationReleases).SingleAsync(x => x.Id.Equals(guidFileId))).IntegrationReleases.FirstOrDefault()?.Id ?? -1;
         }
 
         public async Task<IEnumerable<IntegrationReleaseChangeSimpleItem>> AddChange(AddIntegrationChangeRequest request)
@@ -144,7 +144,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
                         Id = y.Id,
                         Created = y.Created,
                         Description = y.Description,
-                        IPAddress = y.IPAddress.ToString(),
+                        IPAddress = y.IPAddress != null ? y.IPAddress.ToString() : null,
                         Type = new IntegrationReleaseDownoadTypeSimpleItem()
                         {
                             Id = y.Type.Id,
@@ -320,7 +320,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
                 {
                     Id = downloadItem.Id,
                     Created = downloadItem.Created,
-                    IPAddress = downloadItem.IPAddress.ToString(),
+                    IPAddress = downloadItem.IPAddress?.ToString(),
                     Description = downloadItem.Description,
                     Type = new IntegrationReleaseDownoadTypeSimpleItem()
                     {
@@ -393,7 +393,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
                 {
                     Id = downloadItem.Id,
                     Created = downloadItem.Created,
-                    IPAddress = downloadItem.IPAddress.ToString(),
+                    IPAddress = downloadItem.IPAddress?.ToString(),
                     Description = downloadItem.Description,
                     Type = new IntegrationReleaseDownoadTypeSimpleItem()
                     {
@@ -495,20 +495,13 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
         public async Task<bool> UnassingFileFromRelease(string ResourceID)
         {
             IQueryable<IntegrationRelease> res = dbContext.IntegrationReleases.Where(x => x.FileID == Guid.Parse(ResourceID));
-            res = res.Select(x => new IntegrationRelease
+            // The releases are loaded (or taken from the tracker) and changed in place.
+            foreach (IntegrationRelease item in await res.ToListAsync())
             {
-                FileID = null,
-                Created = x.Created,
-                File = null,
-                Id = x.Id,
-                IsDeleted = x.IsDeleted,
-                Updated = x.Updated,
-                Version = x.Version,
-                StatusId = x.StatusId,
-                PublicationID = x.PublicationID
-            });
+                item.FileID = null;
+                item.File = null;
+            }
 
-            dbContext.IntegrationReleases.UpdateRange(res);
             await dbContext.SaveChangesAsync();
 
             return true;
@@ -609,7 +602,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
                 {
                     Created = x.Created,
                     Id = x.Id,
-                    IPAddress = x.IPAddress.ToString(),
+                    IPAddress = x.IPAddress != null ? x.IPAddress.ToString() : null,
                     Description = x.Description,
                     Type = new IntegrationReleaseDownoadTypeSimpleItem()
                     {
@@ -631,7 +624,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
                 {
                     Created = x.Created,
                     Id = x.Id,
-                    IPAddress = x.IPAddress.ToString(),
+                    IPAddress = x.IPAddress != null ? x.IPAddress.ToString() : null,
                     Description = x.Description,
                     Type = new IntegrationReleaseDownoadTypeSimpleItem()
                     {
@@ -652,7 +645,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
         {
             if (await DownloadExist(id) == false) return new IntegrationReleaseDownloadSimpleItem();
 
-            return null;
+            return await UpdateDownloadDescription(new UpdateDownloadDescirptionRequest() { Id = id, Description = request.Description });
         }
 
         /// <summary>
@@ -685,7 +678,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
             {
                 Created = item.Created,
                 Id = item.Id,
-                IPAddress = item.IPAddress.ToString(),
+                IPAddress = item.IPAddress?.ToString(),
                 Type = new IntegrationReleaseDownoadTypeSimpleItem()
                 {
                     Description = item.Type.Description,
@@ -714,7 +707,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
             return new IntegrationReleaseDownloadSimpleItem()
             {
                 Id = item.Id,
-                IPAddress = item.IPAddress.ToString(),
+                IPAddress = item.IPAddress?.ToString(),
                 Created = item.Created,
                 Description = item.Description,
                 Type = new IntegrationReleaseDownoadTypeSimpleItem()

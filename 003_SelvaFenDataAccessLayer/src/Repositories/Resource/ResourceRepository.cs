@@ -1,4 +1,3 @@
-using Common.Exceptions.Exceptions.Base;
 using Microsoft.EntityFrameworkCore;
 using SelvaFen.DataAccessLayer.Data;
 using SelvaFen.DataAccessLayer.Models.Database.MSSQL.Res;
@@ -35,8 +34,8 @@ namespace SelvaFen.DataAccessLayer.Repositories.Resource
             await this.dbContext.Resources.AddAsync(item);
             await this.dbContext.SaveChangesAsync();
 
-            // The Type reference is loaded after saving because only TypeID was set; without this,
-            // item.Type is null and building the response throws.
+            // The Type reference is loaded after saving because only TypeID was set; a resource
+            // without a type gives a Type with null fields.
             await this.dbContext.Entry<Models.Database.MSSQL.Res.Resource>(item).Reference(x => x.Type).LoadAsync();
 
             return new ResourceItemResponse()
@@ -48,7 +47,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Resource
                 Checksum= item.Checksum,
                 RelativePath = item.RelativePath,
                 Size = item.Size,
-                Type = new ResourceTypeItemResponse() { Id = item.Type.Id,Description = item.Type.Description,Name = item.Type.Name }
+                Type = new ResourceTypeItemResponse() { Id = item.Type?.Id,Description = item.Type?.Description,Name = item.Type?.Name }
             };
         }
         /// <summary>
@@ -103,7 +102,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Resource
                 Checksum = item.Checksum,
                 RelativePath = item.RelativePath,
                 Size = item.Size,
-                Type = new ResourceTypeItemResponse() { Id=item.Type.Id,Description=item.Type.Description,Name=item.Type.Name}
+                Type = new ResourceTypeItemResponse() { Id=item.Type?.Id,Description=item.Type?.Description,Name=item.Type?.Name}
             };
         }
         /// <summary>
@@ -139,7 +138,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.Resource
                 Checksum=item.Checksum,
                 RelativePath=item.RelativePath,
                 Size=item.Size,
-                Type= new ResourceTypeItemResponse() { Id=item.Type.Id,Description=item.Type.Description,Name=item.Type.Name}
+                Type= new ResourceTypeItemResponse() { Id=item.Type?.Id,Description=item.Type?.Description,Name=item.Type?.Name}
             };
         }
         #endregion

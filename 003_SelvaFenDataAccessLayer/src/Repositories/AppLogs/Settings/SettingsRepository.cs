@@ -168,9 +168,8 @@ namespace SelvaFen.DataAccessLayer.Repositories.AppLogs.Settings
                 Sort = sort,
             };
             var res = await SettingsCollection.FindAsync(x => x.EventRunId.Equals(eventRunId), options);
-            // FirstAsync throws InvalidOperationException when the run has no snapshots, so
-            // callers see that exception for an empty run.
-            var item = await res.FirstAsync();
+            // A run without snapshots gives ArgumentNullException, as GetById does.
+            var item = await res.FirstOrDefaultAsync();
 
             if (item == null) throw new ArgumentNullException();
 
@@ -198,8 +197,8 @@ namespace SelvaFen.DataAccessLayer.Repositories.AppLogs.Settings
                 Sort = sort,
             };
             var res = await SettingsCollection.FindAsync(x => x.Token == Token, options);
-            // When the token has no snapshots, FirstAsync throws InvalidOperationException.
-            var item = await res.FirstAsync();
+            // When the token has no snapshots, ArgumentNullException is thrown.
+            var item = await res.FirstOrDefaultAsync();
 
             if (item == null) throw new ArgumentNullException();
 

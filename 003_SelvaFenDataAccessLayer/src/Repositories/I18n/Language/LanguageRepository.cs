@@ -58,6 +58,18 @@ namespace SelvaFen.DataAccessLayer.Repositories.I18n.Language
         }
 
         /// <summary>
+        /// Soft delete: the row stays and only IsDeleted is set. Runs synchronously, so the
+        /// ItemNotExistException for an unknown or deleted Id reaches the caller.
+        /// </summary>
+        public void Delete(int Id)
+        {
+            if (!dbContext.Languages.Any(x => x.Id == Id && x.IsDeleted == false)) throw new ItemNotExistException("Language", "Id", Convert.ToString(Id));
+            var item = dbContext.Languages.Single(x => x.Id == Id);
+            item.IsDeleted = true;
+            dbContext.SaveChanges();
+        }
+
+        /// <summary>
         /// Soft-deleted rows count as missing, so GetById and Update treat them as not found.
         /// </summary>
         public async Task<bool> Exists(int Id)

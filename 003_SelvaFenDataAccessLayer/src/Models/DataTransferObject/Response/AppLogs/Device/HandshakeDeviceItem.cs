@@ -1,0 +1,16 @@
+namespace SelvaFen.DataAccessLayer.Models.DataTransferObject.Response.AppLogs.Device
+{
+    /// <summary>
+    /// One stored handshake log entry.
+    /// </summary>
+    public class HandshakeDeviceItem
+    {
+        public string? Id { get; set; }
+        public Guid EventRunId { get; set; }
+        public string? Token { get; set; }
+        public int Kid { get; set; }
+        public int Rid { get; set; }
+        public DateTime Timestamp { get; set; }
+        public string? Entry { get; set; }
+    }
+}
