@@ -1,0 +1,6 @@
+namespace ralreRo.WebSocketClient.Events.Args
+{
+    public class VoteResultRequestArgs : EventArgs
+    {
+    }
+}
