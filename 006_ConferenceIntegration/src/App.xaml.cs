@@ -18,6 +18,7 @@ using Telmelor.CameraLibraryOnvif.Extensions;
 using ralreRo.Rest.Client;
 using vMix.Library.Extensions;
 using NLogEncrypt;
+using NLog;
 
 namespace ConferenceIntegration
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using Microsoft.Extensions.Logging;
 using ConferenceIntegration.Events.App;
 using ConferenceIntegration.Events.App.Args;
-using ConferenceIntegration.Interfaces;
 using ConferenceIntegration.Models.Global;
 using ConferenceIntegration.Models.Setting;
 using ConferenceIntegration.Services.Interfaces;
@@ -91,7 +90,7 @@ namespace ConferenceIntegration.Services
                     if (isSystemReadyStatusInExpectedState)
                     {
                         Events.HandlerAllSystemDisconnected(this,
-                            new AllSystemDisconnectedArgs(DeviceState.NotConnect));
+                            new AllSystemDisconnectedArgs(DeviceState.Disconnected));
                     }
                 }
 

@@ -75,7 +75,7 @@ namespace ConferenceIntegration.Services
                 _mainModel.ControlUnitInfo.UnitVolumeLineOut.Volume = -41;
                 _mainModel.ControlUnitInfo.UnitVolumeLineOut.IsEnable = true;
                 _telmelor.TurnOffDelegatSpeakers();
-                _mainModel.ControlUnitInfo.DelegateSpeakersStatus = DelegateSpeakersStatus.Disable;
+                _mainModel.ControlUnitInfo.DelegateSpeakersStatus = DelegateSpeakersStatus.Off;
                 _mainModel.ControlUnitInfo.DelegateSpeakerButtonIsEnable = true;
             }
             else
@@ -83,16 +83,16 @@ namespace ConferenceIntegration.Services
                 _telmelor.SetUnitVolumeLineOut(_appSettings.UnitSetting.UnitVolumeLineOut);
                 _mainModel.ControlUnitInfo.UnitVolumeLineOut.Volume = _appSettings.UnitSetting.UnitVolumeLineOut;
                 _mainModel.ControlUnitInfo.UnitVolumeLineOut.IsEnable = true;
-                // Any saved value other than Disable turns the delegate speakers on.
-                if (_appSettings.UnitSetting.DelegateSpeakersStatus == DelegateSpeakersStatus.Disable)
+                // Any saved value other than Off turns the delegate speakers on.
+                if (_appSettings.UnitSetting.DelegateSpeakersStatus == DelegateSpeakersStatus.Off)
                 {
                     _telmelor.TurnOffDelegatSpeakers();
-                    _mainModel.ControlUnitInfo.DelegateSpeakersStatus = DelegateSpeakersStatus.Disable;
+                    _mainModel.ControlUnitInfo.DelegateSpeakersStatus = DelegateSpeakersStatus.Off;
                 }
                 else
                 {
                     _telmelor.TurnOnDelegateSpeakers();
-                    _mainModel.ControlUnitInfo.DelegateSpeakersStatus = DelegateSpeakersStatus.Enable;
+                    _mainModel.ControlUnitInfo.DelegateSpeakersStatus = DelegateSpeakersStatus.On;
                 }
                 _mainModel.ControlUnitInfo.DelegateSpeakerButtonIsEnable = true;
             }
@@ -139,34 +139,34 @@ namespace ConferenceIntegration.Services
                 // Gain for a frequency outside the seven known bands is dropped without notice.
                 switch (e.EqualizerFrequency)
                 {
-                    case EqualizerFrequency.Hz100:
+                    case EqualizerFrequency.EQ100Hz:
                         _mainModel.ControlUnitInfo.Equalizer._100Hz.Volume = e.Gain;
                         // Receiving a band gain enables that band even if a non-custom preset had
                         // disabled it, so the order of preset and gain events decides the final
                         // state.
                         _mainModel.ControlUnitInfo.Equalizer._100Hz.IsEnable = true;
                         break;
-                    case EqualizerFrequency.Hz215:
+                    case EqualizerFrequency.EQ215Hz:
                         _mainModel.ControlUnitInfo.Equalizer._215Hz.Volume = e.Gain;
                         _mainModel.ControlUnitInfo.Equalizer._215Hz.IsEnable = true;
                         break;
-                    case EqualizerFrequency.Hz400:
+                    case EqualizerFrequency.EQ400Hz:
                         _mainModel.ControlUnitInfo.Equalizer._400Hz.Volume = e.Gain;
                         _mainModel.ControlUnitInfo.Equalizer._400Hz.IsEnable = true;
                         break;
-                    case EqualizerFrequency.Hz1000:
+                    case EqualizerFrequency.EQ1000Hz:
                         _mainModel.ControlUnitInfo.Equalizer._1000Hz.Volume = e.Gain;
                         _mainModel.ControlUnitInfo.Equalizer._1000Hz.IsEnable = true;
                         break;
-                    case EqualizerFrequency.Hz2200:
+                    case EqualizerFrequency.EQ2200Hz:
                         _mainModel.ControlUnitInfo.Equalizer._2200Hz.Volume = e.Gain;
                         _mainModel.ControlUnitInfo.Equalizer._2200Hz.IsEnable = true;
                         break;
-                    case EqualizerFrequency.Hz5000:
+                    case EqualizerFrequency.EQ5000Hz:
                         _mainModel.ControlUnitInfo.Equalizer._5000Hz.Volume = e.Gain;
                         _mainModel.ControlUnitInfo.Equalizer._5000Hz.IsEnable = true;
                         break;
-                    case EqualizerFrequency.Hz11500:
+                    case EqualizerFrequency.EQ11500Hz:
                         _mainModel.ControlUnitInfo.Equalizer._11500Hz.Volume = e.Gain;
                         _mainModel.ControlUnitInfo.Equalizer._11500Hz.IsEnable = true;
                         break;
@@ -212,54 +212,54 @@ namespace ConferenceIntegration.Services
 
         private void Audio_DspChannelConfiguration(object? sender, DspChannelConfigurationArgs e)
         {
-            // Only the two digital-to-analog-1 channels are mirrored; events for any other channel
+            // Only the two DSP channels are mirrored; events for any other channel
             // or configuration value change nothing.
             switch (e.Channel)
             {
-                case DspChannel.Digital1ToAnalog1:
+                case DspChannel.Channel1:
                     switch (e.Configuration)
                     {
                         // Each configuration value toggles one processing flag (AGC, ANC or AFC)
                         // and leaves the other two unchanged.
-                        case DspChannelConfiguration.OFF_AGC:
+                        case DspChannelConfiguration.AGC_OFF:
                             _mainModel.ControlUnitInfo.DspChannel1.AGC.IsActive = false;
                             break;
-                        case DspChannelConfiguration.ON_AGC:
+                        case DspChannelConfiguration.AGC_ON:
                             _mainModel.ControlUnitInfo.DspChannel1.AGC.IsActive = true;
                             break;
-                        case DspChannelConfiguration.OFF_ANC:
+                        case DspChannelConfiguration.ANC_OFF:
                             _mainModel.ControlUnitInfo.DspChannel1.ANC.IsActive = false;
                             break;
-                        case DspChannelConfiguration.ON_ANC:
+                        case DspChannelConfiguration.ANC_ON:
                             _mainModel.ControlUnitInfo.DspChannel1.ANC.IsActive = true;
                             break;
-                        case DspChannelConfiguration.OFF_AFC:
+                        case DspChannelConfiguration.AFC_OFF:
                             _mainModel.ControlUnitInfo.DspChannel1.AFC.IsActive = false;
                             break;
-                        case DspChannelConfiguration.ON_AFC:
+                        case DspChannelConfiguration.AFC_ON:
                             _mainModel.ControlUnitInfo.DspChannel1.AFC.IsActive = true;
                             break;
                     }
                     break;
-                case DspChannel.Digital2ToAnalog1:
+                case DspChannel.Channel2:
                     switch (e.Configuration)
                     {
-                        case DspChannelConfiguration.OFF_AGC:
+                        case DspChannelConfiguration.AGC_OFF:
                             _mainModel.ControlUnitInfo.DspChannel2.AGC.IsActive = false;
                             break;
-                        case DspChannelConfiguration.ON_AGC:
+                        case DspChannelConfiguration.AGC_ON:
                             _mainModel.ControlUnitInfo.DspChannel2.AGC.IsActive = true;
                             break;
-                        case DspChannelConfiguration.OFF_ANC:
+                        case DspChannelConfiguration.ANC_OFF:
                             _mainModel.ControlUnitInfo.DspChannel2.ANC.IsActive = false;
                             break;
-                        case DspChannelConfiguration.ON_ANC:
+                        case DspChannelConfiguration.ANC_ON:
                             _mainModel.ControlUnitInfo.DspChannel2.ANC.IsActive = true;
                             break;
-                        case DspChannelConfiguration.OFF_AFC:
+                        case DspChannelConfiguration.AFC_OFF:
                             _mainModel.ControlUnitInfo.DspChannel2.AFC.IsActive = false;
                             break;
-                        case DspChannelConfiguration.ON_AFC:
+                        case DspChannelConfiguration.AFC_ON:
                             _mainModel.ControlUnitInfo.DspChannel2.AFC.IsActive = true;
                             break;
                     }

@@ -16,7 +16,7 @@ namespace ConferenceIntegration.Services
   /// <summary>
   /// Reacts to microphone open/close events by updating the speaker queues, and to queue results by
   /// moving the PTZ camera and switching the overlay. Every handler does nothing unless WorkMode is
-  /// ConferenceCamera and AppCameraControl is set.
+  /// Integration and AppCameraControl is set.
   /// </summary>
   internal class CameraDiscussService : ICameraDiscussService
   {
@@ -75,7 +75,7 @@ namespace ConferenceIntegration.Services
     {
       try
       {
-        if (_mainModel.WorkMode != Enums.WorkMode.ConferenceCamera)
+        if (_mainModel.WorkMode != Enums.WorkMode.Integration)
           return;
         if (!_appSetting.AppCameraControl)
         {
@@ -132,7 +132,7 @@ namespace ConferenceIntegration.Services
     {
       try
       {
-        if (_mainModel.WorkMode != Enums.WorkMode.ConferenceCamera)
+        if (_mainModel.WorkMode != Enums.WorkMode.Integration)
           return;
         if (!_appSetting.AppCameraControl)
         {
@@ -159,7 +159,7 @@ namespace ConferenceIntegration.Services
     {
       try
       {
-        if (_mainModel.WorkMode != Enums.WorkMode.ConferenceCamera)
+        if (_mainModel.WorkMode != Enums.WorkMode.Integration)
           return;
         if (!_appSetting.AppCameraControl)
         {
@@ -199,7 +199,7 @@ namespace ConferenceIntegration.Services
     {
       try
       {
-        if (_mainModel.WorkMode != Enums.WorkMode.ConferenceCamera)
+        if (_mainModel.WorkMode != Enums.WorkMode.Integration)
           return;
         if (!_appSetting.AppCameraControl)
         {
@@ -245,7 +245,7 @@ namespace ConferenceIntegration.Services
     {
       try
       {
-        if (_mainModel.WorkMode != Enums.WorkMode.ConferenceCamera)
+        if (_mainModel.WorkMode != Enums.WorkMode.Integration)
           return;
         if (!_appSetting.AppCameraControl)
         {

@@ -69,11 +69,11 @@ namespace ConferenceIntegration.Services
             switch (_appSetting.ControlUnitModel)
             {
                 case ControlUnitModel.DDV_1:
-                    _telmelor.SetConferenceModeSpeakers(ConferenceMode.Discussion, Speakers.OneToFourInternal);
+                    _telmelor.SetConferenceModeSpeakers(ConferenceMode.Apply, Speakers.Speaker4);
                     break;
                 case ControlUnitModel.DDV_2:
                 case ControlUnitModel.DDV_3:
-                    _telmelor.SetConferenceModeSpeakers(ConferenceMode.Discussion, Speakers.OneToFiveInternal);
+                    _telmelor.SetConferenceModeSpeakers(ConferenceMode.Apply, Speakers.Speaker4);
                     break;
             }
             // Requesting the configuration after setting it makes the unit report its values
@@ -88,7 +88,7 @@ namespace ConferenceIntegration.Services
             _mainModel.ControlUnitInfo.CurrentControlUnitLanguage = e.Language;
             // The first reported language becomes the selection only while nothing is selected
             // yet. Later reports update only the current value.
-            if (_mainModel.ControlUnitInfo.SelectedControlUnitLanguage == ControlUnitLanguage.NotSetted)
+            if (_mainModel.ControlUnitInfo.SelectedControlUnitLanguage == ControlUnitLanguage.Unknow)
             {
                 _mainModel.ControlUnitInfo.SelectedControlUnitLanguage = e.Language;
             }
@@ -98,7 +98,7 @@ namespace ConferenceIntegration.Services
         {
             _mainModel.ControlUnitInfo.CurrentSpeakersAmount = e.Amount;
             // The first reported speaker amount becomes the selection only while none is set yet.
-            if (_mainModel.ControlUnitInfo.SelectedSpeakersAmount == Speakers.NotSetted)
+            if (_mainModel.ControlUnitInfo.SelectedSpeakersAmount == Speakers.Unknow)
             {
                 _mainModel.ControlUnitInfo.SelectedSpeakersAmount = e.Amount;
             }

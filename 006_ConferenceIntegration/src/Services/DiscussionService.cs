@@ -18,7 +18,7 @@ namespace ConferenceIntegration.Services
     /// <summary>
     /// Keeps the desk microphones and the session service's speakers' queue in step. Device presses
     /// update the queue, and queue changes switch microphones. Every handler does nothing outside
-    /// Work mode.
+    /// Integration mode.
     /// </summary>
     internal class DiscussionService : IDiscussionService
     {
@@ -76,13 +76,13 @@ namespace ConferenceIntegration.Services
         {
             try
             {
-                if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+                if (_mainModel.WorkMode != WorkMode.Integration)
                     return;
 
                 _logger.LogTrace(nameof(Microphone_ChairmanGiveVoice));
                 // No one is given the floor while a vote is running. The desk's microphone id is
                 // put into the error message.
-                if (_mainModel.Voting.Mode != MainModel.VotingState.NotStart)
+                if (_mainModel.Voting.Mode != VotingMode.Idle)
                 {
                     _notificationService.Error(_languageSwitcher.GetTransalte("ErrorDiscussionVotingInProgressTitle"),
                                                string.Format(_languageSwitcher.GetTransalte("ErrorDiscussionVotingInProgressBody"), e.MicrophoneId));
@@ -129,7 +129,7 @@ namespace ConferenceIntegration.Services
 
         private async void Device_DeviceReady(object? sender, DeviceReadyArgs e)
         {
-            if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+            if (_mainModel.WorkMode != WorkMode.Integration)
                 return;
 
             // This waits half a second after the device reports ready before the microphone state
@@ -147,11 +147,11 @@ namespace ConferenceIntegration.Services
                 // opposite choice, so the two buttons always ask for different types.
                 UserSpeakState avMode = _configuration.GetValue<bool>("Integration:ReverseAVWFTelegram", false) ? UserSpeakState.WaitingWF : UserSpeakState.WaitingAV;
 
-                if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+                if (_mainModel.WorkMode != WorkMode.Integration)
                     return;
 
                 _logger.LogTrace(nameof(Microphone_AdVocem));
-                if (_mainModel.Voting.Mode != MainModel.VotingState.NotStart)
+                if (_mainModel.Voting.Mode != VotingMode.Idle)
                 {
                     _notificationService.Error(_languageSwitcher.GetTransalte("ErrorDiscussionVotingInProgressTitle"),
                                                string.Format(_languageSwitcher.GetTransalte("ErrorDiscussionVotingInProgressBody"), e.MicrophoneId));
@@ -178,7 +178,7 @@ namespace ConferenceIntegration.Services
                         return;
                     }
 
-                    bool result = await _ralreRoClient.SetDisscus((int)user.Uid, DiscussionStatus.Idle);
+                    bool result = await _ralreRoClient.SetDisscus((int)user.Uid, DiscussionStatus.Resignation);
                     _usersService.UpdateUserSpeakState(user.Uid, UserSpeakState.Idle);
                 }
                 else
@@ -190,9 +190,9 @@ namespace ConferenceIntegration.Services
                     }
 
                     bool result = await _ralreRoClient.SetDisscus(user.Uid, avMode switch {
-                        UserSpeakState.WaitingAV => DiscussionStatus.WaitingAV,
-                        UserSpeakState.WaitingWF => DiscussionStatus.WaitingWF,
-                        _ => DiscussionStatus.WaitingWF
+                        UserSpeakState.WaitingAV => DiscussionStatus.AdVocem,
+                        UserSpeakState.WaitingWF => DiscussionStatus.FormalApplication,
+                        _ => DiscussionStatus.FormalApplication
                     });
 
                     if (result)
@@ -215,11 +215,11 @@ namespace ConferenceIntegration.Services
                 // is used when Integration:ReverseAVWFTelegram is true. Changing one handler
                 // without the other makes both buttons ask for the same type.
                 UserSpeakState formalApplicationMode = _configuration.GetValue<bool>("Integration:ReverseAVWFTelegram", false) ? UserSpeakState.WaitingAV : UserSpeakState.WaitingWF;
-                if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+                if (_mainModel.WorkMode != WorkMode.Integration)
                     return;
 
                 _logger.LogTrace(nameof(Microphone_FormalApplication));
-                if (_mainModel.Voting.Mode != MainModel.VotingState.NotStart)
+                if (_mainModel.Voting.Mode != VotingMode.Idle)
                 {
                     _notificationService.Error(_languageSwitcher.GetTransalte("ErrorDiscussionVotingInProgressTitle"),
                                                string.Format(_languageSwitcher.GetTransalte("ErrorDiscussionVotingInProgressBody"), e.MicrophoneId));
@@ -245,7 +245,7 @@ namespace ConferenceIntegration.Services
                         return;
                     }
 
-                    bool result = await _ralreRoClient.SetDisscus((int)user.Uid, DiscussionStatus.Idle);
+                    bool result = await _ralreRoClient.SetDisscus((int)user.Uid, DiscussionStatus.Resignation);
                     _usersService.UpdateUserSpeakState(user.Uid, UserSpeakState.Idle);
                 }
                 else
@@ -258,9 +258,9 @@ namespace ConferenceIntegration.Services
 
                     bool result = await _ralreRoClient.SetDisscus(user.Uid, formalApplicationMode switch
                     {
-                        UserSpeakState.WaitingAV => DiscussionStatus.WaitingAV,
-                        UserSpeakState.WaitingWF => DiscussionStatus.WaitingWF,
-                        _ => DiscussionStatus.WaitingAV
+                        UserSpeakState.WaitingAV => DiscussionStatus.AdVocem,
+                        UserSpeakState.WaitingWF => DiscussionStatus.FormalApplication,
+                        _ => DiscussionStatus.AdVocem
                     });
 
                     if (result)
@@ -279,7 +279,7 @@ namespace ConferenceIntegration.Services
         {
             try
             {
-                if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+                if (_mainModel.WorkMode != WorkMode.Integration)
                     return;
 
                 _logger.LogTrace(nameof(Microphone_CharimanRequestAllOff));
@@ -358,7 +358,7 @@ namespace ConferenceIntegration.Services
         {
             try
             {
-                if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+                if (_mainModel.WorkMode != WorkMode.Integration)
                     return;
 
                 _logger.LogTrace($"Microphone_RequsetOpenMicrophone({e.MicrophoneID})");
@@ -387,7 +387,7 @@ namespace ConferenceIntegration.Services
         {
             try
             {
-                if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+                if (_mainModel.WorkMode != WorkMode.Integration)
                     return;
 
                 _logger.LogTrace($"Microphone_RequestCloseMicrophone({e.MicrophoneID})");
@@ -406,7 +406,7 @@ namespace ConferenceIntegration.Services
                 // to withdraw. In both cases only the local state is reset.
                 if (!_microphoneService.IsPiority(e.MicrophoneID) && user.UserSpeakState != UserSpeakState.Idle)
                 {
-                    bool result = await _ralreRoClient.SetDisscus((int)user.Uid, DiscussionStatus.Idle);
+                    bool result = await _ralreRoClient.SetDisscus((int)user.Uid, DiscussionStatus.Resignation);
                 }
 
                 _usersService.UpdateUserSpeakState(user.Uid, UserSpeakState.Idle);
@@ -422,12 +422,12 @@ namespace ConferenceIntegration.Services
         {
             try
             {
-                if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+                if (_mainModel.WorkMode != WorkMode.Integration)
                     return;
 
-                // Session-driven microphone control runs only in Parlament mode. In other modes
+                // Session-driven microphone control runs only in Apply mode. In other modes
                 // delegates switch their own microphones.
-                if (_appSetting.VirtualApplicationMode != Telmelor.Library.Models.ConferenceMode.Parlament)
+                if (_appSetting.VirtualApplicationMode != Telmelor.Library.Models.ConferenceMode.Apply)
                 {
                     _logger.LogTrace($"Integracja w wirtualnym trybie {_appSetting.VirtualApplicationMode}");
                     return;
@@ -442,7 +442,7 @@ namespace ConferenceIntegration.Services
                     return;
                 }
 
-                if (_mainModel.Voting.Mode != MainModel.VotingState.NotStart)
+                if (_mainModel.Voting.Mode != VotingMode.Idle)
                 {
                     _logger.LogWarning("Otrzymano zmianę na liście dyskutantów, jednak trwa głosowanie - odrzucam");
                     return;
@@ -473,9 +473,9 @@ namespace ConferenceIntegration.Services
                             // fetched to find this user's entry. A null result means the user is
                             // not in it.
                             var discussionItem = await GeteSesjaDiscusstionItemByUser(e.UserId);
-                            // In Meeting mode a delegate who is already speaking keeps the floor,
+                            // In Open mode a delegate who is already speaking keeps the floor,
                             // and a later Waiting entry from the session does not demote them.
-                            if (user.UserSpeakState == UserSpeakState.Speaking && _appSetting.VirtualApplicationMode == Telmelor.Library.Models.ConferenceMode.Meeting)
+                            if (user.UserSpeakState == UserSpeakState.Speaking && _appSetting.VirtualApplicationMode == Telmelor.Library.Models.ConferenceMode.Open)
                             {
                                 _logger.LogWarning($"Uzytkownik {user} już mówi (potencjalnie włączony mikrofon). Ominięto przejście w tryb czekania");
                                 break;
@@ -493,8 +493,8 @@ namespace ConferenceIntegration.Services
                                 // other type, including plain Waiting, maps to Waiting.
                                 UserSpeakState userSpeakState = discussionItem.Type switch
                                 {
-                                    DiscussionStatus.WaitingWF => UserSpeakState.WaitingAV, // Reversed telegram
-                                    DiscussionStatus.WaitingAV => UserSpeakState.WaitingWF, // Reversed telegram
+                                    DiscussionStatus.FormalApplication => UserSpeakState.WaitingAV, // Reversed telegram
+                                    DiscussionStatus.AdVocem => UserSpeakState.WaitingWF, // Reversed telegram
                                     _ => UserSpeakState.Waiting
                                 };
                                 _logger.LogInformation($"Dla użytkownika {user} opracowano stan oczekiwania: {userSpeakState}");
@@ -566,9 +566,9 @@ namespace ConferenceIntegration.Services
                 _usersService.UpdateUserSpeakState(userId, UserSpeakState.Speaking);
             }
 
-            if (_appSetting.VirtualApplicationMode == Telmelor.Library.Models.ConferenceMode.Parlament)
+            if (_appSetting.VirtualApplicationMode == Telmelor.Library.Models.ConferenceMode.Apply)
             {
-                // In Parlament mode only one non-chairman, non-priority delegate speaks at a time.
+                // In Apply mode only one non-chairman, non-priority delegate speaks at a time.
                 // Everyone else who is speaking is switched off.
                 var userSpeakingList = _usersService.GetAllSpeakingUsersThatNotChairmanAndNoPiority().Where((item) => item.Id != userId);
                 _logger.LogTrace("Wyłączenie użytkowników " + string.Join(",", userSpeakingList.Select((item)=> item.Id).ToList()) );
@@ -593,11 +593,11 @@ namespace ConferenceIntegration.Services
         {
             try
             {
-                if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+                if (_mainModel.WorkMode != WorkMode.Integration)
                     return;
 
                 _logger.LogTrace($"Otrzymano RequestEndTalk dla ID = {e.MicrophoneID}");
-                if (_mainModel.Voting.Mode != MainModel.VotingState.NotStart)
+                if (_mainModel.Voting.Mode != VotingMode.Idle)
                 {
                     _logger.LogWarning("Trwa głosowanie, odrzucam zdarzenie");
                     return;
@@ -616,7 +616,7 @@ namespace ConferenceIntegration.Services
                 {
                     _telmelor.TurnMicrophoneOff(e.MicrophoneID);
                     _usersService.UpdateUserSpeakState(user.Uid, UserSpeakState.Idle);
-                    await _ralreRoClient.SetDisscus(user.Uid, DiscussionStatus.Idle);
+                    await _ralreRoClient.SetDisscus(user.Uid, DiscussionStatus.Resignation);
                     _usersService.ReleaseUserRequestVoice(user.Uid);
                 }
             }
@@ -631,12 +631,12 @@ namespace ConferenceIntegration.Services
             try
             {
 
-                if (_mainModel.WorkMode != MainModel.ModelWorkMode.Work)
+                if (_mainModel.WorkMode != WorkMode.Integration)
                     return;
 
                 _logger.LogTrace($"Otrzymano RequestVoice dla ID = {e.MicrophoneID}");
 
-                if (_mainModel.Voting.Mode != MainModel.VotingState.NotStart)
+                if (_mainModel.Voting.Mode != VotingMode.Idle)
                 {
                     _notificationService.Error(_languageSwitcher.GetTransalte("ErrorDiscussionVotingInProgressTitle"),
                                                string.Format(_languageSwitcher.GetTransalte("ErrorDiscussionVotingInProgressBody"), e.MicrophoneID));
@@ -646,9 +646,9 @@ namespace ConferenceIntegration.Services
                     return;
                 }
 
-                // Priority microphones, and every microphone in Meeting mode, open at once without
+                // Priority microphones, and every microphone in Open mode, open at once without
                 // going through the session queue.
-                if (_microphoneService.IsPiority(e.MicrophoneID) || _appSetting.VirtualApplicationMode == Telmelor.Library.Models.ConferenceMode.Meeting)
+                if (_microphoneService.IsPiority(e.MicrophoneID) || _appSetting.VirtualApplicationMode == Telmelor.Library.Models.ConferenceMode.Open)
                 {
                     _logger.LogTrace($"Mikrofon {e.MicrophoneID} jest oznaczony jako mikrofon z piorytetem lub jest tryb {_appSetting.VirtualApplicationMode} -> włączam");
                     _telmelor.TurnMicrophoneOn(e.MicrophoneID);
@@ -682,7 +682,7 @@ namespace ConferenceIntegration.Services
                         return;
                     }
 
-                    bool result = await _ralreRoClient.SetDisscus(user.Uid, DiscussionStatus.Waiting);
+                    bool result = await _ralreRoClient.SetDisscus(user.Uid, DiscussionStatus.RequestVoice);
 
                     if (result)
                     {
@@ -700,7 +700,7 @@ namespace ConferenceIntegration.Services
                         return;
                     }
 
-                    bool result = await _ralreRoClient.SetDisscus(user.Uid, DiscussionStatus.Idle);
+                    bool result = await _ralreRoClient.SetDisscus(user.Uid, DiscussionStatus.Resignation);
 
                     _usersService.UpdateUserSpeakState(user.Uid, UserSpeakState.Idle);
                     _usersService.ReleaseUserRequestVoice(user.Uid);

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using System.Threading.Tasks;
 using Telmelor.Library.Event.Device.Args;
 using Telmelor.Library.Event.NFC.Args;
@@ -74,7 +75,7 @@ namespace ConferenceIntegration.Services
             {
                 // NFC events are handled only in session work mode; in any other mode they are
                 // ignored without logging.
-                if (_mainModel.WorkMode != Models.Conference.Session.SessionWorkMode.Session) return;
+                if (_mainModel.WorkMode != WorkMode.Integration) return;
 
                 _logger.LogTrace($"Otrzymano ponownym odczyczycie karty NFC na mikrofonie: {e.MicrophoneId}");
 
@@ -136,7 +137,7 @@ namespace ConferenceIntegration.Services
 
                     // On slot readers a re-read only confirms that the card is still inserted, so
                     // presence is reported again and nobody is logged out.
-                    bool logoutResult = await _ralreRoApi.SetPresence(user.Uid, PresenceStatus.Present, e.MicrophoneId);
+                    bool logoutResult = await _ralreRoApi.SetPresence(user.Uid, PresenceStatus.Presence, e.MicrophoneId);
                     if (!logoutResult)
                     {
                         _logger.LogWarning("Nie udało się zgłosić braku obecności do eSesji -> przerywam procedurę");
@@ -210,7 +211,7 @@ namespace ConferenceIntegration.Services
 
         private async void Device_DeviceReady(object? sender, DeviceReadyArgs e)
         {
-            if (_mainModel.WorkMode != Models.Conference.Session.SessionWorkMode.Session) return;
+            if (_mainModel.WorkMode != WorkMode.Integration) return;
 
             _reReadNfcMicTimestamp.Clear();
             _loginNfcMicTimestamp.Clear();
@@ -266,7 +267,7 @@ namespace ConferenceIntegration.Services
         {
             try
             {
-                if(_mainModel.WorkMode != Models.Conference.Session.SessionWorkMode.Session) return;
+                if(_mainModel.WorkMode != WorkMode.Integration) return;
 
                 _logger.LogTrace($"Otrzymano odczyt z karty NFC: {e.NFC} na mikrofonie {e.Microphone}");
 
@@ -360,7 +361,7 @@ namespace ConferenceIntegration.Services
         {
             try
             {
-                if (_mainModel.WorkMode != Models.Conference.Session.SessionWorkMode.Session) return;
+                if (_mainModel.WorkMode != WorkMode.Integration) return;
 
                 _logger.LogTrace($"Otrzymano informację o wyjęciu karty NFC na mikrofonie: {e.MicrophoneId}");
 
@@ -397,7 +398,7 @@ namespace ConferenceIntegration.Services
                 // off before being logged out, so no microphone is left open.
                 if (user.UserSpeakState == UserSpeakState.Speaking)
                 {
-                    await _ralreRoApi.SetDisscus(user.Uid, DiscussionStatus.Finished);
+                    await _ralreRoApi.SetDisscus(user.Uid, DiscussionStatus.Resignation);
                     _telmelorDevice.TurnMicrophoneOff(user.LoggedMicID);
                     _usersService.UpdateUserSpeakState(user.Uid, Enums.UserSpeakState.Idle);
                 }
@@ -430,8 +431,9 @@ namespace ConferenceIntegration.Services
             switch (user.UserSpeakState)
             {
                 case UserSpeakState.Idle:
-                case UserSpeakState.OnQue:
-                case UserSpeakState.Finished:
+                case UserSpeakState.Waiting:
+                case UserSpeakState.WaitingAV:
+                case UserSpeakState.WaitingWF:
                     if (_configuration.GetValue<bool>("Integration:SkipLedIndicatorControl", false) == false)
                     {
                         _telmelorDevice.IndicatorTurnOff(user.LoggedMicID);
@@ -459,8 +461,9 @@ namespace ConferenceIntegration.Services
             switch (user.UserSpeakState)
             {
                 case UserSpeakState.Idle:
-                case UserSpeakState.OnQue:
-                case UserSpeakState.Finished:
+                case UserSpeakState.Waiting:
+                case UserSpeakState.WaitingAV:
+                case UserSpeakState.WaitingWF:
                     if (_configuration.GetValue<bool>("Integration:SkipLedIndicatorControl", false) == false)
                     {
                         _telmelorDevice.IndicatorGreenTurnOn(microphoneId);
@@ -474,7 +477,7 @@ namespace ConferenceIntegration.Services
                     break;
             }
 
-            bool result = await _ralreRoApi.SetPresence(user.Uid, PresenceStatus.Present, microphoneId);
+            bool result = await _ralreRoApi.SetPresence(user.Uid, PresenceStatus.Presence, microphoneId);
             if (!result)
             {
                 // The caller does not await this method, so this exception does not reach its

@@ -5,7 +5,6 @@ using ConferenceIntegration.Events;
 using ConferenceIntegration.Events.Device.Args;
 using ConferenceIntegration.Models.Global;
 using ConferenceIntegration.Models.Setting;
-using ConferenceIntegration.Models.Streaming.Base;
 using ConferenceIntegration.Models.User;
 using ConferenceIntegration.Services.Interfaces;
 using ralreRo.Rest.Client.Interface;

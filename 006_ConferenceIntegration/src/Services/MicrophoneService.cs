@@ -291,13 +291,13 @@ namespace ConferenceIntegration.Services
                            // are never removed here.
                            if (!_mainModel.Microphone.MicrophoneItems.Any(x => x.MicrophoneID == item.MicrophoneId))
                            {
-                               // A new item starts as NotDetected and Off; the device online and
+                               // A new item starts as Unknow and Off; the device online and
                                // state events fill in the live values later.
                                _mainModel.Microphone.MicrophoneItems.Add(new MicrophoneItem()
                                {
                                    MicrophoneID = item.MicrophoneId.GetValueOrDefault(-1),
                                    Name = $"Microphone: {item.MicrophoneId}",
-                                   OnlineStatus = OnlineStatus.NotDetected,
+                                   OnlineStatus = OnlineStatus.Unknow,
                                    State = MicrophoneState.Off,
                                    Type = MicrohponeType.Basic,
                                    MicrophoneModelHuman = item.Model ?? string.Empty,

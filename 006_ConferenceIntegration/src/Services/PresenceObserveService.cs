@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using ConferenceIntegration.Enums;
 using ConferenceIntegration.Helpers.Global;
 using ConferenceIntegration.Models.Global;
@@ -120,9 +121,9 @@ namespace ConferenceIntegration.Services
 
                             switch (user.UserSpeakState)
                             {
-                                case UserSpeakState.DirectRequest:
-                                case UserSpeakState.MasterRequest:
-                                case UserSpeakState.RequestForFloor:
+                                case UserSpeakState.WaitingAV:
+                                case UserSpeakState.WaitingWF:
+                                case UserSpeakState.Waiting:
                                     // With SkipLedIndicatorControl on, request indicators are left
                                     // as they are but the user is still logged out below.
                                     if (_configuration.GetValue("Integration:SkipLedIndicatorControl", false)) break;

@@ -65,7 +65,7 @@ namespace ConferenceIntegration.Services
 
                     case nameof(appSetting.vMixSchema):
                         // Any schema value other than HTTP maps to "https".
-                        this.vMixSettings.Schema = this.appSetting.vMixSchema == vMix.Library.Enums.ConnectionSchema.HTTP ? "http" : "https";
+                        this.vMixSettings.Schema = this.appSetting.vMixSchema == Models.Camera.vMixSchema.Http ? "http" : "https";
                         break;
                     case nameof(appSetting.SupportVoting):
                         // Turning voting support off also turns off showing voting results;
@@ -118,7 +118,7 @@ namespace ConferenceIntegration.Services
                     // events for every property.
                     this.vMixSettings.Port = this.appSetting.vMixPort;
                     this.vMixSettings.BaseAddress = this.appSetting.vMixAddress;
-                    this.vMixSettings.Schema = this.appSetting.vMixSchema == vMix.Library.Enums.ConnectionSchema.HTTP ? "http" : "https";
+                    this.vMixSettings.Schema = this.appSetting.vMixSchema == Models.Camera.vMixSchema.Http ? "http" : "https";
 
                     // Validation only warns; invalid settings stay loaded.
                     this.InternalValidate();

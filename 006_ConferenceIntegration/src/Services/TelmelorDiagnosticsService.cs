@@ -1,6 +1,5 @@
 using Microsoft.Extensions.Logging;
 using SysTimer = System.Timers.Timer;
-using ConferenceIntegration.Helpers.Extensions;
 using ConferenceIntegration.Models.Global;
 using ConferenceIntegration.Models.Setting;
 using ConferenceIntegration.Services.Interfaces;

@@ -1,5 +1,4 @@
 using ConferenceIntegration.Enums;
-using ConferenceIntegration.Extensions;
 using ConferenceIntegration.Models.Global;
 using ConferenceIntegration.Models.Test;
 using ConferenceIntegration.Services.Interfaces;

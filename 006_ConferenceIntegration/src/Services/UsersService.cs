@@ -238,7 +238,7 @@ namespace ConferenceIntegration.Services
             return mainModel.Users.Users.OrderBy(x => x.Nazwa)
                                         .FirstOrDefault(x => x.Seat == micId && speakState.Contains(x.UserSpeakState))?.Clone() as UserViewModel;
         }
-        public UserViewModel? GetUserByMicrophone(int micId, UserSpeakState[] speakState)
+        public UserViewModel? GetUserByMicrophone(int micId, params UserSpeakState[] speakState)
         {
             // In NFC mode, a user logged in by card at this microphone takes precedence. The fixed
             // seat assignment is the fallback.
@@ -264,7 +264,7 @@ namespace ConferenceIntegration.Services
             return mainModel.Users.Users.OrderBy(x => x.Nazwa)
                                         .FirstOrDefault(x => x.Seat == micId && speakState.Contains(x.UserSpeakState) && x.RequestVoice)?.Clone() as UserViewModel;
         }
-        public UserViewModel? GetUserByMicrophoneForOpen(int micId, UserSpeakState[] speakState)
+        public UserViewModel? GetUserByMicrophoneForOpen(int micId, params UserSpeakState[] speakState)
         {
             if (appSetting.IsNFC)
             {

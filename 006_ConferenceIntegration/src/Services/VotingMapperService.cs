@@ -34,11 +34,11 @@ namespace ConferenceIntegration.Services
                 // mapping is not consulted.
                 if (_mainModel.Voting.Mode  == VotingMode.SignIn)
                 {
-                    _logger.LogTrace($"Voting in { _mainModel.Voting.Mode } mode. Return for each vote { VoteAnswer.YES }");
-                    return VoteAnswer.YES;
+                    _logger.LogTrace($"Voting in { _mainModel.Voting.Mode } mode. Return for each vote { VoteAnswer.Yes }");
+                    return VoteAnswer.Yes;
                 }
 
-                _logger.LogTrace("Current vote maps " + Helpers.Dumper.Dump(_voteMapping));
+                _logger.LogTrace("Current vote maps " + Helpers.Global.Dumper.Dump(_voteMapping));
 
                 // An unmapped button throws rather than falling back to a default. The exception
                 // is logged and rethrown, and VotingService's handler then drops that vote.

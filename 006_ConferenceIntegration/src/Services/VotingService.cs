@@ -359,7 +359,7 @@ namespace ConferenceIntegration.Services
                 _mainModel.Voting.Id = e.VoteID;
                 // SignIn makes the mapper turn every press into YES.
                 _mainModel.Voting.Mode = e.IsCheckPresent ? VotingMode.SignIn : VotingMode.Voting;
-                _telmelor.SetVoteMode(VoteMode.Normal);
+                _telmelor.SetVoteMode(VoteMode.Vote);
                 _telmelor.EnableVotes();
             }
             catch (Exception ex)

@@ -88,29 +88,27 @@ namespace ConferenceIntegration.Views
         }
 
         /// <summary>
-        /// This rebuilds the speaker-limit choices for the selected unit model. NotSet is always
-        /// removed. Telmelor10 drops Speakers_100, while Telmelor20 and Telmelor30 drop
-        /// Speakers_200. Any other model keeps the previous list untouched.
+        /// This rebuilds the speaker-limit choices for the selected unit model. The unset value
+        /// (Unknow) is removed for VISDCP1000, VISDCP2000D and VISDCP2000W. Any other model keeps
+        /// the previous list untouched.
         /// </summary>
         private void FilterSpeakers()
         {
             switch (appSetting.ControlUnitModel)
             {
-                case ControlUnitModel.Telmelor10:
+                case ControlUnitModel.VISDCP1000:
                     // The query is deferred, so it is enumerated again each time the ComboBox
                     // reads ItemsSource.
                     mainModel.ControlUnitInfo.AvailableSpeakersAmount = Enum.GetValues(typeof(Speakers))
                                              .Cast<Speakers>()
-                                             .Where(x => x != Speakers.NotSet)
-                                             .Where(x => x != Speakers.Speakers_100);
+                                             .Where(x => x != Speakers.Unknow);
                     break;
 
-                case ControlUnitModel.Telmelor20:
-                case ControlUnitModel.Telmelor30:
+                case ControlUnitModel.VISDCP2000D:
+                case ControlUnitModel.VISDCP2000W:
                     mainModel.ControlUnitInfo.AvailableSpeakersAmount = Enum.GetValues(typeof(Speakers))
                                              .Cast<Speakers>()
-                                             .Where(x => x != Speakers.NotSet)
-                                             .Where(x => x != Speakers.Speakers_200);
+                                             .Where(x => x != Speakers.Unknow);
                     break;
             }
         }

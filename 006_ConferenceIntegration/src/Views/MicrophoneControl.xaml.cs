@@ -91,8 +91,8 @@ public partial class MicrophoneControl : UserControl
     private void btnQueryWirelessData_Click(object sender, RoutedEventArgs e)
     {
         // Wireless diagnostics are requested only when the configured control unit is the
-        // Telmelor4050; for any other model the button does nothing.
-        if (_setting.ControlUnitModel == ControlUnitModel.Telmelor4050)
+        // VISDCP2000W; for any other model the button does nothing.
+        if (_setting.ControlUnitModel == ControlUnitModel.VISDCP2000W)
         {
             _telmelorWirelessDiagnosticsData.GetWirelesData();
         }

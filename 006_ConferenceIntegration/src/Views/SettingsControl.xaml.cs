@@ -87,7 +87,7 @@ public partial class SettingsControl : UserControl
                         }));
                         break;
                     }
-                case nameof(Voting.Mode):
+                case nameof(mainModel.Voting.Mode):
                     {
                         Application.Current.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(() =>
                         {
@@ -135,9 +135,9 @@ public partial class SettingsControl : UserControl
     {
         try
         {
-            // The explicit save always passes saveServerResponse as true; on failure the error is
+            // The explicit save always passes validate as true; on failure the error is
             // only logged and no confirmation is shown.
-            settingService.UpdateFileConfig(saveServerResponse: true);
+            settingService.UpdateFileConfig(validate: true);
             MessageBox.Show(languageSwitcher.GetTransalte("SettingsViewSettingsSavedBody"), languageSwitcher.GetTransalte("SettingsViewSettingsSavedTitle"), MessageBoxButton.OK, MessageBoxImage.Information);
         }
         catch (Exception ex)

@@ -166,7 +166,7 @@ namespace ConferenceIntegration.Views
                                 // The service is told the speaker is waiting again; the local
                                 // state goes to Idle whatever the result, and a failed call is
                                 // only logged.
-                                var result = await ralreRoApi.SetDisscus(item.Uid, DiscussionStatus.WaitingToSpeak);
+                                var result = await ralreRoApi.SetDisscus(item.Uid, DiscussionStatus.RequestVoice);
                                 usersService.UpdateUserSpeakState(item.Uid, UserSpeakState.Idle);
                                 if (!result)
                                 {
@@ -183,7 +183,7 @@ namespace ConferenceIntegration.Views
                         var item = user.First();
                         if (item.UserSpeakState == UserSpeakState.Speaking)
                         {
-                            var result = await ralreRoApi.SetDisscus(item.Uid, DiscussionStatus.WaitingToSpeak);
+                            var result = await ralreRoApi.SetDisscus(item.Uid, DiscussionStatus.RequestVoice);
                             telmelor.TurnMicrophoneOff(user.Key);
                             if (!result)
                             {
@@ -221,9 +221,9 @@ namespace ConferenceIntegration.Views
                 // states change nothing on the device.
                 switch (user.UserSpeakState)
                 {
-                    case UserSpeakState.WaitingToSpeak:
-                    case UserSpeakState.SpeakRequest:
-                    case UserSpeakState.SpeakPriorityRequest:
+                    case UserSpeakState.Waiting:
+                    case UserSpeakState.WaitingAV:
+                    case UserSpeakState.WaitingWF:
                         bool skipLedIndicatorControl = configuration.GetValue<bool>("Integration:SkipLedIndicatorControl", false);
                         if(!skipLedIndicatorControl) telmelor.IndicatorTurnOff(user.LoggedMicID);
                         break;
@@ -236,7 +236,7 @@ namespace ConferenceIntegration.Views
                 // keeps a stale entry, and presence is reported to the service last.
                 usersService!.LogoutUser(new string(user.NFC));
                 usersService!.LogoutUser(user.LoggedMicID);
-                await ralreRoApi.SetPresence(user.Uid, PresenceStatus.Logout, 0);
+                await ralreRoApi.SetPresence(user.Uid, PresenceStatus.Absent, 0);
 
             }
             catch (Exception ex)

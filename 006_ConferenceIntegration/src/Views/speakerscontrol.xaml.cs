@@ -115,11 +115,11 @@ namespace ConferenceIntegration.Views
         private void _eq100Hz_PreviewMouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
-            // Band gains are sent only while the User preset is selected. Under any other preset,
+            // Band gains are sent only while the Custom preset is selected. Under any other preset,
             // releasing a band slider does nothing and the model keeps its previous value.
-            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.User) return;
+            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.Custom) return;
             _mainModel.ControlUnitInfo.Equalizer._100Hz.IsEnable = false;
-            _telmelor.SetEqualizerGain(EqualizerFrequency.Hz100, Convert.ToInt32(_eq100Hz.Value));
+            _telmelor.SetEqualizerGain(EqualizerFrequency.EQ100Hz, Convert.ToInt32(_eq100Hz.Value));
             _mainModel.ControlUnitInfo.Equalizer._100Hz.Volume = Convert.ToInt32(_eq100Hz.Value);
             _mainModel.ControlUnitInfo.Equalizer._100Hz.IsEnable = true;
         }
@@ -127,9 +127,9 @@ namespace ConferenceIntegration.Views
         private void _eq215Hz_PreviewMouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
-            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.User) return;
+            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.Custom) return;
             _mainModel.ControlUnitInfo.Equalizer._215Hz.IsEnable = false;
-            _telmelor.SetEqualizerGain(EqualizerFrequency.Eq215Hz, Convert.ToInt32(_eq215Hz.Value));
+            _telmelor.SetEqualizerGain(EqualizerFrequency.EQ215Hz, Convert.ToInt32(_eq215Hz.Value));
             _mainModel.ControlUnitInfo.Equalizer._215Hz.Volume = Convert.ToInt32(_eq215Hz.Value);
             _mainModel.ControlUnitInfo.Equalizer._215Hz.IsEnable = true;
         }
@@ -137,9 +137,9 @@ namespace ConferenceIntegration.Views
         private void _eq400Hz_PreviewMouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
-            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.User) return;
+            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.Custom) return;
             _mainModel.ControlUnitInfo.Equalizer._400Hz.IsEnable = false;
-            _telmelor.SetEqualizerGain(EqualizerFrequency.Hz400, Convert.ToInt32(_eq400Hz.Value));
+            _telmelor.SetEqualizerGain(EqualizerFrequency.EQ400Hz, Convert.ToInt32(_eq400Hz.Value));
             _mainModel.ControlUnitInfo.Equalizer._400Hz.Volume = Convert.ToInt32(_eq400Hz.Value);
             _mainModel.ControlUnitInfo.Equalizer._400Hz.IsEnable = true;
         }
@@ -147,9 +147,9 @@ namespace ConferenceIntegration.Views
         private void _eq1000Hz_PreviewMouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
-            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.User) return;
+            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.Custom) return;
             _mainModel.ControlUnitInfo.Equalizer._1000Hz.IsEnable = false;
-            _telmelor.SetEqualizerGain(EqualizerFrequency.Hz1000, Convert.ToInt32(_eq1000Hz.Value));
+            _telmelor.SetEqualizerGain(EqualizerFrequency.EQ1000Hz, Convert.ToInt32(_eq1000Hz.Value));
             _mainModel.ControlUnitInfo.Equalizer._1000Hz.Volume = Convert.ToInt32(_eq1000Hz.Value);
             _mainModel.ControlUnitInfo.Equalizer._1000Hz.IsEnable = true;
         }
@@ -157,9 +157,9 @@ namespace ConferenceIntegration.Views
         private void _eq2200Hz_PreviewMouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
-            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.User) return;
+            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.Custom) return;
             _mainModel.ControlUnitInfo.Equalizer._2200Hz.IsEnable = false;
-            _telmelor.SetEqualizerGain(EqualizerFrequency.Eq2200Hz, Convert.ToInt32(_eq2200Hz.Value));
+            _telmelor.SetEqualizerGain(EqualizerFrequency.EQ2200Hz, Convert.ToInt32(_eq2200Hz.Value));
             _mainModel.ControlUnitInfo.Equalizer._2200Hz.Volume = Convert.ToInt32(_eq2200Hz.Value);
             _mainModel.ControlUnitInfo.Equalizer._2200Hz.IsEnable = true;
         }
@@ -167,9 +167,9 @@ namespace ConferenceIntegration.Views
         private void _eq5000Hz_PreviewMouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
-            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.User) return;
+            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.Custom) return;
             _mainModel.ControlUnitInfo.Equalizer._5000Hz.IsEnable = false;
-            _telmelor.SetEqualizerGain(EqualizerFrequency.Hz5000, Convert.ToInt32(_eq5000Hz.Value));
+            _telmelor.SetEqualizerGain(EqualizerFrequency.EQ5000Hz, Convert.ToInt32(_eq5000Hz.Value));
             _mainModel.ControlUnitInfo.Equalizer._5000Hz.Volume = Convert.ToInt32(_eq5000Hz.Value);
             _mainModel.ControlUnitInfo.Equalizer._5000Hz.IsEnable = true;
         }
@@ -177,9 +177,9 @@ namespace ConferenceIntegration.Views
         private void _eq11500Hz_PreviewMouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
-            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.User) return;
+            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset != (int)EqualizerVoicePresets.Custom) return;
             _mainModel.ControlUnitInfo.Equalizer._11500Hz.IsEnable = false;
-            _telmelor.SetEqualizerGain(EqualizerFrequency.Hz11500, Convert.ToInt32(_eq11500Hz.Value));
+            _telmelor.SetEqualizerGain(EqualizerFrequency.EQ11500Hz, Convert.ToInt32(_eq11500Hz.Value));
             _mainModel.ControlUnitInfo.Equalizer._11500Hz.Volume = Convert.ToInt32(_eq11500Hz.Value);
             _mainModel.ControlUnitInfo.Equalizer._11500Hz.IsEnable = true;
         }
@@ -199,9 +199,9 @@ namespace ConferenceIntegration.Views
             // after SetEquailizerPreset returns. If that call throws, it stays disabled.
             _mainModel.ControlUnitInfo.Equalizer.CurrentVoicePresetIsEnable = false;
 
-            // The seven band controls are editable only under the User preset. This matches the
+            // The seven band controls are editable only under the Custom preset. This matches the
             // guard in each band handler.
-            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset == (int)EqualizerVoicePresets.User)
+            if (_mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset == (int)EqualizerVoicePresets.Custom)
             {
                 _mainModel.ControlUnitInfo.Equalizer._100Hz.IsEnable = true;
                 _mainModel.ControlUnitInfo.Equalizer._215Hz.IsEnable = true;
@@ -234,54 +234,54 @@ namespace ConferenceIntegration.Views
             // binding to have toggled it before Click runs, so it sends the state the box now
             // shows.
             if (_mainModel.ControlUnitInfo.DspChannel1.AGC.IsActive)
-                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.CommonAGC);
+                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.AGC_ON);
             else
-                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.CommonNone);
+                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.AGC_OFF);
         }
 
         private void dspChannel1ANC_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
             if (_mainModel.ControlUnitInfo.DspChannel1.ANC.IsActive)
-                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.CommonANR);
+                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.ANC_ON);
             else
-                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.CommonANROff);
+                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.ANC_OFF);
         }
 
         private void dspChannel1AFC_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
             if (_mainModel.ControlUnitInfo.DspChannel1.AFC.IsActive)
-                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.CommonAFC);
+                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.AFC_ON);
             else
-                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.CommonAFCOff);
+                _telmelor.SetDspCofigration(DspChannel.Channel1, DspChannelConfiguration.AFC_OFF);
         }
 
         private void dspChannel2AGC_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
             if (_mainModel.ControlUnitInfo.DspChannel2.AGC.IsActive)
-                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.CommonAGC);
+                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.AGC_ON);
             else
-                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.CommonNone);
+                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.AGC_OFF);
         }
 
         private void dspChannel2ANC_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
             if (_mainModel.ControlUnitInfo.DspChannel2.ANC.IsActive)
-                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.CommonANR);
+                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.ANC_ON);
             else
-                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.CommonANROff);
+                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.ANC_OFF);
         }
 
         private void dspChannel2AFC_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             if (!_mainModel.ControlUnitInfo.IsConnected) return;
             if (_mainModel.ControlUnitInfo.DspChannel2.AFC.IsActive)
-                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.CommonAFC);
+                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.AFC_ON);
             else
-                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.CommonAFCOff);
+                _telmelor.SetDspCofigration(DspChannel.Channel2, DspChannelConfiguration.AFC_OFF);
         }
 
         /// <summary>

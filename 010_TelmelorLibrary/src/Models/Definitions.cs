@@ -33,6 +33,16 @@ namespace Telmelor.Library.Models
         VISDCP2000D = 20,
         [Description("VIS-DCP2000-W")]
         VISDCP2000W = 30,
+        [Description("OneBIS")]
+        OneBIS = 40,
+        [Description("DDV-1")]
+        DDV_1 = 50,
+        [Description("DDV-2")]
+        DDV_2 = 60,
+        [Description("DDV-3")]
+        DDV_3 = 70,
+        [Description("PODIUM")]
+        PODIUM = 80,
     }
 
     /// <summary>
@@ -147,7 +157,8 @@ namespace Telmelor.Library.Models
     {
         Vote = 0,
         Election = 1,
-        Rating = 2
+        Rating = 2,
+        WithDateTime = 3
     }
 
     public enum VoteResult : int
@@ -254,6 +265,7 @@ namespace Telmelor.Library.Models
         Disconnecting = 0,
         Disconnected = 10,
         Connecting = 19,
-        Connected = 20        
+        Connected = 20,
+        Unknow = 0x99
     }
 }

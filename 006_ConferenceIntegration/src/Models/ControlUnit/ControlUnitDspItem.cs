@@ -1,7 +1,6 @@
 using ConferenceIntegration.Models.Common;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Telmelor.Library.Models.ApiResponses;
 
 namespace ConferenceIntegration.Models.ControlUnit
 {

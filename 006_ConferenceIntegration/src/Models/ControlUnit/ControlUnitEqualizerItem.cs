@@ -28,7 +28,7 @@ namespace ConferenceIntegration.Models.ControlUnit
             }
         }
 
-        private EqualizerVoicePresets _currentVoicePreset = EqualizerVoicePresets.Off;
+        private EqualizerVoicePresets _currentVoicePreset = EqualizerVoicePresets.Original;
 
         /// <summary>
         /// Exposed as int so it binds directly to the dictionary keys above. The setter casts

@@ -92,9 +92,9 @@ namespace ConferenceIntegration.Models.ControlUnit
         /// </summary>
         public IDictionary<int, string> AvailableConferenceMode
         {
-            get => Enum.GetValues(typeof(ConferenceMode)).Cast<ConferenceMode>().Where(x => x != ConferenceMode.None).ToDictionary(t => (int)t, t => t.ToDescriptionString());
+            get => Enum.GetValues(typeof(ConferenceMode)).Cast<ConferenceMode>().Where(x => x != ConferenceMode.Unknow).ToDictionary(t => (int)t, t => t.ToDescriptionString());
         }
-        private ConferenceMode _currentConferenceMode = ConferenceMode.None;
+        private ConferenceMode _currentConferenceMode = ConferenceMode.Unknow;
         public ConferenceMode CurrentConferenceMode
         {
             get => _currentConferenceMode;
@@ -126,7 +126,7 @@ namespace ConferenceIntegration.Models.ControlUnit
         /// Built once from the Speakers enum minus None. A replacement sequence assigned through
         /// the setter is used as given.
         /// </summary>
-        private IEnumerable<Speakers> _availableSpeakersAmount = Enum.GetValues(typeof(Speakers)).Cast<Speakers>().Where(x => x != Speakers.None);
+        private IEnumerable<Speakers> _availableSpeakersAmount = Enum.GetValues(typeof(Speakers)).Cast<Speakers>().Where(x => x != Speakers.Unknow);
 
         public IEnumerable<Speakers> AvailableSpeakersAmount
         {
@@ -141,7 +141,7 @@ namespace ConferenceIntegration.Models.ControlUnit
         /// <summary>
         /// Aktualna ilość delegatów z jednostki sterującej
         /// </summary>
-        private Speakers _currentSpeakersAmount = Speakers.None;
+        private Speakers _currentSpeakersAmount = Speakers.Unknow;
 
         public Speakers CurrentSpeakersAmount
         {
@@ -155,7 +155,7 @@ namespace ConferenceIntegration.Models.ControlUnit
                 NotifyPropertyChanged(nameof(DisplaySpeakersAmount));
             }
         }
-        private Speakers _selectedSpeakersAmount = Speakers.None;
+        private Speakers _selectedSpeakersAmount = Speakers.Unknow;
         public Speakers SelectedSpeakersAmount
         {
             get => _selectedSpeakersAmount;
@@ -172,8 +172,8 @@ namespace ConferenceIntegration.Models.ControlUnit
         /// <summary>
         /// This returns a fresh, lazily evaluated sequence on every get, excluding None.
         /// </summary>
-        public IEnumerable<ControlUnitLanguage> AvailableControlUnitLanguage => Enum.GetValues(typeof(ControlUnitLanguage)).Cast<ControlUnitLanguage>().Where(x => x != ControlUnitLanguage.None);
-        private ControlUnitLanguage _currentControlUnitLanguage = ControlUnitLanguage.None;
+        public IEnumerable<ControlUnitLanguage> AvailableControlUnitLanguage => Enum.GetValues(typeof(ControlUnitLanguage)).Cast<ControlUnitLanguage>().Where(x => x != ControlUnitLanguage.Unknow);
+        private ControlUnitLanguage _currentControlUnitLanguage = ControlUnitLanguage.Unknow;
         public ControlUnitLanguage CurrentControlUnitLanguage
         {
             get => _currentControlUnitLanguage;
@@ -187,7 +187,7 @@ namespace ConferenceIntegration.Models.ControlUnit
             }
         }
 
-        private ControlUnitLanguage _selectedControlUnitLanguage = ControlUnitLanguage.None;
+        private ControlUnitLanguage _selectedControlUnitLanguage = ControlUnitLanguage.Unknow;
         public ControlUnitLanguage SelectedControlUnitLanguage
         {
             get => _selectedControlUnitLanguage;

@@ -39,7 +39,7 @@ public class MicrophoneGlobalModel : INotifyPropertyChanged
         {
             // Text of the form "(online/total)". For example, 3 of 5 online gives "(3/5)". It is
             // recounted on every read.
-            return $"({MicrophoneItems.Count(item => item.OnlineStatus == OnlineStatus.OnLine)}/{MicrophoneItems.Count})";
+            return $"({MicrophoneItems.Count(item => item.OnlineStatus == OnlineStatus.Online)}/{MicrophoneItems.Count})";
         }
     }
 

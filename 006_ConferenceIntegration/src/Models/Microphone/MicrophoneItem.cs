@@ -403,7 +403,7 @@ public class MicrophoneItem : INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Models for which NfcSlotType reports Defained. The set is built per instance in the
+    /// Models for which NfcSlotType reports Slot. The set is built per instance in the
     /// constructor.
     /// </summary>
     private HashSet<MicrophoneModel> microphoneWithNfcSlot;
@@ -430,9 +430,9 @@ public class MicrophoneItem : INotifyPropertyChanged
 
     public MicrophoneNFCSlotType NfcSlotType
     {
-        // Three outcomes: NotApplicable when IsNFC is false, Defained when the selected model is
-        // in microphoneWithNfcSlot, otherwise NotDefained.
-        get { return IsNFC ? (microphoneWithNfcSlot.Contains(_selectedMicrophoneModel) ? MicrophoneNFCSlotType.Defained : MicrophoneNFCSlotType.NotDefained) : MicrophoneNFCSlotType.NotApplicable; }
+        // Three outcomes: None when IsNFC is false, Slot when the selected model is
+        // in microphoneWithNfcSlot, otherwise Touch.
+        get { return IsNFC ? (microphoneWithNfcSlot.Contains(_selectedMicrophoneModel) ? MicrophoneNFCSlotType.Slot : MicrophoneNFCSlotType.Touch) : MicrophoneNFCSlotType.None; }
     }
 
     public event PropertyChangedEventHandler? PropertyChanged;

@@ -47,7 +47,7 @@ public class AppSetting : INotifyPropertyChanged
     private bool _showAudioSettings = false;
     private bool _showCameraMenu = false;
     private bool _showTestModeMenu = false;
-    private ConferenceMode _virtualApplicationMode = ConferenceMode.EMicVirtual;
+    private ConferenceMode _virtualApplicationMode = ConferenceMode.Apply;
 
     /// <summary>
     /// Strings are trimmed on both read and write. Assigning null here, including from a null JSON
@@ -179,15 +179,15 @@ public class AppSetting : INotifyPropertyChanged
     /// </summary>
     [JsonIgnore]
     public IDictionary<ConferenceMode, string> AvailableVirtualApplicationMode => Enum.GetValues(typeof(ConferenceMode))
-        .Cast<ConferenceMode>().Where(x => x is ConferenceMode.EMicVirtual or ConferenceMode.EMicPresence)
+        .Cast<ConferenceMode>().Where(x => x is ConferenceMode.Apply or ConferenceMode.Open)
         .ToDictionary(t => t, t => t.ToDescriptionString());
 
     /// <summary>
-    /// The setter always stores the value, but the getter reports EMicVirtual while support is off.
-    /// Example: store EMicPresence with support false, and EMicVirtual is read. The flag is
+    /// The setter always stores the value, but the getter reports Apply while support is off.
+    /// Example: store Open with support false, and Apply is read. The flag is
     /// readonly, so that instance never reports the stored value.
     /// </summary>
-    public ConferenceMode VirtualApplicationMode { get => _isSupportVirtualApplicationMode ? _virtualApplicationMode : ConferenceMode.EMicVirtual; set { _virtualApplicationMode = value; NotifyPropertyChanged(); } }
+    public ConferenceMode VirtualApplicationMode { get => _isSupportVirtualApplicationMode ? _virtualApplicationMode : ConferenceMode.Apply; set { _virtualApplicationMode = value; NotifyPropertyChanged(); } }
 
     public event PropertyChangedEventHandler? PropertyChanged;
 
@@ -241,7 +241,7 @@ public class AppSetting : INotifyPropertyChanged
 /// </summary>
 public class UnitSetting
 {
-    public DelegateSpeakersStatus DelegateSpeakersStatus { get; set; } = DelegateSpeakersStatus.DirectLining;
+    public DelegateSpeakersStatus DelegateSpeakersStatus { get; set; } = DelegateSpeakersStatus.On;
     public int UnitVolumeLineOut { get; set; } = 0;
     public int VolumeLineOut { get; set; } = 0;
     public int VolumeLineIn { get; set; } = 0;
@@ -254,5 +254,5 @@ public class UnitSetting
     public int Eq2200HzLevel { get; set; } = 0;
     public int Eq5000HzLevel { get; set; } = 0;
     public int Eq11500HzLevel { get; set; } = 0;
-    public EqualizerVoicePresets VoicePreset { get; set; } = EqualizerVoicePresets.Speech_5;
+    public EqualizerVoicePresets VoicePreset { get; set; } = EqualizerVoicePresets.Original;
 }

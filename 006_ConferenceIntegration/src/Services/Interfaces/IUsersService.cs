@@ -28,14 +28,14 @@ namespace ConferenceIntegration.Services.Interfaces
         /// </summary>
         UserViewModel GetUserByLoggedMic(int micId, UserSpeakState[] speakState);
         UserViewModel GetUserByAssingMicrophone(int micId, UserSpeakState[] speakState);
-        UserViewModel GetUserByMicrophone(int micId, UserSpeakState[] speakState);
+        UserViewModel GetUserByMicrophone(int micId, params UserSpeakState[] speakState);
 
         /// <summary>
         /// The ForOpen variants are a separate set of lookups used when a microphone is opened.
         /// </summary>
         UserViewModel GetUserByLoggedMicForOpen(int micId, UserSpeakState[] speakState);
         UserViewModel GetUserByAssingMicrophoneForOpen(int micId, UserSpeakState[] speakState);
-        UserViewModel GetUserByMicrophoneForOpen(int micId, UserSpeakState[] speakState);
+        UserViewModel GetUserByMicrophoneForOpen(int micId, params UserSpeakState[] speakState);
 
         IEnumerable<UserViewModel> GetUsersByMicrophoneID(int micId);
         int GetMicrophoneByUserUid(int userId);

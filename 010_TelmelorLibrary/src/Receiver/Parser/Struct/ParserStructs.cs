@@ -20,5 +20,6 @@ namespace Telmelor.Library.Receiver.Parser.Struct
         Offline = 0x00,
         Online = 0x01,
         Unknow = 0x0A,
+        None = 0xFF,
     }
 }
