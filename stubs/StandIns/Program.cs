@@ -11,6 +11,7 @@ IStandIn? standIn = name switch
     "onvifcamera" => new OnvifCameraStandIn(port ?? 81),
     "vmix" => new VMixStandIn(port ?? 8088),
     "mongodb" => new MongoStandIn(port ?? 27017),
+    "updateserver" => new UpdateServerStandIn(port ?? 5000),
     _ => null
 };
 

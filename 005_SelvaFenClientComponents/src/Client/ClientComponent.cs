@@ -9,12 +9,19 @@ namespace SelvaFen.Client.Components.Client;
 /// </summary>
 internal class ClientComponent : IClientComponent
 {
+    readonly string BaseAddress;
+
+    public ClientComponent(string baseAddress)
+    {
+        BaseAddress = baseAddress;
+    }
+
     /// <summary>
-    /// The timeout parameter is not applied, so HttpClient keeps its default timeout.
+    /// The timeout is in seconds.
     /// </summary>
     public HttpClient GetClient(int timeout = 10)
     {
-        HttpClient client = new HttpClient();
+        HttpClient client = new HttpClient() { Timeout = TimeSpan.FromSeconds(timeout) };
         client = GetBaseAddress(client);
         client = AddBearerToken(client);
         return client;
@@ -34,7 +41,7 @@ internal class ClientComponent : IClientComponent
 
     private HttpClient GetBaseAddress(HttpClient client)
     {
-        client.BaseAddress = new Uri("https://api.apprepo.example/");
+        client.BaseAddress = new Uri(BaseAddress);
         return client;
     }
 

@@ -38,8 +38,8 @@ namespace SelvaFen.Client.Components.Integration
         /// </summary>
         public async Task DownloadIntegration(string url, string path)
         {
-            // One day in milliseconds is 86,400,000, which fits in an int.
-            var client = Client.GetClient(Convert.ToInt32(TimeSpan.FromDays(1).TotalMilliseconds));
+            // One day in seconds.
+            var client = Client.GetClient(Convert.ToInt32(TimeSpan.FromDays(1).TotalSeconds));
             
             using (var response = await client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead))
             {

@@ -51,7 +51,7 @@ namespace SelvaFen.Client
         /// </summary>
         private async Task Init()
         {
-            Client = new ClientComponent();
+            Client = new ClientComponent(_settings.BaseAddress);
             
             Auth = new AuthComponent(Client);
             // Authorize returns an empty string on a non-success status, and the run then proceeds
@@ -70,9 +70,9 @@ namespace SelvaFen.Client
                 Hostname = System.Net.Dns.GetHostName()
             });
             
-            // Create returns null on a non-success status, so this dereference throws when the
-            // event run cannot be registered.
-            Client!.SetEventRunId(EventRunData.Id);
+            // Create returns null on a non-success status; the run id then stays Guid.Empty and a
+            // later SetSettigs tries again.
+            if (EventRunData != null) Client!.SetEventRunId(EventRunData.Id);
 
             Endpoints = new EndpointsComponent(Client);
             // The response is not read; the call only reaches the server.
