@@ -173,7 +173,7 @@ namespace Telmelor.Library
 
         private void Events_ChairmanGiveVoice(object sender, Telmelor.Library.Receiver.Events.Microphone.Args.ChairmanGiveVoiceArgs e)
         {
-            Events.Microphone.HandlerChairmanGiveVoice(this, new Telmelor.Library.Event.Microphone.Args.ChairmanGiveVoiceArgs(MicrophoneId: e.MicrophoneId));
+            Events.Microphone.HandlerChairmanGiveVoice(this, new Telmelor.Library.Event.Microphone.Args.ChairmanGiveVoiceArgs(microphoneId: e.MicrophoneId));
         }
 
         private void Microphone_MicrophonesUnmuted(object sender, Telmelor.Library.Receiver.Events.Microphone.Args.MicrophonesUnmutedArgs e)
@@ -195,7 +195,7 @@ namespace Telmelor.Library
         /// </summary>
         public void ParametrizeConnection()
         {
-            Client = new SimpleTcpClient(IPAddress.Parse(AdressIP), Port);
+            Client = new SimpleTcpClient(IPAddress.Parse(AdressIP), _configuration.GetValue<int>("Device:Port", Port));
             Client.Logger = (obj) => _logger.LogTrace(obj);
             Client.Keepalive.EnableTcpKeepAlives = false;
             Client.Keepalive.TcpKeepAliveInterval = 10;
@@ -216,7 +216,7 @@ namespace Telmelor.Library
 
         private void Events_SingInResponse(object sender, SingInResponseArgs e)
         {
-            Events.Signin.HandlerSignInResponse(this, new Telmelor.Library.Event.SingIn.Args.SignInResponseArgs(MicrophoneID: e.MicrophoneID));
+            Events.Signin.HandlerSignInResponse(this, new Telmelor.Library.Event.SingIn.Args.SignInResponseArgs(microphoneID: e.MicrophoneID));
         }
 
         /// <summary>
@@ -405,13 +405,13 @@ namespace Telmelor.Library
         private void Events_VoteEnabled(object sender, VoteEnabledArgs e)
         {
             _telmelorVoteMicrophoneManager.MicrophoneVoteEnabled(e.MicrophoneID);
-            Events.Voting.HandlerVoteEnabled(this, new Event.Voting.Args.VoteEnabledArgs(MicrophoneID: e.MicrophoneID));
+            Events.Voting.HandlerVoteEnabled(this, new Event.Voting.Args.VoteEnabledArgs(microphoneID: e.MicrophoneID));
         }
 
         private void Events_VoteDisabled(object sender, VoteDisabledArgs e)
         {
             _telmelorVoteMicrophoneManager.MicrophoneVoteDisabled(e.MicrophoneID);
-            Events.Voting.HandlerVoteDisabled(this, new Event.Voting.Args.VoteDisabledArgs(MicrophoneID: e.MicrophoneID));
+            Events.Voting.HandlerVoteDisabled(this, new Event.Voting.Args.VoteDisabledArgs(microphoneID: e.MicrophoneID));
         }
 
         private void Events_ReceiveCurrentConfiguration(object sender, ReceiveCurrentConfigurationArgs e)
@@ -1096,7 +1096,7 @@ namespace Telmelor.Library
             {
                 var data = _sender.SetVoteMode(mode);
                 var data2 = _sender.EnableVotes();
-                byte[] vs = new byte[] { 0x00, 0x06, 0x00, 0x02, 0x00, 0x00, 0xfc, 0xfc, 0x00, 0x06, 0x00, 0x02, 0x02, 0x00, 0xfc, 0xfc };
+                byte[] vs = data.Concat(data2).ToArray();
                 _senderManager.AddCommand(vs, TelegramSendType.UnknowTelegram);
             }
         }
@@ -1411,7 +1411,7 @@ namespace Telmelor.Library
             }
             else
             {
-                Events.Device.HandlerNoConnection(this, new NoConnectionArgs(TelegramSendType.InitialConfigurtion));
+                Events.Device.HandlerNoConnection(this, new NoConnectionArgs(TelegramSendType.SetConferenceModeAndMaxSpeaker));
             }
         }
 

@@ -6,6 +6,7 @@ int? port = args.Length > 1 ? int.Parse(args[1]) : null;
 
 IStandIn? standIn = name switch
 {
+    "centralunit" => new CentralUnitStandIn(port ?? 10166),
     "session" => SessionServerStandIn.WithSampleSession(port ?? 80),
     "cgicamera" => new CgiCameraStandIn(port ?? 8080),
     "onvifcamera" => new OnvifCameraStandIn(port ?? 81),

@@ -317,14 +317,12 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray();
             request[3] = 0x0c;
             // IDs up to 255 fit in byte 5 with sub-command 0x05. Larger IDs put the low eight bits
-            // in byte 5 and add the 0b101 sub-command to masked upper bits in byte 4.
+            // in byte 5 and the upper bits in the high nibble of byte 4, above the 0b101 sub-command.
             if (microphoneID > 255)
             {
-                // Example: for ID 256, low = 0x00 and hight = 0x100.
+                // Example: for ID 300, low = 0x2C and hight = 0x10, so bytes 4-5 are 0x15 0x2C.
                 var low = microphoneID & 0xff;
-                var hight = microphoneID & 0x3c0;
-                // Convert.ToByte throws OverflowException whenever hight is above 255, which is
-                // any value of 0x100 or more after masking with 0x3c0.
+                var hight = (microphoneID & 0xf00) >> 4;
                 request[4] = (byte)(Convert.ToByte(hight) + 0b101);
                 request[5] = Convert.ToByte(low);
             }

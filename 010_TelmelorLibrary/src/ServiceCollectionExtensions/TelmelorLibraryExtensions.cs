@@ -24,12 +24,12 @@ namespace Telmelor.Library.ServiceCollectionExtensions
         /// except the sender, which is transient, so every consumer receives its own sender
         /// instance.
         /// </summary>
-        public static void RegisterTelmelorLibrary(this IServiceCollection services)
+        public static IServiceCollection RegisterTelmelorLibrary(this IServiceCollection services)
         {
             // Each singleton keeps its state for the container's lifetime, so the online statuses
             // and vote lists stay shared by every consumer; registering them as transient would
             // split that state between separate instances.
-            services
+            return services
                 .AddSingleton<ITelmelorSenderManager, TelmelorSenderManager>()
                 .AddTransient<ITelmelorSender, TelmelorSender>()
                 .AddSingleton<ITelmelorReceiver, TelmelorReceiver>()

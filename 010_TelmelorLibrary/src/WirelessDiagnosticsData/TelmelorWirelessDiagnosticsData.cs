@@ -33,7 +33,7 @@ namespace Telmelor.Library.WirelessDiagnosticsData
         /// </summary>
         public void GetWirelesData()
         {
-            if(!MicrophoneOnlineStatuses.Any(x => x.Status == OnlineStatus.Online))
+            if(!MicrophoneOnlineStatuses.Any(x => x.Status == Receiver.Parser.Struct.OnlineStatus.Online))
             {
                 return;
             }
@@ -41,7 +41,7 @@ namespace Telmelor.Library.WirelessDiagnosticsData
             // Max is safe here because the guard above ensures at least one online entry; without
             // it Max would throw on an empty sequence.
             var MaximumOnline = MicrophoneOnlineStatuses
-                .Where(x => x.Status == OnlineStatus.Online)
+                .Where(x => x.Status == Receiver.Parser.Struct.OnlineStatus.Online)
                 .Select(x => x.MicrophoneID)
                 .Max();
 

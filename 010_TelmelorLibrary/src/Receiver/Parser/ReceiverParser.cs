@@ -28,7 +28,7 @@ namespace Telmelor.Library.Receiver.Parser
             var len = 0;
 
             // In this layout byte 2 packs a length nibble above a state nibble; for 0x3A, len is 3
-            // and State is 0xA.
+            // and State is 0xA. Volume settings keep the whole byte as State (0x11, 0x21, ...).
             if (rawMessage[0] == 0xFE)
             {
                 message = new ParsedMessage
@@ -39,7 +39,7 @@ namespace Telmelor.Library.Receiver.Parser
                 };
 
                 len = message.State >> 4;
-                message.State &= 0xF;
+                if (message.Method != ReceiveMethod.VolumeSettings) message.State &= 0xF;
             }
 
             else if (rawMessage[0] == 0x00)
@@ -87,7 +87,7 @@ namespace Telmelor.Library.Receiver.Parser
                 };
 
                 len = message.State >> 4;
-                message.State &= 0xF;
+                if (message.Method != ReceiveMethod.VolumeSettings) message.State &= 0xF;
             }
 
 
@@ -99,7 +99,7 @@ namespace Telmelor.Library.Receiver.Parser
                 case ReceiveMethod.ContronUnitAction:
                     // Prepends the length nibble to byte 3 as hex text; len 1 and "2C" give "12C",
                     // which is 300.
-                    var hexMessage = System.Convert.ToByte(len) + matches[3].Value;
+                    var hexMessage = len.ToString("X") + matches[3].Value;
 
                     message.Message = System.Convert.ToInt32(hexMessage, 16);
 
@@ -120,7 +120,7 @@ namespace Telmelor.Library.Receiver.Parser
                     {
                         case 0x04:
                         case 0x05:
-                            var preMessage = System.Convert.ToByte(len) + matches[3].Value;
+                            var preMessage = len.ToString("X") + matches[3].Value;
                             message.Message = System.Convert.ToInt32(preMessage, 16);
                             break;
                         default:
@@ -136,7 +136,7 @@ namespace Telmelor.Library.Receiver.Parser
                     {
                         case 0x02:
                         case 0x03:
-                            var preMessage = System.Convert.ToByte(len) + matches[3].Value;
+                            var preMessage = len.ToString("X") + matches[3].Value;
                             message.Message = System.Convert.ToInt32(preMessage, 16);
                             break;
                         default:
