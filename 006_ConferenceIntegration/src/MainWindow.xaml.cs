@@ -37,10 +37,11 @@ namespace ConferenceIntegration
         private readonly SpeakersControl speakersControl;
         private readonly CameraControl cameraControl;
         private readonly TestModeControl testModeControl;
+        private readonly IntegrationTest integrationTest;
         private readonly Loader loader;
 
         public MainWindow(ILogger<MainWindow> logger, IIntegrationService integrationService, SettingsControl settingsControl, Loader loader, HomeControl homeControl, MainModel mainModel, AppSetting appSetting, UsersControl userControl, CentralUnitControl centralUnitControl, SpeakersControl speakersControl, MicrophoneControl microphoneControl,
-            IArchiver archiver, CameraControl cameraControl, TestModeControl testModeControl, ILanguageSwitcher languageSwitcher, INotificationService notificationService, IConfiguration config)
+            IArchiver archiver, CameraControl cameraControl, TestModeControl testModeControl, ILanguageSwitcher languageSwitcher, INotificationService notificationService, IConfiguration config, IntegrationTest integrationTest)
         {
             this.logger = logger;
             this.loader = loader;
@@ -62,6 +63,7 @@ namespace ConferenceIntegration
             this.microphoneControl = microphoneControl;
             this.onDemandArchiver = archiver;
             this.testModeControl = testModeControl;
+            this.integrationTest = integrationTest;
             this.notificationService = notificationService;
             this.config = config;
 
@@ -134,15 +136,14 @@ namespace ConferenceIntegration
         /// <summary>
         /// The guard covers SelectionChanged firing during InitializeComponent before GridPrincipal
         /// exists. Menu indices follow the ListViewItem order in the XAML: 0 Home through 7 Test
-        /// mode. Any other index, including -1 for no selection, leaves the current screen as it
-        /// is.
+        /// mode and 8 Integration test. Any other index, including -1 for no selection, leaves the
+        /// current screen as it is.
         /// </summary>
         private void ListViewMenu_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (GridPrincipal == null) return;
             int SelectedIndex = ListViewMenu.SelectedIndex;
             MoveCursorMenu(SelectedIndex);
-            list1.Background = System.Windows.Media.Brushes.Black;
             switch (SelectedIndex)
             {
                 case 0:
@@ -177,11 +178,28 @@ namespace ConferenceIntegration
                     GridPrincipal.Children.Clear();
                     GridPrincipal.Children.Add(testModeControl);
                     break;
+                case 8:
+                    GridPrincipal.Children.Clear();
+                    GridPrincipal.Children.Add(integrationTest);
+                    break;
                 default:
                     break;
             }
         }
-        private void MoveCursorMenu(int index) { }
+        /// <summary>
+        /// Only the chosen menu item is painted; the others go back to their default colours.
+        /// </summary>
+        private void MoveCursorMenu(int index)
+        {
+            foreach (ListViewItem item in ListViewMenu.Items)
+            {
+                item.ClearValue(BackgroundProperty);
+                item.ClearValue(ForegroundProperty);
+            }
+            if (index < 0 || ListViewMenu.Items[index] is not ListViewItem chosen) return;
+            chosen.Background = System.Windows.Media.Brushes.Black;
+            chosen.Foreground = System.Windows.Media.Brushes.White;
+        }
 
         /// <summary>
         /// The file dialog is used to pick a folder: name and existence checks are off, so

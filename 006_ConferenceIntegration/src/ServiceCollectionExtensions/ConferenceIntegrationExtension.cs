@@ -39,6 +39,7 @@ namespace ConferenceIntegration.ServiceCollectionExtensions
             services.AddSingleton<CentralUnitControl>();
             services.AddSingleton<CameraControl>();   
             services.AddSingleton<TestModeControl>();            
+            services.AddSingleton<IntegrationTest>();
             services.AddSingleton<SettingsControl>();
         }
 

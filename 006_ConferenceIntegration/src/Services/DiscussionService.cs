@@ -114,7 +114,7 @@ namespace ConferenceIntegration.Services
                     _logger.LogWarning("Nie znalezionio mikrofonu dla " + user.ToString() + ". Dalsza symulacja");
                 }
 
-                UserMicOn(microphoneId, user.Id);
+                UserMicOn(microphoneId, user.Uid);
             }
             catch (Exception ex)
             {
@@ -570,7 +570,7 @@ namespace ConferenceIntegration.Services
             {
                 // In Apply mode only one non-chairman, non-priority delegate speaks at a time.
                 // Everyone else who is speaking is switched off.
-                var userSpeakingList = _usersService.GetAllSpeakingUsersThatNotChairmanAndNoPiority().Where((item) => item.Id != userId);
+                var userSpeakingList = _usersService.GetAllSpeakingUsersThatNotChairmanAndNoPiority().Where((item) => item.Uid != userId);
                 _logger.LogTrace("Wyłączenie użytkowników " + string.Join(",", userSpeakingList.Select((item)=> item.Id).ToList()) );
                 foreach (var user in userSpeakingList)
                 {

@@ -53,10 +53,6 @@ namespace ConferenceIntegration.Services
             };
 
             _observerTimer.Elapsed += ObserverTimer_Elapsed;
-
-            // The timer starts only when Integration:SynchronizePresence is true; it defaults to
-            // false when the key is absent.
-            _observerTimer.Enabled = _configuration.GetValue("Integration:SynchronizePresence", false);
         }
 
         public void Disable()

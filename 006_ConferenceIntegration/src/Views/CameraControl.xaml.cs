@@ -424,8 +424,8 @@ public partial class CameraControl : UserControl
         try
         {
             if (sender is not Button btn) throw new ArgumentNullException(nameof(btn));
-            // The button's Tag is bound to the item itself, so the item's ToString() must yield
-            // the camera address; a null Tag throws here and is logged like any other failure.
+            // The button's Tag is bound to the camera address; a null Tag throws here and is
+            // logged like any other failure.
             var cameraIpAddress = btn.Tag.ToString();
             if (string.IsNullOrEmpty(cameraIpAddress)) throw new ArgumentNullException(nameof(cameraIpAddress));
             _camerasService.SetManualCamera(cameraIpAddress);

@@ -68,6 +68,8 @@ public partial class MicrophoneControl : UserControl
         // An entry with an empty or null label is treated as no filter and ends the handler.
         if (string.IsNullOrEmpty(selectedValue.Value))
             return;
+
+        _mainModel.Microphone.AddOrUpdateCriteria(MicrophoneIFilterType.ByType, selectedValue.Key);
     }
 
     private void filterMicrophoneOnlineStatus_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -81,6 +83,8 @@ public partial class MicrophoneControl : UserControl
 
         if (string.IsNullOrEmpty(selectedValue.Value))
             return;
+
+        _mainModel.Microphone.AddOrUpdateCriteria(MicrophoneIFilterType.ByOnlineStatus, selectedValue.Key);
     }
 
     private void btnQueryOnlineStatus_Click(object sender, RoutedEventArgs e)

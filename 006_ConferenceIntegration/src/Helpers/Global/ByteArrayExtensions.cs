@@ -5,11 +5,11 @@ namespace ConferenceIntegration.Helpers.Global
     internal static class ByteArrayExtensions
     {
         /// <summary>
-        /// Example: bytes 0A 1B 2C give "0A 0x1B 0x2C". The first byte carries no prefix.
+        /// Example: bytes 0A 1B 2C give "0x0A 0x1B 0x2C".
         /// </summary>
         public static string ToHexString(this byte[] bytes)
         {
-            return BitConverter.ToString(bytes).Replace("-", " 0x");
+            return string.Join(" ", bytes.Select(b => $"0x{b:X2}"));
         }
     }
 }

@@ -40,7 +40,7 @@ namespace ConferenceIntegration.Models.ControlUnit
                 // Returns 0 until a heartbeat is recorded. Convert.ToUInt32 rounds the elapsed
                 // value and throws OverflowException if it is negative, for example when
                 // LastHandShake lies in the future.
-                if (_lastHandShake > DateTime.MinValue) return Convert.ToUInt32((DateTime.Now - _lastHandShake).TotalMilliseconds);
+                if (_lastHandShake > DateTime.MinValue) return Convert.ToUInt32((DateTime.Now - _lastHandShake).TotalSeconds);
                 else return 0;
             }
         }

@@ -52,7 +52,7 @@ public class MenuItem : INotifyPropertyChanged
 
     public bool IsEnable
     {
-        get { return !_isEnable; }
+        get { return _isEnable; }
         set
         {
             _isEnable = value;
