@@ -18,6 +18,13 @@ using Telmelor.CameraLibraryOnvif.Extensions;
 using ralreRo.Rest.Client;
 using vMix.Library.Extensions;
 using NLogEncrypt;
+using ConferenceIntegration.Models.Setting;
+using SelvaFen.Client;
+using SelvaFen.Client.Interface;
+using SelvaFen.Client.Models;
+using SelvaFen.Client.Components.Integration.Events.Args;
+using System.Diagnostics;
+using System.IO;
 using NLog;
 
 namespace ConferenceIntegration
@@ -91,6 +98,8 @@ namespace ConferenceIntegration
             _ = services.AddvMix();
             // Biblioteka do paczkowania logów
             _ = services.AddZipper();
+            // Klient serwera aktualizacji
+            services.AddSingleton<ISelvaFenClient, SelvaFenClient>();
             #endregion Product library services
 
         }
@@ -139,12 +148,85 @@ namespace ConferenceIntegration
             MainWindow? mainWindow = serviceProvider.GetService<MainWindow>();
             mainWindow?.Show();
             MainModel? mainModel = serviceProvider.GetService<MainModel>();
+            // MainWindow sets MainModel.AppVersion when it is built, so the check runs after it.
+            _ = CheckForUpdate();
             if(mainModel?.ApplicationMode == Enums.ApplicationMode.Debug)
             {
                 TelmelorDiagnostics? screen = serviceProvider.GetService<TelmelorDiagnostics>();
                 screen?.Show();
                 MessageBox.Show("Aplikacja pracuje w trybie debugu", "Alert", MessageBoxButton.OK, MessageBoxImage.Warning);
             }
+        }
+
+        /// <summary>
+        /// Signs the update client in with the loaded settings and the server address from
+        /// "SelvaFen:BaseAddress", and shows the update window when the newest published release
+        /// is newer than this version. A Kid of 0 makes the client skip the sign-in, and then
+        /// nothing is checked.
+        /// </summary>
+        private async Task CheckForUpdate()
+        {
+            try
+            {
+                AppSetting appSetting = serviceProvider.GetRequiredService<AppSetting>();
+                MainModel mainModel = serviceProvider.GetRequiredService<MainModel>();
+                ISelvaFenClient client = serviceProvider.GetRequiredService<ISelvaFenClient>();
+                await client.SetSettigs(new ClientSettings() { Token = appSetting.Token, Kid = appSetting.Kid, Rid = appSetting.Rid, BaseAddress = configuration["SelvaFen:BaseAddress"] ?? new ClientSettings().BaseAddress });
+                if (client.Integration == null) return;
+
+                var release = await client.Integration.GetNewestRelease();
+                if (release?.File?.Id == null || !Version.TryParse(release.Version, out Version? newVersion)
+                    || !Version.TryParse(mainModel.AppVersion, out Version? currentVersion) || newVersion <= currentVersion) return;
+
+                VersionDownload window = serviceProvider.GetRequiredService<VersionDownload>();
+                window.SetCurrentVersion(mainModel.AppVersion);
+                window.SetNewVersion(release.Version);
+                window.SetDownloadUrl(release.File.RelativePath ?? string.Empty);
+                window.SetResourceId(release.File.Id.Value);
+                // The client reports progress from the downloading thread; the window takes
+                // (downloaded, total), the client gives (total, downloaded).
+                client.Integration.Events.DownloadProgress += (s, args) => window.Dispatcher.Invoke(() => window.SetDownloadProgress(args.TotalBytesDownloaded, args.TotalBytes, args.Percent));
+                window.Events.Download += async (s, args) => await DownloadUpdate(client, window, args.DownloadUrl, args.ResourceId);
+                window.Events.Update += async (s, args) =>
+                {
+                    string? package = await DownloadUpdate(client, window, args.DownloadUrl, args.ResourceId);
+                    if (package != null) Process.Start(new ProcessStartInfo(package) { UseShellExecute = true });
+                };
+                window.Show();
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex, "Update check failed");
+            }
+        }
+
+        /// <summary>
+        /// Downloads the package into the app's "updates" folder and reports it downloaded.
+        /// Returns the package's path, or null when the download failed. The window leaves its
+        /// busy state only through SetDownloadCompleted, so that runs either way.
+        /// </summary>
+        private async Task<string?> DownloadUpdate(ISelvaFenClient client, VersionDownload window, string url, Guid resourceId)
+        {
+            string? package = null;
+            EventHandler<DownloadCompletedArgs> completed = (s, args) => package = args.FilePath;
+            client.Integration.Events.DownloadCompleted += completed;
+            try
+            {
+                string folder = Directory.CreateDirectory(Path.Combine(Directory.GetCurrentDirectory(), "updates")).FullName;
+                await client.Integration.DownloadIntegration(url, folder);
+                await client.Resource.SetDownload(resourceId);
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex, "Update download failed");
+                package = null;
+            }
+            finally
+            {
+                client.Integration.Events.DownloadCompleted -= completed;
+                window.SetDownloadCompleted();
+            }
+            return package;
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ IStandIn? standIn = name switch
     "onvifcamera" => new OnvifCameraStandIn(port ?? 81),
     "vmix" => new VMixStandIn(port ?? 8088),
     "mongodb" => new MongoStandIn(port ?? 27017),
-    "updateserver" => new UpdateServerStandIn(port ?? 5000),
+    "updateserver" => new UpdateServerStandIn(port ?? 5000, "TESTCODE"),
     _ => null
 };
 
@@ -25,6 +25,9 @@ if (standIn is null)
 using (standIn)
 {
     standIn.Start();
+    // A release newer than the app's own version, so the app offers its update window.
+    if (standIn is UpdateServerStandIn updateServer)
+        await updateServer.PublishRelease("2.0.0", "package.zip", "sample package"u8.ToArray(), "sample release");
     Console.WriteLine($"{name} listening on 127.0.0.1:{standIn.Port}; Ctrl+C stops it");
     var stop = new ManualResetEventSlim();
     Console.CancelKeyPress += (_, e) => { e.Cancel = true; stop.Set(); };

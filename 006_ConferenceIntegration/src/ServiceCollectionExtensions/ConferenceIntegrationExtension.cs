@@ -41,6 +41,7 @@ namespace ConferenceIntegration.ServiceCollectionExtensions
             services.AddSingleton<TestModeControl>();            
             services.AddSingleton<IntegrationTest>();
             services.AddSingleton<SettingsControl>();
+            services.AddSingleton<VersionDownload>();
         }
 
         /// <summary>
