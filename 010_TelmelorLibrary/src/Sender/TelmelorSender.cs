@@ -135,8 +135,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage;
             request[3] = 0x22;
             request[4] = 0x00;
-            // Convert.ToByte throws OverflowException for IDs below 0 or above 255.
-            request[5] = Convert.ToByte(MicrophoneID);
+            SetMicrophoneId(request, MicrophoneID);
             _logger?.LogInformation($"App -> Device IndicatorTurnOff: {BitConverter.ToString(request).Replace("-", " ")}");
             return request.ToArray();
         }
@@ -146,7 +145,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage;
             request[3] = 0x24;
             request[4] = 0x00;
-            request[5] = Convert.ToByte(MicrophoneID);
+            SetMicrophoneId(request, MicrophoneID);
             _logger?.LogInformation($"App -> Device IndicatorRedTurnOn: {BitConverter.ToString(request).Replace("-", " ")}");
             return request.ToArray();
         }
@@ -155,7 +154,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage;
             request[3] = 0x25;
             request[4] = 0x00;
-            request[5] = Convert.ToByte(MicrophoneID);
+            SetMicrophoneId(request, MicrophoneID);
             _logger?.LogInformation($"App -> Device IndicatorGreenTurnOn: {BitConverter.ToString(request).Replace("-", " ")}");
             return request.ToArray();
         }
@@ -176,7 +175,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray();
             request[3] = 0x11;
             request[4] = 0x0e;
-            request[5] = Convert.ToByte(microphoneID);
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("TurnOffRequestWaiting, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device TurnOffRequestWaiting: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -189,7 +188,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray().ToArray();
             request[3] = 0x11;
             request[4] = 0x03;
-            request[5] = Convert.ToByte(microphoneID);
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("RejectRequest, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device RejectRequest: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -200,9 +199,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray();
             request[3] = 0x11;
             request[4] = 0x00;
-            // Convert.ToByte throws OverflowException for IDs outside 0..255, so the frame is
-            // never built for them.
-            request[5] = Convert.ToByte(microphoneID);
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("TurnMicrophoneOn, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device TurnMicrophoneOn: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -213,7 +210,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray();
             request[3] = 0x11;
             request[4] = 0x01;
-            request[5] = Convert.ToByte(microphoneID);
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("TurnMicrophoneOff, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device TurnMicrophoneOff: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -262,7 +259,7 @@ namespace Telmelor.Library.Sender
             // Sign-in for one microphone uses group 0x19, while LogoutMicrophone uses group 0x21.
             request[3] = 0x19;
             request[4] = 0x00;
-            request[5] = Convert.ToByte(microphoneID);
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("LoginMicrophone, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device LoginMicrophone: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -273,7 +270,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray();
             request[3] = 0x21;
             request[4] = 0x00;
-            request[5] = Convert.ToByte(microphoneID);
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("LogoutMicrophone, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device LogoutMicrophone: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -306,7 +303,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray();
             request[3] = 0x0c;
             request[4] = 0x04;
-            request[5] = Convert.ToByte(microphoneID);
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("DisableVote, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device DisableVote: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -366,7 +363,7 @@ namespace Telmelor.Library.Sender
             request[3] = 0x11;
             // This builds exactly the same bytes as RejectRequest (group 0x11, sub-command 0x03).
             request[4] = 0x03;
-            request[5] = Convert.ToByte(microphoneID);
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("CancelWaiting, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device CancelWaiting: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -701,9 +698,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray();
             request[3] = 0x11;
             request[4] = 0x0d;
-            // The (byte) cast keeps only the low eight bits without throwing. Example: 300 -> 44
-            // (0x2c).
-            request[5] = (byte)microphoneID;
+            SetMicrophoneId(request, microphoneID);
             return request;
         }
 
@@ -712,9 +707,7 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray();
             request[3] = 0x11;
             request[4] = 0x02;
-            // The (byte) cast keeps the low eight bits, unlike Convert.ToByte used elsewhere,
-            // which throws above 255.
-            request[5] = (byte)microphoneID;
+            SetMicrophoneId(request, microphoneID);
             return request;
         }
 
@@ -753,6 +746,21 @@ namespace Telmelor.Library.Sender
             request[4] = 0x00;
             request[5] = 0x01;
             return request;
+        }
+
+        /// <summary>
+        /// Puts a 12-bit microphone ID into the frame as EnableVote does: the low eight bits in
+        /// byte 5, bits 8-11 in the high nibble of byte 4 above the sub-command (300 with
+        /// sub-command 0x00 gives 0x10 0x2C).
+        /// </summary>
+        private static void SetMicrophoneId(byte[] request, int microphoneID)
+        {
+            if (microphoneID > 255)
+            {
+                request[4] += (byte)((microphoneID & 0xf00) >> 4);
+                microphoneID &= 0xff;
+            }
+            request[5] = Convert.ToByte(microphoneID);
         }
     }
 }

@@ -28,8 +28,9 @@ namespace ConferenceIntegration.Tests.TelmelorLibrary
                 ("Device:SupportDirectTurnOnMicrophone", "false"), ("Device:ForceDisableMuteOnNextMicrophone", "false"));
 
             link.Device.TurnMicrophoneOn(9);
+            link.Device.TurnMicrophoneOn(300);
 
-            link.ExpectTelegrams("11 0D 09", "11 02 09");
+            link.ExpectTelegrams("11 0D 09", "11 02 09", "11 1D 2C", "11 12 2C");
         }
 
         [Fact]
@@ -73,6 +74,19 @@ namespace ConferenceIntegration.Tests.TelmelorLibrary
             link.Device.IndicatorTurnOff(4);
 
             link.ExpectTelegrams("24 00 04", "25 00 05", "22 00 04");
+        }
+
+        [Fact]
+        public void MicrophoneAbove255_CarriesItsUpperBitsAboveTheSubCommand()
+        {
+            using var link = new CentralUnitLink();
+
+            link.Device.TurnMicrophoneOn(300);
+            link.Device.TurnMicrophoneOff(300);
+            link.Device.IndicatorRedTurnOn(300);
+            link.Device.LoginMicrophone(300);
+
+            link.ExpectTelegrams("11 10 2C", "11 FA FF", "11 11 2C", "24 10 2C", "19 10 2C");
         }
     }
 }
