@@ -23,7 +23,7 @@ namespace ConferenceIntegration.Views;
 public partial class CameraControl : UserControl
 {
     private const string CameraUsername = "admin";
-    private const string CameraPassword = "CAMERA_PASSWORD";
+    private const string CameraPassword = "admin";
 
     private readonly ILogger<CameraControl> _logger;
     private readonly ITelmelorCameraOnvif _cameraOnvif;

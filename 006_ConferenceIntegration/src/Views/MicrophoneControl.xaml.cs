@@ -1,6 +1,7 @@
 using ConferenceIntegration.Models.Global;
 using ConferenceIntegration.Models.Microphone;
 using ConferenceIntegration.Models.Setting;
+using ConferenceIntegration.Services.Interfaces;
 using Microsoft.Extensions.Logging;
 using System.Collections.Generic;
 using System.Windows;
@@ -19,17 +20,19 @@ public partial class MicrophoneControl : UserControl
     private readonly AppSetting _setting;
     private readonly ITelmelorOnlineStatus _telmelorOnlineStatus;
     private readonly ITelmelorWirelessDiagnosticsData _telmelorWirelessDiagnosticsData;
+    private readonly IMicrophoneService _microphoneService;
     /// <summary>
     /// Receives the shared MainModel and AppSetting instances; the control's DataContext is the
     /// model's Microphone part, so template bindings resolve against it.
     /// </summary>
-    public MicrophoneControl(ILogger<MicrophoneControl> logger, MainModel mainModel, AppSetting setting, ITelmelorOnlineStatus telmelorOnlineStatus, ITelmelorWirelessDiagnosticsData telmelorWirelessDiagnosticsData)
+    public MicrophoneControl(ILogger<MicrophoneControl> logger, MainModel mainModel, AppSetting setting, ITelmelorOnlineStatus telmelorOnlineStatus, ITelmelorWirelessDiagnosticsData telmelorWirelessDiagnosticsData, IMicrophoneService microphoneService)
     {
         _logger = logger;
         _mainModel = mainModel;
         _setting = setting;
         _telmelorOnlineStatus = telmelorOnlineStatus;
         _telmelorWirelessDiagnosticsData = telmelorWirelessDiagnosticsData;
+        _microphoneService = microphoneService;
         // DataContext is set before InitializeComponent so bindings created while the XAML loads
         // find their source at once.
         DataContext = _mainModel.Microphone;
@@ -48,7 +51,7 @@ public partial class MicrophoneControl : UserControl
 
     private void btnRefreshParameters_Click(object sender, RoutedEventArgs e)
     {
-
+        _microphoneService.UpdateMicrophonesData();
     }
 
     private void btnSaveParameters_Click(object sender, RoutedEventArgs e)
