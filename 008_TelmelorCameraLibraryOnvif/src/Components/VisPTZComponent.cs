@@ -34,6 +34,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
         }
 
         public VisPTZComponentEvents _events = new VisPTZComponentEvents();
+        private bool _homeReached;
         /// <summary>
         /// Базовый конструктор класса VisPTZComponent.
         /// </summary>
@@ -61,16 +62,17 @@ namespace Telmelor.CameraLibraryOnvif.Components
         }
 
         /// <summary>
-        /// Sends the camera home as the first command, then reports the component as connected.
+        /// Sends the camera home as the first command, then reports the component as connected if it got there.
         /// </summary>
         public async Task Init()
         {
             try
             {
-                // MoveHome logs and swallows its own errors, so ComponentConnected is raised
-                // whenever MoveHome returns, whether or not the camera answered.
+                // MoveHome logs and swallows its own errors, so ComponentConnected is raised only
+                // when the camera answered the home request.
                 await MoveHome();
-                Events.HandlerComponentConnected(this, new ComponentConnectedArgs(ComponentType));
+                if (_homeReached)
+                    Events.HandlerComponentConnected(this, new ComponentConnectedArgs(ComponentType));
             }
             catch (Exception ex)
             {
@@ -374,6 +376,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
                 var s = new System.Diagnostics.Stopwatch();
                 s.Start();
                 await connection.GotoHomePositionAsync(_cameraParametrize.ProfileToken, cameraSpeed);
+                _homeReached = true;
                 s.Stop();
                 _logger.LogInformation($"Camera [{_cameraParametrize.IpAddress}] reach HomePosition in {s.ElapsedMilliseconds}ms");
             }

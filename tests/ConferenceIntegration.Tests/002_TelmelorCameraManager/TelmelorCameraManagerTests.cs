@@ -37,5 +37,20 @@ namespace ConferenceIntegration.Tests.TelmelorCameraManager
             Assert.Equal("3", camera.Presets.Single().Token);
             Assert.All(camera.Requests, r => Assert.Equal(("admin", "secret"), (r.Username, r.Password)));
         }
+
+        [Fact]
+        public async Task CameraThatRefusesThePassword_NeverMakesTheManagerReady()
+        {
+            using var camera = new OnvifCameraStandIn(0, "admin", "secret");
+            camera.Start();
+            var manager = new Telmelor.Camera.Manager.TelmelorCameraManager(true) { Username = "admin", Password = "wrong", Port = camera.Port };
+            var ready = 0;
+            manager.Events.ManagerReady += (_, _) => ready++;
+
+            await manager.AddCameras(new[] { "127.0.0.1" }, forceHome: true);
+
+            Assert.Equal("GotoHomePosition", camera.Requests.Single().Operation);
+            Assert.Equal(0, ready);
+        }
     }
 }
