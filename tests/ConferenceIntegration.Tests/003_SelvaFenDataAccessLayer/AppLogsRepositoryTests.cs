@@ -17,9 +17,9 @@ public class AppLogsRepositoryTests
         using var dal = new DataAccessLayerHarness();
         var settings = dal.Repository.AppLogs.SettingsRepository;
         var run = Guid.NewGuid();
-        // Stored newest first, so only the sort finds the newest.
-        var newer = await settings.Create(run, Snapshot("APP-TOKEN", Morning.AddHours(1), "{\"camera\":2}"));
+        // Stored oldest first, so only the sort finds the newest.
         var older = await settings.Create(run, Snapshot("APP-TOKEN", Morning, "{\"camera\":1}"));
+        var newer = await settings.Create(run, Snapshot("APP-TOKEN", Morning.AddHours(1), "{\"camera\":2}"));
         await settings.Create(Guid.NewGuid(), Snapshot("OTHER-TOKEN", Morning.AddHours(2), "{}"));
 
         Assert.Equal(newer.Id, (await settings.GetNewestByEventRun(run)).Id);

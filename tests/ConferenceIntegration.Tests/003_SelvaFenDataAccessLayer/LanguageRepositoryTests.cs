@@ -16,8 +16,7 @@ public class LanguageRepositoryTests
         var created = await languages.Create(new LanguageCreateRequest { Name = "Français", Culture = "fr-FR", ShortCulture = "fr", Description = "French" });
         Assert.Equal("fr-FR", (await languages.GetById(created.Id)).Culture);
 
-        // Update is async void; on SQLite it has finished when it returns.
-        languages.Update(new LanguageUpdateRequest { Id = created.Id, Name = "Francais", Culture = "fr-FR", ShortCulture = "fr" });
+        await languages.Update(new LanguageUpdateRequest { Id = created.Id, Name = "Francais", Culture = "fr-FR", ShortCulture = "fr" });
         var updated = await languages.GetById(created.Id);
         Assert.Equal("Francais", updated.Name);
         Assert.Null(updated.Description);
@@ -27,6 +26,7 @@ public class LanguageRepositoryTests
         Assert.DoesNotContain(languages.GetAll().Items, x => x.Id == created.Id);
         await Assert.ThrowsAsync<ItemNotExistException>(() => languages.GetById(created.Id));
         Assert.Throws<ItemNotExistException>(() => languages.Delete(created.Id));
+        await Assert.ThrowsAsync<ItemNotExistException>(() => languages.Update(new LanguageUpdateRequest { Id = created.Id, Name = "Francais" }));
     }
 
     [Theory]

@@ -123,7 +123,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.I18n.Language
         /// clears the stored value. These values do not go through the uniqueness checks that
         /// Create applies.
         /// </summary>
-        public async void Update(LanguageUpdateRequest item)
+        public async Task Update(LanguageUpdateRequest item)
         {
             if (!await Exists(item.Id)) throw new ItemNotExistException("Language", "Id", Convert.ToString(item.Id));
             var old = await dbContext.Languages.SingleAsync(x => x.Id == item.Id);

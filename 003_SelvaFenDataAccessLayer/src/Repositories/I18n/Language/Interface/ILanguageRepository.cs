@@ -31,7 +31,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.I18n.Language.Interface
         /// Update a Language item on DB
         /// </summary>
         /// <param name="item">Item to be updated on DB</param>
-        public void Update(LanguageUpdateRequest item);
+        public Task Update(LanguageUpdateRequest item);
         /// <summary>
         /// Get all Language items
         /// </summary>
