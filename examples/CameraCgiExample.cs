@@ -4,6 +4,9 @@
 // usage: dotnet run --project examples -- cameracgi <ip> <port> <user> <password> [preset=3]
 // e.g. against the stand-in: dotnet run --project stubs/StandIns -- cgicamera 8080
 //      then: dotnet run --project examples -- cameracgi 127.0.0.1 8080 admin admin
+// The library logs and swallows what goes wrong on the wire: its first error ends the example with exit code 1.
+using NLog;
+using NLog.Targets;
 using TelmelorCameraLibrary;
 
 namespace Examples;
@@ -21,17 +24,33 @@ public static class CameraCgiExample
         if (!File.Exists("appsettings.json"))
             Directory.SetCurrentDirectory(AppContext.BaseDirectory);
 
-        TelmelorCamera camera = new(args[0], int.Parse(args[1]), args[2], args[3]);
-        await camera.MoveLeft(12, 10);
-        await Task.Delay(500);
-        await camera.MoveStop();
-        await camera.ZoomIn();
-        await Task.Delay(500);
-        await camera.ZoomStop();
-        camera.SetPosition(preset);
-        await Task.Delay(500);
-        camera.CallPosition(preset);
-        await Task.Delay(500); // the preset calls are sent in the background
+        var errors = new MemoryTarget { Layout = "${message} ${exception:format=message}" };
+        LogManager.Setup().LoadConfiguration(c => c.ForLogger().FilterMinLevel(LogLevel.Error).WriteTo(errors));
+
+        TelmelorCamera camera = new(args[0], int.Parse(args[1]), args[2], args[3], LogManager.GetLogger("CameraCgi"));
+        try
+        {
+            await camera.MoveLeft(12, 10);
+            await Task.Delay(500);
+            await camera.MoveStop();
+            await camera.ZoomIn();
+            await Task.Delay(500);
+            await camera.ZoomStop();
+            camera.SetPosition(preset);
+            await Task.Delay(500);
+            camera.CallPosition(preset);
+            await Task.Delay(500); // the preset calls are sent in the background
+        }
+        catch (Exception e) // a refusal (a non-200 answer) is thrown, not logged
+        {
+            Console.Error.WriteLine($"camera error: {e.Message}");
+            return 1;
+        }
+        if (errors.Logs.Count > 0)
+        {
+            Console.Error.WriteLine($"camera error: {errors.Logs[0]}");
+            return 1;
+        }
         Console.WriteLine($"moved, zoomed, stored and recalled preset {preset} on {camera.IpAddress}");
         return 0;
     }

@@ -28,6 +28,9 @@ public sealed class CgiCameraStandIn : IStandIn
 
     public int Port { get; private set; }
 
+    /// <summary>Raised for each request taken, with the status it is answered with.</summary>
+    public event Action<CgiCameraRequest, int>? RequestTaken;
+
     public IReadOnlyList<CgiCameraRequest> Received
     {
         get { lock (_received) return _received.ToList(); }
@@ -42,9 +45,12 @@ public sealed class CgiCameraStandIn : IStandIn
         _app.MapGet("/{**path}", (HttpContext context) =>
         {
             var (username, password) = BasicCredentials(context.Request.Headers.Authorization.ToString());
+            var request = new CgiCameraRequest(context.Request.Path.Value + context.Request.QueryString.Value, username, password);
             lock (_received)
-                _received.Add(new CgiCameraRequest(context.Request.Path.Value + context.Request.QueryString.Value, username, password));
-            if (_username != null && (username != _username || password != _password))
+                _received.Add(request);
+            bool refused = _username != null && (username != _username || password != _password);
+            RequestTaken?.Invoke(request, refused ? StatusCodes.Status401Unauthorized : StatusCodes.Status200OK);
+            if (refused)
             {
                 context.Response.Headers.WWWAuthenticate = "Basic realm=\"camera\"";
                 return Results.Text("401 Unauthorized", statusCode: StatusCodes.Status401Unauthorized);

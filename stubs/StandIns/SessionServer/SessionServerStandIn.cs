@@ -1,5 +1,5 @@
 // Stands in for the session server's REST part that 004_ralreRoRestClient calls: form POSTs to
-// <base>/getkid.asp, getmics.asp, getcams.asp, discuss_new.asp, getdiscussion.asp,
+// <base>/getkid.asp, getrid.asp (the room, Rid), getmics.asp, getcams.asp, discuss_new.asp, getdiscussion.asp,
 // enablefirstinqueue.asp, presence.asp, getpresence_ralrero.asp and sendvote.asp, under any path
 // prefix (the app's base looks like http://127.0.0.1:<port>/xml/v3/). It keeps the state a test sets
 // up (users, microphones, chairmen, NFC cards, camera presets) and the state the requests change
@@ -182,6 +182,8 @@ public partial class SessionServerStandIn : IStandIn
         bool codeOk = form.GetValueOrDefault("kod") == Code;
         if (endpoint == "getkid.asp")
             return codeOk ? Kid.ToString() : "error";
+        if (endpoint == "getrid.asp")
+            return codeOk ? Rid.ToString() : "error";
         if (!codeOk || form.GetValueOrDefault("id") != Kid.ToString())
             return "error";
 
