@@ -313,21 +313,9 @@ namespace Telmelor.Library.Sender
         {
             var request = rawMessage.ToArray();
             request[3] = 0x0c;
-            // IDs up to 255 fit in byte 5 with sub-command 0x05. Larger IDs put the low eight bits
-            // in byte 5 and the upper bits in the high nibble of byte 4, above the 0b101 sub-command.
-            if (microphoneID > 255)
-            {
-                // Example: for ID 300, low = 0x2C and hight = 0x10, so bytes 4-5 are 0x15 0x2C.
-                var low = microphoneID & 0xff;
-                var hight = (microphoneID & 0xf00) >> 4;
-                request[4] = (byte)(Convert.ToByte(hight) + 0b101);
-                request[5] = Convert.ToByte(low);
-            }
-            else
-            {
-                request[4] = 0x05;
-                request[5] = Convert.ToByte(microphoneID);
-            }
+            // Sub-command 0x05; for ID 300 bytes 4-5 are 0x15 0x2C.
+            request[4] = 0x05;
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("EnableVote, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device EnableVote: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -749,9 +737,9 @@ namespace Telmelor.Library.Sender
         }
 
         /// <summary>
-        /// Puts a 12-bit microphone ID into the frame as EnableVote does: the low eight bits in
-        /// byte 5, bits 8-11 in the high nibble of byte 4 above the sub-command (300 with
-        /// sub-command 0x00 gives 0x10 0x2C).
+        /// Puts a 12-bit microphone ID into the frame: IDs up to 255 fit in byte 5; larger IDs put
+        /// the low eight bits in byte 5 and bits 8-11 in the high nibble of byte 4, above the
+        /// sub-command (300 with sub-command 0x00 gives 0x10 0x2C).
         /// </summary>
         private static void SetMicrophoneId(byte[] request, int microphoneID)
         {
