@@ -6,7 +6,6 @@
 //      then: dotnet run --project examples -- cameracgi 127.0.0.1 8080 admin admin
 // The library logs and swallows what goes wrong on the wire: its first error ends the example with exit code 1.
 using NLog;
-using NLog.Targets;
 using TelmelorCameraLibrary;
 
 namespace Examples;
@@ -24,9 +23,7 @@ public static class CameraCgiExample
         if (!File.Exists("appsettings.json"))
             Directory.SetCurrentDirectory(AppContext.BaseDirectory);
 
-        var errors = new MemoryTarget { Layout = "${message} ${exception:format=message}" };
-        LogManager.Setup().LoadConfiguration(c => c.ForLogger().FilterMinLevel(LogLevel.Error).WriteTo(errors));
-
+        var errors = new LoggedErrors();
         TelmelorCamera camera = new(args[0], int.Parse(args[1]), args[2], args[3], LogManager.GetLogger("CameraCgi"));
         try
         {
@@ -46,11 +43,8 @@ public static class CameraCgiExample
             Console.Error.WriteLine($"camera error: {e.Message}");
             return 1;
         }
-        if (errors.Logs.Count > 0)
-        {
-            Console.Error.WriteLine($"camera error: {errors.Logs[0]}");
+        if (errors.Failed())
             return 1;
-        }
         Console.WriteLine($"moved, zoomed, stored and recalled preset {preset} on {camera.IpAddress}");
         return 0;
     }

@@ -6,7 +6,6 @@
 //                       dotnet run --project examples -- cameramanager 127.0.0.1 8081
 // 008 logs and swallows what goes wrong on the wire: its first error ends the example with exit code 1.
 using NLog;
-using NLog.Targets;
 using Telmelor.Camera.Manager;
 
 namespace Examples;
@@ -20,8 +19,7 @@ public static class CameraManagerExample
             Console.Error.WriteLine("usage: cameramanager <address>[,<address>...] [port] [user] [password]");
             return 1;
         }
-        var errors = new MemoryTarget { Layout = "${message} ${exception:format=message}" };
-        LogManager.Setup().LoadConfiguration(c => c.ForLogger().FilterMinLevel(LogLevel.Error).WriteTo(errors));
+        var errors = new LoggedErrors();
         var addresses = args[0].Split(',');
         var manager = new TelmelorCameraManager(true, LogManager.GetLogger("CameraManager"))
         {
@@ -33,7 +31,7 @@ public static class CameraManagerExample
         manager.Events.ManagerReady += (_, _) => ready.TrySetResult();
 
         await manager.AddCameras(addresses, forceHome: true);
-        if (Failed(errors))
+        if (errors.Failed())
             return 1;
         await ready.Task.WaitAsync(TimeSpan.FromSeconds(30));
         Console.WriteLine($"ManagerReady: {addresses.Length} camera(s) connected");
@@ -46,16 +44,9 @@ public static class CameraManagerExample
         manager.CallPosition(addresses[0], 1);
         manager.TestCamera();
         await Task.Delay(1000);
-        if (Failed(errors))
+        if (errors.Failed())
             return 1;
         Console.WriteLine($"{addresses[0]}: moved left, stopped, preset 1 stored and recalled");
         return 0;
-    }
-
-    private static bool Failed(MemoryTarget errors)
-    {
-        if (errors.Logs.Count > 0)
-            Console.Error.WriteLine($"camera error: {errors.Logs[0]}");
-        return errors.Logs.Count > 0;
     }
 }
