@@ -121,6 +121,11 @@ namespace Global.Pinger
             catch (Exception ex)
             {
                 Logger?.Info(ex, "ICMP: PingTimer_Elapsed ERROR: " + ralreRo.Helper.Global.Dumper.Dump(e, Newtonsoft.Json.Formatting.Indented));
+                this.MissingPings++;
+                if (this.MissingPings > this.AllowedMissingPingsInRow && !this.IsMissing) {
+                    this.IsMissing = true;
+                    this.Events.HandlerEndpointMissing(this, new EndpointMissingArgs(this.Endpoint));
+                }
             }
         }
 
@@ -169,12 +174,13 @@ namespace Global.Pinger
         }
 
         /// <summary>
-        /// Blocks for up to 10 seconds and shares the same Ping instance as the timer; it neither
+        /// Blocks for up to 10 seconds and uses its own Ping instance, separate from the timer; it neither
         /// touches the miss counter nor raises events.
         /// </summary>
         public bool IsReachable()
         {
-            PingReply reply = this._ping.Send(this.Endpoint, Convert.ToInt32(TimeSpan.FromSeconds(10).TotalMilliseconds));
+            using Ping ping = new Ping();
+            PingReply reply = ping.Send(this.Endpoint, Convert.ToInt32(TimeSpan.FromSeconds(10).TotalMilliseconds));
             if (reply == null)
             {
                 return false;
