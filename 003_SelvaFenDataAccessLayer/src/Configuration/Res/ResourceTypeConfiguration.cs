@@ -16,27 +16,26 @@ namespace SelvaFen.DataAccessLayer.Configuration.Res
         /// <param name="builder"></param>
         public void Configure(EntityTypeBuilder<ResourceType> builder)
         {
-            // Guid.NewGuid and DateTime.Now give new values each time the model is built, so seed
-            // rows differ on every build and each new migration may delete and reinsert them with
-            // new keys.
+            // Seed rows keep the keys and dates that the migrations stored, so the model is the same
+            // on every build and new migrations leave the existing rows in place.
             builder.HasData(
                 new ResourceType
                 {
-                    Id = Guid.NewGuid(),
+                    Id = new Guid("be703934-8007-453a-8faa-bb55d3072816"),
                     Name = "Archive (.zip)",
-                    Created = DateTime.Now,
+                    Created = new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7694),
                     Description = "Plik archiwum .zip",
                     IsDeleted = false,
-                    Updated = DateTime.Now
+                    Updated = new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7696)
                 },
                 new ResourceType
                 {
-                    Id = Guid.NewGuid(),
+                    Id = new Guid("bdba3406-2ac4-4f69-840d-5a66f4484efa"),
                     Name = "Image",
-                    Created = DateTime.Now,
+                    Created = new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7699),
                     Description = "Plik grafiki",
                     IsDeleted = false,
-                    Updated = DateTime.Now
+                    Updated = new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7701)
                 }
             );
         }
