@@ -374,17 +374,6 @@ namespace SelvaFen.DataAccessLayer.Migrations
                     { new Guid("b2b64a07-65c9-4574-8446-59d4307bff1d"), "Przeciw-2023-01-13 12:49:32.706751", new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7521), "Głos Przeciw", false, "Przeciw", new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7522), 1 },
                     { new Guid("ee18a0dc-63d9-437f-b84a-7adbd10ae247"), "Za-2023-01-13 12:49:32.706749", new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7508), "Głos za", false, "Za", new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7510), 0 }
                 });
-
-            // ResourceTypes has a unique index on Name. These inserts succeed only while no other
-            // row named "Image" or "Archive (.zip)" exists in the table.
-            migrationBuilder.InsertData(
-                table: "ResourceTypes",
-                columns: new[] { "Id", "Created", "Description", "IsDeleted", "Name", "Updated" },
-                values: new object[,]
-                {
-                    { new Guid("bdba3406-2ac4-4f69-840d-5a66f4484efa"), new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7699), "Plik grafiki", false, "Image", new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7701) },
-                    { new Guid("be703934-8007-453a-8faa-bb55d3072816"), new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7694), "Plik archiwum .zip", false, "Archive (.zip)", new DateTime(2023, 1, 13, 12, 49, 32, 706, DateTimeKind.Local).AddTicks(7696) }
-                });
         }
     }
 }
