@@ -17,7 +17,7 @@ namespace SelvaFen.DataAccessLayer.Models.Database.MSSQL.AppLogs
         public Guid LogDeviceTypeID { get; set; }
         public LogDeviceType LogDeviceType {  get; set; }
 
-        [ForeignKey("LogEntryBlob")]
+        [ForeignKey("Entry")]
         public Guid EntryID { get; set; }
         public LogEntryBlob Entry { get; set; }
     }
