@@ -22,7 +22,7 @@ namespace SelvaFen.DataAccessLayer.Models.Database.MSSQL.AppLogs
         public Guid LogTypeID { get; set; }
         public LogType LogType { get; set; }
 
-        [ForeignKey("IntegrationRelease")]
+        [ForeignKey("Release")]
         public int ReleaseID { get; set; }
         public IntegrationRelease Release { get; set; }
 
