@@ -12,7 +12,7 @@ namespace SelvaFen.DataAccessLayer.Models.Database.MSSQL.AppLogs
     {
         public DateTime Timestamp { get; set; }
 
-        [ForeignKey("LogEntryBlob")]
+        [ForeignKey("LogEntry")]
         public Guid LogEntryID { get; set; }
         public LogEntryBlob LogEntry { get; set; }
     }
