@@ -29,7 +29,7 @@ namespace SelvaFen.DataAccessLayer.Models.Database.MSSQL.AppLogs
         public Guid LogMicrophoneTypeID { get; set; }
         public LogMicrophoneType LogMicrophoneType { get; set; }
 
-        [ForeignKey("LogEntryBlob")]
+        [ForeignKey("LogEntry")]
         public Guid LogEntryID { get; set; }
         public LogEntryBlob LogEntry { get; set; }
     }
