@@ -16,14 +16,14 @@ public class LogVoteEntry : LogBaseEntry
     /// <summary>
     /// The Resulting Vote of the Transaction
     /// </summary>
-    [ForeignKey(nameof(LogVoteResultType))]
+    [ForeignKey(nameof(ResultType))]
     public Guid ResultTypeID { get; set; }
     public LogVoteResultType ResultType { get; set; }
 
     /// <summary>
     /// The response Blob for this response
     /// </summary>
-    [ForeignKey(nameof(LogEntryBlob))]
+    [ForeignKey(nameof(LogEntry))]
     public Guid LogEntryID { get; set; }
     public LogEntryBlob LogEntry { get; set; }
 }
