@@ -27,7 +27,7 @@ public class IntegrationRelease : BaseEntity
     /// The file, publication and status links are all optional keys, so a release row can be saved
     /// before any of them is set.
     /// </summary>
-    [ForeignKey("Resource")]
+    [ForeignKey("File")]
     public Guid? FileID { get; set; }
     public virtual Resource? File { get; set; }
 
