@@ -20,7 +20,7 @@ public class IntegrationReleaseChanges : BaseEntity
     /// </summary>
     public string? Change { get; set; }
 
-    [ForeignKey("IntegrationRelease")]
+    [ForeignKey("Release")]
     public int ReleaseID { get; set; }
     public IntegrationRelease? Release { get; set; }
 
