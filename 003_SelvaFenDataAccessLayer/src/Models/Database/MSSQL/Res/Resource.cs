@@ -40,7 +40,7 @@ public class Resource : BaseEntity
     [Required]
     public string Checksum { get; set; }
 
-    [ForeignKey("ResourceType")]
+    [ForeignKey("Type")]
     public Guid? TypeID { get; set; }
     public virtual ResourceType? Type { get; set; }
     public virtual ICollection<IntegrationRelease> IntegrationReleases { get; set; }
