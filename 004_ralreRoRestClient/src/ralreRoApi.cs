@@ -125,8 +125,8 @@ internal sealed class ralreRoApi : IeSesjaApi
         }
         catch (Exception ex)
         {
-            // Every method logs the failure and rethrows with throw; so the original stack trace
-            // is kept for the caller.
+            // Every method that returns a Task logs the failure and rethrows with throw; so the
+            // original stack trace is kept for the caller.
             _logger.LogError(ex,"ralreRo GetKid error");
             throw;
         }
@@ -444,7 +444,6 @@ internal sealed class ralreRoApi : IeSesjaApi
         catch (Exception e)
         {
             _logger.LogError(e, "ralreRo CheckDisscus error");
-            throw;
         }
     }
 
