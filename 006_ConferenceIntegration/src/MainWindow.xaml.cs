@@ -101,13 +101,16 @@ namespace ConferenceIntegration
         }
 
         /// <summary>
-        /// Closed fires only after Closing has accepted the close. Because the handler is async
-        /// void, the service call runs without the window waiting for it.
+        /// Closed fires only after Closing has accepted the close. The service call runs on a
+        /// worker thread and the window waits for it before shutdown continues.
         /// </summary>
-        private async void MainWindow_Closed(object? sender, EventArgs e)
+        private void MainWindow_Closed(object? sender, EventArgs e)
         {
-            await integrationService.ClosingApp();
-            await Task.Delay(500);
+            Task.Run(async () =>
+            {
+                await integrationService.ClosingApp();
+                await Task.Delay(500);
+            }).GetAwaiter().GetResult();
         }
 
         /// <summary>
