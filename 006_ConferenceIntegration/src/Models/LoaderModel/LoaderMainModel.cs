@@ -75,18 +75,19 @@ namespace ConferenceIntegration.Models.LoaderModel
             {
                 _additionalText = value;
                 NotifyPropertyChanged();
+                NotifyPropertyChanged("ShowAdditionalText");
             }
         }
 
         /// <summary>
-        /// Depends only on _additionalText. The AdditionalText setter does not raise a change for
+        /// Depends only on _additionalText. The AdditionalText setter also raises a change for
         /// this property.
         /// </summary>
         public Visibility ShowAdditionalText
         {
             get
             {
-                if (!String.IsNullOrEmpty(_additionalText)) return Visibility.Collapsed;
+                if (String.IsNullOrEmpty(_additionalText)) return Visibility.Collapsed;
                 return Visibility.Visible;
             }
         }
