@@ -28,7 +28,11 @@ public class MicrophoneGlobalModel : INotifyPropertyChanged
         }
         set
         {
+            if (_microphoneItems != null)
+                _microphoneItems.CustomPropertyChanged -= _microphoneItems_CustomPropertyChanged;
             _microphoneItems = value;
+            if (_microphoneItems != null)
+                _microphoneItems.CustomPropertyChanged += _microphoneItems_CustomPropertyChanged;
             NotifyPropertyChanged();
         }
     }
