@@ -346,7 +346,7 @@ namespace ConferenceIntegration.Services
                     _telmelorDevice.LogoutMicrophone(userByNfc.LoggedMicID);
                     _telmelorDevice.LoginMicrophone(e.Microphone);
                     // LoginUser is async void and is not awaited, so a failed presence report
-                    // surfaces only as an unobserved exception, not in this catch block.
+                    // is logged inside LoginUser, not in this catch block.
                     LoginUser(userByNfc, new string(e.NFC), e.Microphone);
                 }
             }
@@ -477,12 +477,20 @@ namespace ConferenceIntegration.Services
                     break;
             }
 
-            bool result = await _ralreRoApi.SetPresence(user.Uid, PresenceStatus.Presence, microphoneId);
+            bool result;
+            try
+            {
+                result = await _ralreRoApi.SetPresence(user.Uid, PresenceStatus.Presence, microphoneId);
+            }
+            catch (Exception ex)
+            {
+                _logger.LogError(ex, nameof(LoginUser));
+                result = false;
+            }
             if (!result)
             {
-                // The caller does not await this method, so this exception does not reach its
-                // catch block.
-                throw new Exception("Nie udało się zgłosić obecnoścni w eSesji -> przerywam procedur");
+                // The caller does not await this method, so the failure is logged here.
+                _logger.LogError("Nie udało się zgłosić obecnoścni w eSesji -> przerywam procedur");
             }
         }
     }
