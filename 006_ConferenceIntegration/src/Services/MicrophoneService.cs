@@ -281,6 +281,8 @@ namespace ConferenceIntegration.Services
             // the await does not reach the caller.
             Application.Current.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(async () =>
                    {
+                     try
+                     {
 
                        var results = await _ralreRoClient.GetMicList();
 
@@ -323,6 +325,11 @@ namespace ConferenceIntegration.Services
                            }
                        }
 
+                     }
+                     catch (Exception ex)
+                     {
+                         _logger.LogError(ex, nameof(UpdateMicrophonesData));
+                     }
                    }));
 
         }
