@@ -71,7 +71,16 @@ namespace ConferenceIntegration.Services
                     {
                         _logger.LogDebug("Próba {attempt} wysyłki: Uid: {uid}, VoteID: {voteId}, VoteResult: {voteResult}", localCopy.Attempt, localCopy.Uid, localCopy.VoteID, localCopy.VoteResult);
 
-                        var res = await _ralreRoClient.SetVote(localCopy.Uid.ToString(), localCopy.VoteID.ToString(), localCopy.VoteResult);
+                        bool res;
+                        try
+                        {
+                            res = await _ralreRoClient.SetVote(localCopy.Uid.ToString(), localCopy.VoteID.ToString(), localCopy.VoteResult);
+                        }
+                        catch (Exception ex)
+                        {
+                            _logger.LogError(ex, nameof(SendVote));
+                            res = false;
+                        }
 
                         // Only a true result counts as delivered. The user is marked Voted only
                         // then, and that is the state BlockChangeVote checks.
@@ -102,8 +111,8 @@ namespace ConferenceIntegration.Services
                 }
                 catch (Exception ex)
                 {
-                    // An exception from SetVote ends the loop at once and shows no notification;
-                    // only a false result is retried or reported to the user.
+                    // An exception from SetVote is handled as a false result inside the loop;
+                    // any other exception ends the loop and shows no notification.
                     _logger.LogError(ex, nameof(SendVote));
                 }
             });
