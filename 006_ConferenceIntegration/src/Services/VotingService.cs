@@ -356,6 +356,7 @@ namespace ConferenceIntegration.Services
                 // press can reach the result handler only once the model carries the new vote.
                 _usersService.ResetAllUserVoteState();
 
+                _microphoneVotingResult.Stop();
                 _mainModel.Voting.Id = e.VoteID;
                 // SignIn makes the mapper turn every press into YES.
                 _mainModel.Voting.Mode = e.IsCheckPresent ? VotingMode.SignIn : VotingMode.Voting;
