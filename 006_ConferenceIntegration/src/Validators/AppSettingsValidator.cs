@@ -45,7 +45,7 @@ namespace ConferenceIntegration.Validators
 
         public static bool ValidateIp(string ipString)
         {
-            if (ipString.Count(c => c == '.') != 3) return false;
+            if (ipString == null || ipString.Count(c => c == '.') != 3) return false;
             return IPAddress.TryParse(ipString, out _);
         }
     }
