@@ -431,9 +431,13 @@ public partial class CameraControl : UserControl
             _camerasService.SetManualCamera(cameraIpAddress);
             // Only a playing stream is stopped before switching, so a paused stream is not stopped
             // first.
-            if (MyControl.SourceProvider.MediaPlayer.IsPlaying())
-                System.Threading.ThreadPool.QueueUserWorkItem(_ => MyControl.SourceProvider.MediaPlayer.Stop());
-            System.Threading.ThreadPool.QueueUserWorkItem(_ => MyControl.SourceProvider.MediaPlayer.Play(new Uri($"rtsp://{cameraIpAddress}/2")));
+            bool wasPlaying = MyControl.SourceProvider.MediaPlayer.IsPlaying();
+            System.Threading.ThreadPool.QueueUserWorkItem(_ =>
+            {
+                if (wasPlaying)
+                    MyControl.SourceProvider.MediaPlayer.Stop();
+                MyControl.SourceProvider.MediaPlayer.Play(new Uri($"rtsp://{cameraIpAddress}/2"));
+            });
         }
         catch (Exception ex)
         {
