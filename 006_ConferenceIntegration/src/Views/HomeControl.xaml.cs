@@ -165,6 +165,14 @@ namespace ConferenceIntegration.Views
                 {
                     logger.LogError(ioExp, ioExp.Message);
                     Debug.WriteLine(ioExp.Message);
+
+                    mainModel.AppCursor = System.Windows.Input.Cursors.Arrow;
+                    mainModel.ApplicationComponentStatus.ActualApplicationState = mainModel.ControlUnitInfo.IsConnected
+                        ? ApplicationComponentState.Connected
+                        : ApplicationComponentState.Disconnected;
+                    DispatherUIHelper.UpdateButtonState(zatwierdzBtn, true);
+
+                    System.Windows.MessageBox.Show(languageSwitcher.GetTransalte("HomeViewButtonCannotConnectMessage"));
                 }
                 catch (Exception exp)
                 {
