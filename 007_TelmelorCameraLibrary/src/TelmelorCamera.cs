@@ -239,7 +239,7 @@ namespace TelmelorCameraLibrary
             Task.Run(async () =>
             {
                 await Api.PZT.SetPosition(Position);
-            });
+            }).GetAwaiter().GetResult();
         }
 
         /// <summary>
