@@ -59,8 +59,8 @@ namespace Telmelor.CameraLibraryOnvif.Components
             try
             {
                 await GetCameraConfiguration();
-                // GetCameraConfiguration logs and swallows its own errors, so this event fires
-                // even when a camera query failed.
+                // GetCameraConfiguration logs its own errors and rethrows them, so this event fires
+                // only when every camera query succeeded.
                 Events.HandlerComponentConnected(this, new ComponentConnectedArgs(this.ComponentType));
             }
             catch (Exception ex)
@@ -110,6 +110,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
                 catch (Exception ex)
                 {
                     _logger.LogError(ex, "Camera [" + _cameraParametrize.IpAddress + "] -> GetCameraConfiguration");
+                    throw;
                 }
                 finally
                 {
