@@ -36,6 +36,8 @@ namespace Telmelor.Library.SenderManager
 
         private Queue<SendQueueItem> commands = new Queue<SendQueueItem>();
 
+        private readonly object sendLock = new object();
+
         private readonly System.Timers.Timer senderTimer;
         private readonly System.Timers.Timer monitorTimer;
 
@@ -95,11 +97,15 @@ namespace Telmelor.Library.SenderManager
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread; only the dequeue is under the lock, so the event is raised
-        /// outside it.
+        /// Runs on a thread-pool thread; only the dequeue is under the queue lock, so the event is raised
+        /// outside it. A tick that finds the previous send still running is skipped.
         /// </summary>
         private void SenderTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            if (!System.Threading.Monitor.TryEnter(sendLock))
+                return;
+            try
+            {
             SendQueueItem x;
             lock (this)
             {
@@ -116,6 +122,11 @@ namespace Telmelor.Library.SenderManager
 
             _logger?.LogInformation("Telegram: {0}, Typ: {1}, Czas oczekiwania na wysyłkę: {2}ms", BitConverter.ToString(x.Telegram).Replace("-", " "), x.TelegramType, (DateTime.Now - x.AddedDate).TotalMilliseconds);
             Events.HandlerRequestSendCommand(this, new RequestSendCommandArgs(x.Telegram, x.TelegramType));
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(sendLock);
+            }
         }
 
         /// <summary>
