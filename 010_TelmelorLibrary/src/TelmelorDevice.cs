@@ -249,10 +249,16 @@ namespace Telmelor.Library
             try
             {
                 _senderManager.HandShakeLock();
-                byte[] data = _sender.HandshakeRequest();
-                Events.ControlUnit.HandlerHandShakeSent(this, new Telmelor.Library.Event.ControlUnit.Args.HandShakeSentArgs());
-                Client?.Send(data);
-                _senderManager.HandShakeRelease();
+                try
+                {
+                    byte[] data = _sender.HandshakeRequest();
+                    Events.ControlUnit.HandlerHandShakeSent(this, new Telmelor.Library.Event.ControlUnit.Args.HandShakeSentArgs());
+                    Client?.Send(data);
+                }
+                finally
+                {
+                    _senderManager.HandShakeRelease();
+                }
             }
             catch (Exception exc)
             {
@@ -653,10 +659,13 @@ namespace Telmelor.Library
                 // A fresh client is built before the delay because the old one was just disposed.
                 // The new client is subscribed to the TCP events.
                 ParametrizeConnection();
-                // Waits 5000 ms before each reconnect attempt so a device that just dropped is not
+                // Waits 5000 ms before reconnecting so a device that just dropped is not
                 // hammered.
                 await Task.Delay(5000);
-                TryToConnect();
+                while (DesireState == DeviceState.Connected && Client != null && !Client.IsConnected)
+                {
+                    TryToConnect();
+                }
             }
         }
 
@@ -1096,8 +1105,8 @@ namespace Telmelor.Library
             {
                 var data = _sender.SetVoteMode(mode);
                 var data2 = _sender.EnableVotes();
-                byte[] vs = data.Concat(data2).ToArray();
-                _senderManager.AddCommand(vs, TelegramSendType.UnknowTelegram);
+                _senderManager.AddCommand(data, TelegramSendType.VoteSetMode);
+                _senderManager.AddCommand(data2, TelegramSendType.VoteEnableOnAllMicrophones);
             }
         }
 
