@@ -390,17 +390,6 @@ namespace SelvaFen.DataAccessLayer.Migrations
                     { new Guid("8e7df762-01a4-4ea8-87be-48e3cc4866b5"), "Przeciw-2023-01-13 20:36:33.695933", new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(9341), "Głos Przeciw", false, "Przeciw", new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(9342), 1 }
                 });
 
-            // ResourceTypes is not created in this method, so it must already exist, and these two
-            // Guids must not already be present there.
-            migrationBuilder.InsertData(
-                table: "ResourceTypes",
-                columns: new[] { "Id", "Created", "Description", "IsDeleted", "Name", "Updated" },
-                values: new object[,]
-                {
-                    { new Guid("50aa3251-a50a-4e26-9863-497b489bed43"), new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(9608), "Plik grafiki", false, "Image", new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(9610) },
-                    { new Guid("961bac67-371c-432b-b15d-6f77cc1bd468"), new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(9602), "Plik archiwum .zip", false, "Archive (.zip)", new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(9605) }
-                });
-
             // On each entry table, single-column indexes are created for Created, Updated,
             // IsDeleted, Kid, Rid, Token and each foreign key column. Description is nvarchar(max)
             // and is not indexed, because SQL Server cannot use such a column as an index key.
