@@ -20,8 +20,21 @@ namespace ConferenceIntegration.Tests.GlobalPinger
 
             Assert.Equal(IPStatus.Success, args.Status);
             Assert.Equal("127.0.0.1", args.Address);
-            await Task.Delay(400); // lets a tick already under way finish; IsReachable shares its Ping
             Assert.True(icmp.IsReachable());
+        }
+
+        [Fact]
+        public async Task UnresolvableHost_RaisesEndpointMissing_AfterTheAllowedMisses()
+        {
+            ICMP icmp = new("nonexistent.invalid");
+            var missing = new TaskCompletionSource<EndpointMissingArgs>();
+            icmp.Events.EndpointMissing += (_, e) => missing.TrySetResult(e);
+
+            icmp.Start();
+            EndpointMissingArgs args = await missing.Task.WaitAsync(TimeSpan.FromSeconds(20));
+            icmp.Stop();
+
+            Assert.Equal("nonexistent.invalid", args.Endpoint);
         }
     }
 }

@@ -68,6 +68,7 @@ namespace ConferenceIntegration.Tests.TelmelorCameraLibrary
 
             var ex = await Assert.ThrowsAsync<Exception>(() => ptz.MoveLeft());
             Assert.Equal("401 Unauthorized", ex.Message);
+            Assert.Equal("401 Unauthorized", Assert.ThrowsAny<Exception>(() => ptz.SetPosition(3)).Message);
         }
     }
 }

@@ -102,5 +102,20 @@ namespace ConferenceIntegration.Tests.TelmelorCameraLibraryOnvif
             Assert.Equal("Sender not authorized", Assert.IsAssignableFrom<FaultException>(error.Exception).Message);
             Assert.Equal(("admin", "wrong"), (camera.Requests.Single().Username, camera.Requests.Single().Password));
         }
+
+        [Fact]
+        public async Task ManagementInit_OnARefusedPassword_DoesNotReportConnected()
+        {
+            using var camera = new OnvifCameraStandIn(0, "admin", "secret");
+            camera.Start();
+            await using var management = Create<VisManagementComponent>(camera, "wrong");
+            bool connected = false;
+            management.Events.ComponentConnected += (_, _) => connected = true;
+
+            await management.Init();
+
+            Assert.False(connected);
+            Assert.Equal("GetDNS", camera.Requests.Single().Operation);
+        }
     }
 }

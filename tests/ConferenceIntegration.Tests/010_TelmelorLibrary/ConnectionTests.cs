@@ -39,6 +39,20 @@ namespace ConferenceIntegration.Tests.TelmelorLibrary
             Assert.Equal(2, link.Unit.Received.Count(t => t[3] == 0x00 && t[4] == 0x03));
         }
 
+        [Fact]
+        public void DisconnectWhileWaitingToReconnect_StaysDisconnected()
+        {
+            using var link = new CentralUnitLink();
+            link.Device.Events.Device.DeviceDisconnected += (_, e) => link.Log($"disconnected {e.State}");
+
+            link.Unit.DropLink();
+            link.ExpectEvents("disconnected Disconnected");
+            link.Device.Disconnect();
+
+            Thread.Sleep(6000); // past the 5 s pause before a reconnect
+            Assert.Equal(1, link.Unit.Connections);
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
