@@ -1,5 +1,5 @@
 // Stands in for the svcutil-generated client of the ONVIF device-management service
-// (ver10/device/wsdl): only the four network queries and the data 008_TelmelorCameraLibraryOnvif
+// (ver10/device/wsdl): only the four network queries and the data Telmelor.CameraLibraryOnvif (008)
 // reads, as document/literal SOAP with the XmlSerializer, following the ONVIF schema.
 using System.ServiceModel;
 using System.ServiceModel.Channels;

@@ -1,5 +1,5 @@
 // Stands in for the svcutil-generated client of the ONVIF PTZ service (ver20/ptz/wsdl): only the
-// operations and data types 008_TelmelorCameraLibraryOnvif calls, as document/literal SOAP with
+// operations and data types Telmelor.CameraLibraryOnvif (008) calls, as document/literal SOAP with
 // the XmlSerializer, so the messages follow the ONVIF schema (names, namespaces, element order).
 using System.ServiceModel;
 using System.ServiceModel.Channels;

@@ -1,5 +1,5 @@
 // Stands in for the SuperSimpleTcp package (not served here): the settings, statistics, events
-// and event args that 010_TelmelorLibrary uses with SimpleTcpClient.
+// and event args that Telmelor.Library (010) uses with SimpleTcpClient.
 
 namespace SuperSimpleTcp
 {

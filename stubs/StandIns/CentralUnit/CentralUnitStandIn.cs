@@ -1,4 +1,4 @@
-// Stands in for the conference central unit that 010_TelmelorLibrary drives over TCP: it takes the
+// Stands in for the conference central unit that Telmelor.Library (010) drives over TCP: it takes the
 // app's 8-byte telegrams (00 06 00 GG SS PP FC FC) and answers in the unit's frames (5-byte
 // FE .. FC telegrams, 24-byte 00 16 1x tables, the 123-byte configuration dump).
 using System.Net;

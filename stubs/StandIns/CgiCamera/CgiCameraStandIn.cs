@@ -1,4 +1,4 @@
-// Stands in for an HTTP-CGI PTZ camera driven by 007_TelmelorCameraLibrary: it records every GET
+// Stands in for an HTTP-CGI PTZ camera driven by TelmelorCameraLibrary (007): it records every GET
 // (path and query, as sent) with the Basic credentials it carried, and answers 200. Given a user
 // and password, it answers 401 with a short body to requests that carry other credentials.
 using System.Text;

@@ -1,5 +1,5 @@
 // Stands in for an ONVIF PTZ camera: SOAP 1.1 over plain HTTP at /onvif/PTZ (ver20/ptz/wsdl) and
-// /onvif/device_service (ver10/device/wsdl), with the operations 008_TelmelorCameraLibraryOnvif
+// /onvif/device_service (ver10/device/wsdl), with the operations Telmelor.CameraLibraryOnvif (008)
 // sends. It checks the WS-Security UsernameToken (PasswordText), keeps a pan/tilt/zoom position
 // that continuous moves drive over time, stops and home/preset calls set, stores presets, and
 // records every request.

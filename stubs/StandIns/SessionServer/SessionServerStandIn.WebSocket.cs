@@ -1,4 +1,4 @@
-// Stands in for the session server's WebSocket push channel that 012_ralreRoWebSocketClient
+// Stands in for the session server's WebSocket push channel that ralreRo.WebSocketClient (012)
 // listens on: GET on any path with `?rid=<room>` upgrades to a WebSocket for the room set in
 // Rid (another room, or none, gets 404). The server sends JSON text messages and reads nothing
 // but the client's close:

@@ -1,4 +1,4 @@
-// Stands in for the session server's REST part that 004_ralreRoRestClient calls: form POSTs to
+// Stands in for the session server's REST part that ralreRo.Rest.Client (004) calls: form POSTs to
 // <base>/getkid.asp, getrid.asp (the room, Rid), getmics.asp, getcams.asp, discuss_new.asp, getdiscussion.asp,
 // enablefirstinqueue.asp, presence.asp, getpresence_ralrero.asp and sendvote.asp, under any path
 // prefix (the app's base looks like http://127.0.0.1:<port>/xml/v3/). It keeps the state a test sets
