@@ -150,7 +150,7 @@ namespace TelmelorCameraLibrary
         {
             PanSpeed = NormalizePanSpeed(PanSpeed);
             TiltSpeed = NormalizeTiltSpeed(TiltSpeed);
-            await Api.PZT.MoveLeft(PanSpeed, TiltSpeed);
+            await Api.PTZ.MoveLeft(PanSpeed, TiltSpeed);
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace TelmelorCameraLibrary
         {
             PanSpeed = NormalizePanSpeed(PanSpeed);
             TiltSpeed = NormalizeTiltSpeed(TiltSpeed);
-            await Api.PZT.MoveRight(PanSpeed, TiltSpeed);
+            await Api.PTZ.MoveRight(PanSpeed, TiltSpeed);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace TelmelorCameraLibrary
         {
             PanSpeed = NormalizePanSpeed(PanSpeed);
             TiltSpeed = NormalizeTiltSpeed(TiltSpeed);
-            await Api.PZT.MoveUp(PanSpeed, TiltSpeed);
+            await Api.PTZ.MoveUp(PanSpeed, TiltSpeed);
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace TelmelorCameraLibrary
         {
             PanSpeed = NormalizePanSpeed(PanSpeed);
             TiltSpeed = NormalizeTiltSpeed(TiltSpeed);
-            await Api.PZT.MoveDown(PanSpeed, TiltSpeed);
+            await Api.PTZ.MoveDown(PanSpeed, TiltSpeed);
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace TelmelorCameraLibrary
         {
             PanSpeed = NormalizePanSpeed(PanSpeed);
             TiltSpeed = NormalizeTiltSpeed(TiltSpeed);
-            await Api.PZT.MoveStop(PanSpeed, TiltSpeed);
+            await Api.PTZ.MoveStop(PanSpeed, TiltSpeed);
         }
 
 
@@ -221,7 +221,7 @@ namespace TelmelorCameraLibrary
         {
             PanSpeed = NormalizePanSpeed(PanSpeed);
             TiltSpeed = NormalizeTiltSpeed(TiltSpeed);
-            await Api.PZT.MoveHome(PanSpeed, TiltSpeed);
+            await Api.PTZ.MoveHome(PanSpeed, TiltSpeed);
         }
 
 
@@ -238,7 +238,7 @@ namespace TelmelorCameraLibrary
             if (Position < 0) throw new ArgumentOutOfRangeException("Nr pozycji do zapamiętania jest spoza dozwolonego zakresu");
             Task.Run(async () =>
             {
-                await Api.PZT.SetPosition(Position);
+                await Api.PTZ.SetPosition(Position);
             }).GetAwaiter().GetResult();
         }
 
@@ -256,7 +256,7 @@ namespace TelmelorCameraLibrary
             Task.Run(() =>
             {
                 Logger?.Info("TelmelorCamera:CallPosition() Wywołanie");
-                Api.PZT.CallPosition(Position);
+                Api.PTZ.CallPosition(Position);
                 Logger?.Info("TelmelorCamera:CallPosition() Pozycję uzyskano");
             });
         }
@@ -271,7 +271,7 @@ namespace TelmelorCameraLibrary
         public async Task FocusIn(int FocusSpeed = 5)
         {
             FocusSpeed = NormalizeFocusSpeed(FocusSpeed);
-            await Api.PZT.FocusIn(FocusSpeed);
+            await Api.PTZ.FocusIn(FocusSpeed);
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace TelmelorCameraLibrary
         public async Task FocusOut(int FocusSpeed = 5)
         {
             FocusSpeed = NormalizeFocusSpeed(FocusSpeed);
-            await Api.PZT.FocusOut(FocusSpeed);
+            await Api.PTZ.FocusOut(FocusSpeed);
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace TelmelorCameraLibrary
         public async Task FocusStop(int FocusSpeed = 5)
         {
             FocusSpeed = NormalizeFocusSpeed(FocusSpeed);
-            await Api.PZT.FocusStop(FocusSpeed);
+            await Api.PTZ.FocusStop(FocusSpeed);
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace TelmelorCameraLibrary
         public async Task ZoomIn(int ZoomSpeed = 5)
         {
             ZoomSpeed = NormalizeZoomSpeed(ZoomSpeed);
-            await Api.PZT.ZoomIn(ZoomSpeed);
+            await Api.PTZ.ZoomIn(ZoomSpeed);
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace TelmelorCameraLibrary
         public async Task ZoomOut(int ZoomSpeed = 5)
         {
             ZoomSpeed = NormalizeZoomSpeed(ZoomSpeed);
-            await Api.PZT.ZoomOut(ZoomSpeed);
+            await Api.PTZ.ZoomOut(ZoomSpeed);
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace TelmelorCameraLibrary
         public async Task ZoomStop(int ZoomSpeed = 5)
         {
             ZoomSpeed = NormalizeZoomSpeed(ZoomSpeed);
-            await Api.PZT.ZoomStop(ZoomSpeed);
+            await Api.PTZ.ZoomStop(ZoomSpeed);
         }
 
 

@@ -3,7 +3,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Telmelor.CameraLibraryOnvif.Models;
 using System.ServiceModel.Channels;
 using System.ServiceModel;
-using Pzt;
+using Ptz;
 using Telmelor.CameraLibraryOnvif.Components.Interfaces;
 using Telmelor.CameraLibraryOnvif.Components.VisPTZ.Events;
 using Telmelor.CameraLibraryOnvif.Components.VisPTZ.Events.Args;

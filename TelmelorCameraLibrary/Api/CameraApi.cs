@@ -1,8 +1,8 @@
 using TelmelorCameraLibrary.Api.Client;
 using TelmelorCameraLibrary.Api.Parser;
 using TelmelorCameraLibrary.Api.Parser.Interface;
-using TelmelorCameraLibrary.Api.PZT;
-using TelmelorCameraLibrary.Api.PZT.Interface;
+using TelmelorCameraLibrary.Api.PTZ;
+using TelmelorCameraLibrary.Api.PTZ.Interface;
 using TelmelorCameraLibrary.Struct.Camera;
 using TelmelorCameraLibrary.Struct.Setting;
 
@@ -28,9 +28,9 @@ namespace TelmelorCameraLibrary.Api
         /// </summary>
         private IEndpointParser EndpointParser = new EndpointParser();
         /// <summary>
-        /// Api PZT (Pan Zoom Tilt)
+        /// PTZ API (pan, tilt, zoom)
         /// </summary>
-        public IPZTApi PZT { get; private set; } = null;
+        public IPTZApi PTZ { get; private set; } = null;
 
         private readonly NLog.Logger Logger = null;
 
@@ -47,7 +47,7 @@ namespace TelmelorCameraLibrary.Api
             this.Logger = Logger;
             Client = new ApiClient(Setting, this.CameraSetting, this.Logger);
             
-            PZT = new PZTApi(Setting, Client, this.Logger); 
+            PTZ = new PTZApi(Setting, Client, this.Logger); 
         }
     }
 }

@@ -5,7 +5,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Xml.Serialization;
 
-namespace Pzt
+namespace Ptz
 {
     internal static class Ns
     {
@@ -13,7 +13,7 @@ namespace Pzt
         public const string Schema = "http://www.onvif.org/ver10/schema";
     }
 
-    [ServiceContract(Namespace = Ns.Ptz, ConfigurationName = "Pzt.PTZ")]
+    [ServiceContract(Namespace = Ns.Ptz, ConfigurationName = "Ptz.PTZ")]
     public interface PTZ
     {
         [OperationContract(Action = Ns.Ptz + "/GetPresets", ReplyAction = "*")]

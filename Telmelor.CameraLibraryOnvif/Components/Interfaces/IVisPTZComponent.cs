@@ -1,4 +1,4 @@
-using Pzt;
+using Ptz;
 using Telmelor.CameraLibraryOnvif.Components.VisPTZ.Events;
 
 namespace Telmelor.CameraLibraryOnvif.Components.Interfaces

@@ -1,4 +1,4 @@
-using TelmelorCameraLibrary.Struct.Setting.Api.PZT;
+using TelmelorCameraLibrary.Struct.Setting.Api.PTZ;
 
 namespace TelmelorCameraLibrary.Struct.Setting.Api
 {
@@ -6,6 +6,6 @@ namespace TelmelorCameraLibrary.Struct.Setting.Api
     {
         public string Schema { get; set; } = string.Empty;
         public string Base { get; set; } = string.Empty;
-        public ApiPZTSetting PZT { get; set; } = new ApiPZTSetting();
+        public ApiPTZSetting PTZ { get; set; } = new ApiPTZSetting();
     }
 }

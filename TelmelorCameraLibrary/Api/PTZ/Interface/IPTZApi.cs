@@ -1,9 +1,9 @@
 using System.Threading.Tasks;
 using TelmelorCameraLibrary.Api.Client;
 
-namespace TelmelorCameraLibrary.Api.PZT.Interface
+namespace TelmelorCameraLibrary.Api.PTZ.Interface
 {
-    internal interface IPZTApi
+    internal interface IPTZApi
     {
         /// <summary>
         /// Patrzeć w lewo

@@ -1,6 +1,6 @@
-namespace TelmelorCameraLibrary.Struct.Setting.Api.PZT
+namespace TelmelorCameraLibrary.Struct.Setting.Api.PTZ
 {
-    internal class ApiPZTSetting
+    internal class ApiPTZSetting
     {
         public string CallPosition { get; set; } = string.Empty;
         public string SetPosition { get; set; } = string.Empty;

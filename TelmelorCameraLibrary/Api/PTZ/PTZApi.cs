@@ -3,13 +3,13 @@ using System.Threading.Tasks;
 using TelmelorCameraLibrary.Api.Client;
 using TelmelorCameraLibrary.Api.Parser;
 using TelmelorCameraLibrary.Api.Parser.Interface;
-using TelmelorCameraLibrary.Api.PZT.Interface;
+using TelmelorCameraLibrary.Api.PTZ.Interface;
 using TelmelorCameraLibrary.Struct.Camera;
 using TelmelorCameraLibrary.Struct.Setting;
 
-namespace TelmelorCameraLibrary.Api.PZT
+namespace TelmelorCameraLibrary.Api.PTZ
 {
-    internal class PZTApi: IPZTApi
+    internal class PTZApi: IPTZApi
     {
         /// <summary>
         /// Ustawienia biblioteki
@@ -21,7 +21,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         private readonly ApiClient Client = null;
         private IEndpointParser EndpointParser = new EndpointParser();
         private readonly NLog.Logger Logger = null;
-        public PZTApi(LibSetting setting, ApiClient client, NLog.Logger logger)
+        public PTZApi(LibSetting setting, ApiClient client, NLog.Logger logger)
         {
             Setting = setting;
             Client = client;
@@ -34,7 +34,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task FocusIn(int FocusSpeed = 5)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.FocusIn, FocusSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.FocusIn, FocusSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
             
         }
@@ -45,7 +45,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task FocusOut(int FocusSpeed = 5)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.FocusOut, FocusSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.FocusOut, FocusSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
             
         }
@@ -57,7 +57,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task FocusStop(int FocusSpeed = 5)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.FocusStop, FocusSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.FocusStop, FocusSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
             
         }
@@ -69,7 +69,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task MoveDown(int PanSpeed = 10, int TiltSpeed = 10)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.MoveDown, PanSpeed, TiltSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.MoveDown, PanSpeed, TiltSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
             
         }
@@ -80,7 +80,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task MoveLeft(int PanSpeed = 10, int TiltSpeed = 10)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.MoveLeft, PanSpeed, TiltSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.MoveLeft, PanSpeed, TiltSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
             
         }
@@ -91,7 +91,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task MoveRight(int PanSpeed = 10, int TiltSpeed = 10)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.MoveRight, PanSpeed, TiltSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.MoveRight, PanSpeed, TiltSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
             
         }
@@ -102,7 +102,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task MoveStop(int PanSpeed = 10, int TiltSpeed = 10)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.MoveStop, PanSpeed, TiltSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.MoveStop, PanSpeed, TiltSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
             
         }
@@ -114,7 +114,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         public async Task MoveUp(int PanSpeed = 10, int TiltSpeed = 10)
         {
         
-            string request = EndpointParser.Get(Setting.Api.PZT.MoveUp, PanSpeed, TiltSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.MoveUp, PanSpeed, TiltSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
             
         }
@@ -128,7 +128,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         public async Task MoveHome(int PanSpeed = 10, int TiltSpeed = 10)
         {
 
-            string request = EndpointParser.Get(Setting.Api.PZT.MoveHome, PanSpeed, TiltSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.MoveHome, PanSpeed, TiltSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
 
         }
@@ -141,7 +141,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         public async Task SetPosition(int Position)
         {
 
-            string request = EndpointParser.Get(Setting.Api.PZT.SetPosition, Position);
+            string request = EndpointParser.Get(Setting.Api.PTZ.SetPosition, Position);
             System.IO.Stream res = await Client.GetRawAsync(request);
 
         }
@@ -156,7 +156,7 @@ namespace TelmelorCameraLibrary.Api.PZT
 
             try
             {
-                string request = EndpointParser.Get(Setting.Api.PZT.CallPosition, Position);
+                string request = EndpointParser.Get(Setting.Api.PTZ.CallPosition, Position);
                 System.IO.Stream res = await Client.GetRawAsync(request);
             }
             catch (Exception ex)
@@ -171,7 +171,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task ZoomIn(int ZoomSpeed = 5)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.ZoomIn, ZoomSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.ZoomIn, ZoomSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
         }
 
@@ -181,7 +181,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task ZoomOut(int ZoomSpeed = 5)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.ZoomOut, ZoomSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.ZoomOut, ZoomSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
         }
 
@@ -191,7 +191,7 @@ namespace TelmelorCameraLibrary.Api.PZT
         /// <returns></returns>
         public async Task ZoomStop(int ZoomSpeed = 5)
         {
-            string request = EndpointParser.Get(Setting.Api.PZT.ZoomStop, ZoomSpeed);
+            string request = EndpointParser.Get(Setting.Api.PTZ.ZoomStop, ZoomSpeed);
             System.IO.Stream res = await Client.GetRawAsync(request);
         }
 
