@@ -98,7 +98,7 @@ namespace TelmelorCameraLibrary
         /// <returns></returns>
         private int NormalizePanSpeed(int PanSpeed)
         {
-            if (PanSpeed > 24) return MaxPanSpeed;
+            if (PanSpeed > MaxPanSpeed) return MaxPanSpeed;
             if (PanSpeed < 1) return 1;
             return PanSpeed;
         }
@@ -110,7 +110,7 @@ namespace TelmelorCameraLibrary
         /// <returns></returns>
         private int NormalizeTiltSpeed(int TiltSpeed)
         {
-            if (TiltSpeed > 20) return MaxTiltSpeed;
+            if (TiltSpeed > MaxTiltSpeed) return MaxTiltSpeed;
             if (TiltSpeed < 1) return 1;
             return TiltSpeed;
         }
@@ -122,7 +122,7 @@ namespace TelmelorCameraLibrary
         /// <returns></returns>
         private int NormalizeZoomSpeed(int ZoomSpeed)
         {
-            if (ZoomSpeed > 7) return MaxZoomSpeed;
+            if (ZoomSpeed > MaxZoomSpeed) return MaxZoomSpeed;
             if (ZoomSpeed < 1) return 1;
             return ZoomSpeed;
         }
@@ -134,7 +134,7 @@ namespace TelmelorCameraLibrary
         /// <returns></returns>
         private int NormalizeFocusSpeed(int FocusSpeed)
         {
-            if (FocusSpeed > 7) return MaxFocusSpeed;
+            if (FocusSpeed > MaxFocusSpeed) return MaxFocusSpeed;
             if (FocusSpeed < 1) return 1;
             return FocusSpeed;
         }

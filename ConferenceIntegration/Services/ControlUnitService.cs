@@ -107,9 +107,9 @@ namespace ConferenceIntegration.Services
         private void ControlUnit_ConferenceMode(object? sender, ConferenceModeArgs e)
         {
             _mainModel.ControlUnitInfo.CurrentConferenceMode = e.Mode;
-            // 255 marks a conference mode that is not selected yet. The first reported mode fills
+            // Unknow (255) marks a conference mode that is not selected yet. The first reported mode fills
             // it in, and later reports update only the current value.
-            if (_mainModel.ControlUnitInfo.SelectedConferenceMode == 255)
+            if (_mainModel.ControlUnitInfo.SelectedConferenceMode == (int)ConferenceMode.Unknow)
             {
                 _mainModel.ControlUnitInfo.SelectedConferenceMode = (int)e.Mode;
             }

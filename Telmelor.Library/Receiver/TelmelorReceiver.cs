@@ -392,7 +392,7 @@ namespace Telmelor.Library.Receiver
                             else if (parsedMessage.State == 0x0D)
                             {
                                 DelegateSpeakerStatus speakerStatus = DelegateSpeakerStatus.Off;
-                                if (parsedMessage.Message == 1)
+                                if (parsedMessage.Message == (int)DelegateSpeakerStatus.On)
                                 {
                                     speakerStatus = DelegateSpeakerStatus.On;
                                 }
@@ -414,8 +414,8 @@ namespace Telmelor.Library.Receiver
                         case ReceiveMethod.VolumeSettings:
                             // The state byte itself is the DSP channel value, so the enum must
                             // match 0x01 and 0x61.
-                            if (parsedMessage.State == 0x01
-                                || parsedMessage.State == 0x61)
+                            if (parsedMessage.State == (int)DspChannel.Channel2
+                                || parsedMessage.State == (int)DspChannel.Channel1)
                             {
                                 Events.Audio.HandlerDspChannelConfiguration(this, new DspChannelConfigurationArgs((DspChannel)parsedMessage.State, (DspChannelConfiguration)parsedMessage.Message));
                             }
@@ -457,13 +457,13 @@ namespace Telmelor.Library.Receiver
                             {
                                 Events.Audio.HandlerEqualizerVoicePreset(this, new EqualizerVoicePresetArgs((EqualizerVoicePresets)parsedMessage.Message));
                             }
-                            else if (parsedMessage.State == 0x81 ||
-                                parsedMessage.State == 0x91 ||
-                                parsedMessage.State == 0xA1 ||
-                                parsedMessage.State == 0xB1 ||
-                                parsedMessage.State == 0xC1 ||
-                                parsedMessage.State == 0xD1 ||
-                                parsedMessage.State == 0xE1)
+                            else if (parsedMessage.State == (int)EqualizerFrequency.EQ100Hz ||
+                                parsedMessage.State == (int)EqualizerFrequency.EQ215Hz ||
+                                parsedMessage.State == (int)EqualizerFrequency.EQ400Hz ||
+                                parsedMessage.State == (int)EqualizerFrequency.EQ1000Hz ||
+                                parsedMessage.State == (int)EqualizerFrequency.EQ2200Hz ||
+                                parsedMessage.State == (int)EqualizerFrequency.EQ5000Hz ||
+                                parsedMessage.State == (int)EqualizerFrequency.EQ11500Hz)
                             {
                                 // The state byte is cast straight to EqualizerFrequency, so the
                                 // enum values must equal these state codes.

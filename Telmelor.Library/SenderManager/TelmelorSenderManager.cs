@@ -57,7 +57,7 @@ namespace Telmelor.Library.SenderManager
         /// </summary>
         public TelmelorSenderManager(ILogger<TelmelorSenderManager> logger, IConfiguration configuration)
         {
-            _senderTimerInterval = configuration.GetValue<double>("Device:IntervalBetweenCommands", 17);
+            _senderTimerInterval = configuration.GetValue<double>("Device:IntervalBetweenCommands", _senderTimerInterval);
             // Intervals below 5 ms are raised to 5, so a bad setting cannot flood the unit.
             if (_senderTimerInterval < 5)
                 _senderTimerInterval = 5;

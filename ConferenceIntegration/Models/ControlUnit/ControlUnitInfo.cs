@@ -107,7 +107,7 @@ namespace ConferenceIntegration.Models.ControlUnit
                 NotifyPropertyChanged(nameof(DisplayConferenceMode));
             }
         }
-        private int _selectedConferenceMode = 255;
+        private int _selectedConferenceMode = (int)ConferenceMode.Unknow;
         public int SelectedConferenceMode
         {
             get => _selectedConferenceMode;
