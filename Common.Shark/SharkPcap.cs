@@ -29,8 +29,6 @@ namespace Common.Shark
         private string FullPath = string.Empty;
         private long maxFileSies = 1024 * 1024 * 10;
         private string BaseAddress = string.Empty;
-        private int test = 10000;
-        private int packetIndex = 0;
         private NetworkInterfaceType ConnectedInterface = NetworkInterfaceType.Ethernet;
         public SharkPcap(string baseAddress, NetworkInterfaceType connectedInterface)
         {
@@ -75,7 +73,7 @@ namespace Common.Shark
                 // Read timeout of 1000 ms; the handler is attached after opening, and capture only
                 // starts once the writer is open.
                 device.Open(DeviceModes.None, 1000); //read timeout 1000ms
-                device.OnPacketArrival += new PacketArrivalEventHandler(Device_OnPacketArrival);
+                device.OnPacketArrival += Device_OnPacketArrival;
                 if (!string.IsNullOrEmpty(OutputDirectory))
                 {
                     if (!Directory.Exists(OutputDirectory))
@@ -115,8 +113,7 @@ namespace Common.Shark
 
         private bool InternalCheckInterface()
         {
-            NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces()
-                                     .ToArray();
+            NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
 
             // First throws InvalidOperationException when no adapter of that type is up, excluding
             // loopback, tunnel, vEthernet and adapters described as virtual.
@@ -162,8 +159,7 @@ namespace Common.Shark
         private LibPcapLiveDevice? GetDevice()
         {
             if (!InternalCheckInterface()) return null;
-            NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces()
-                                     .ToArray();
+            NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
 
             NetworkInterface activeAdapter = networkInterfaces
                 .First(x => x.NetworkInterfaceType != NetworkInterfaceType.Loopback && x.NetworkInterfaceType != NetworkInterfaceType.Tunnel && x.NetworkInterfaceType == ConnectedInterface && x.OperationalStatus == OperationalStatus.Up && !x.Name.StartsWith("vEthernet") &&
@@ -172,7 +168,7 @@ namespace Common.Shark
             var devices = CaptureDeviceList.Instance;
             // Single throws if two capture devices share the description; the index assumes both
             // device lists share the same order.
-            int index = devices.Select((x, y) => new { x, y }).Single(x => x.x.Description.Equals(activeAdapter.Description)).y;
+            int index = devices.Select((device, index) => new { device, index }).Single(x => x.device.Description.Equals(activeAdapter.Description)).index;
             return LibPcapLiveDeviceList.Instance[index];
         }
 
@@ -220,7 +216,7 @@ namespace Common.Shark
                     DriveInfo drive = new DriveInfo(file.Directory.Root.FullName);
                     // Fraction of free space on the drive holding the capture file; below 0.3 one
                     // file is removed per rollover.
-                    double freePercentage = (double)drive.AvailableFreeSpace / (double)drive.TotalSize;
+                    double freePercentage = (double)drive.AvailableFreeSpace / drive.TotalSize;
                     if (freePercentage < 0.3)
                     {
                         DirectoryInfo directory = new DirectoryInfo(Path.GetDirectoryName(FullPath));

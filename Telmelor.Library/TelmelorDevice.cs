@@ -367,8 +367,7 @@ namespace Telmelor.Library
         {
             if (Client == null || !Client.IsConnected)
                 return;
-            byte[] data = _sender.EnableVote(e.MicrophoneID);
-            _senderManager.AddCommand(data, TelegramSendType.VoteEnablOnMicrophone);
+            _senderManager.AddCommand(_sender.EnableVote(e.MicrophoneID), TelegramSendType.VoteEnablOnMicrophone);
         }
 
         /// <summary>

@@ -439,7 +439,7 @@ internal sealed class ralreRoApi : IeSesjaApi
                     new KeyValuePair<string, string>("kod", _settings.Code),
                 });
 
-            var _disscus = await httpclient.PostAsync("checkdiscussion", formContent).Result.Content.ReadAsStringAsync();
+            await httpclient.PostAsync("checkdiscussion", formContent).Result.Content.ReadAsStringAsync();
         }
         catch (Exception e)
         {

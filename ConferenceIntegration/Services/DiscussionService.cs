@@ -178,7 +178,7 @@ namespace ConferenceIntegration.Services
                         return;
                     }
 
-                    bool result = await _ralreRoClient.SetDisscus((int)user.Uid, DiscussionStatus.Resignation);
+                    bool result = await _ralreRoClient.SetDisscus(user.Uid, DiscussionStatus.Resignation);
                     _usersService.UpdateUserSpeakState(user.Uid, UserSpeakState.Idle);
                 }
                 else
@@ -245,7 +245,7 @@ namespace ConferenceIntegration.Services
                         return;
                     }
 
-                    bool result = await _ralreRoClient.SetDisscus((int)user.Uid, DiscussionStatus.Resignation);
+                    bool result = await _ralreRoClient.SetDisscus(user.Uid, DiscussionStatus.Resignation);
                     _usersService.UpdateUserSpeakState(user.Uid, UserSpeakState.Idle);
                 }
                 else
@@ -406,7 +406,7 @@ namespace ConferenceIntegration.Services
                 // to withdraw. In both cases only the local state is reset.
                 if (!_microphoneService.IsPiority(e.MicrophoneID) && user.UserSpeakState != UserSpeakState.Idle)
                 {
-                    bool result = await _ralreRoClient.SetDisscus((int)user.Uid, DiscussionStatus.Resignation);
+                    bool result = await _ralreRoClient.SetDisscus(user.Uid, DiscussionStatus.Resignation);
                 }
 
                 _usersService.UpdateUserSpeakState(user.Uid, UserSpeakState.Idle);

@@ -404,8 +404,7 @@ public partial class CameraControl : UserControl
         string pluginPath = Directory.GetCurrentDirectory();
         // The test video is looked up as film.avi in the working directory, not next to the
         // executable, so starting the app from another folder fails to find it.
-        var file = new DirectoryInfo(Path.Combine(pluginPath, "film.avi"));
-        var fileInfo = new FileInfo(file.FullName);
+        var fileInfo = new FileInfo(Path.Combine(pluginPath, "film.avi"));
         MyControl.SourceProvider.MediaPlayer.SetMedia(fileInfo);
         // Shows the media title in the bottom-right corner; -1 is passed as the display timeout.
         MyControl.SourceProvider.MediaPlayer.SetVideoTitleDisplay(Vlc.DotNet.Core.Interops.Signatures.Position.BottomRight, -1);

@@ -117,7 +117,7 @@ namespace ConferenceIntegration.Views
         {
             // Cancel aborts before the connection check, so the warning is shown even when the
             // unit is offline.
-            var result = MessageBox.Show($"{_languageSwitcher.GetTransalte("ControlUnitViewReadSettnigsWarningBody")}", $"{_languageSwitcher.GetTransalte("ControlUnitViewReadSettnigsWarning")}", MessageBoxButton.OKCancel, MessageBoxImage.Warning);
+            var result = MessageBox.Show(_languageSwitcher.GetTransalte("ControlUnitViewReadSettnigsWarningBody"), _languageSwitcher.GetTransalte("ControlUnitViewReadSettnigsWarning"), MessageBoxButton.OKCancel, MessageBoxImage.Warning);
             if(result == MessageBoxResult.Cancel)
                 return;
 

@@ -108,8 +108,7 @@ namespace ConferenceIntegration.Views
             {
                 // The translated text is a format string. Index 0 receives the attempt number and
                 // index 1 the retry interval.
-                var textToDisplay = string.Format(languageSwitcher.GetTransalte("HomeViewButtonConnectionFailed"), e.ConnectAttempt, e.ConnectInterval);
-                connetingFailedlbl.Content = textToDisplay;
+                connetingFailedlbl.Content = string.Format(languageSwitcher.GetTransalte("HomeViewButtonConnectionFailed"), e.ConnectAttempt, e.ConnectInterval);
             }));
         }
 

@@ -203,12 +203,11 @@ namespace Telmelor.CameraLibraryOnvif.Components
         {
             // Home and preset moves use 0.95 on every axis, faster than the 0.8 used for manual
             // moves.
-            var speed = new PTZSpeed
+            return new PTZSpeed
             {
                 PanTilt = new Vector2D { x = 0.95f, y = 0.95f },
                 Zoom = new Vector1D { x = 0.95f }
             };
-            return speed;
         }
         /// <summary>
         /// Передвинуть камеру влево.
@@ -531,7 +530,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
                     $"Camera [{_cameraParametrize.IpAddress}] connected. Set current position to preset: {Position}");
                 // Name and token are both the decimal text of Position, which is what CallPosition
                 // sends back when recalling it; saving the same number again sends the same token.
-                var res = await connection.SetPresetAsync(new SetPresetRequest()
+                await connection.SetPresetAsync(new SetPresetRequest()
                 {
                     PresetName = Convert.ToString(Position),
                     PresetToken = Convert.ToString(Position),

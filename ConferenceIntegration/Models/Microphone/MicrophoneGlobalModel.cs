@@ -165,8 +165,7 @@ public class MicrophoneGlobalModel : INotifyPropertyChanged
             }
         }
 
-        var allConditionsMet = !conditions.Any(x => x == false);
-        return allConditionsMet;
+        return !conditions.Any(x => x == false);
     }
 
     public void AddOrUpdateCriteria(MicrophoneIFilterType type, object data)

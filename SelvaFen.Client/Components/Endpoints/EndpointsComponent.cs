@@ -25,6 +25,6 @@ internal class EndpointsComponent : IEndpointsComponent
     public async Task GetAll()
     {
         var client = Client.GetClient();
-        var res = await client.GetAsync(Endpoints.Get());
+        await client.GetAsync(Endpoints.Get());
     }
 }

@@ -25,9 +25,6 @@ internal class ResourceComponent : IResourceComponent
     public async Task SetDownload(Guid resourceId)
     {
         var client = Client.GetClient(10);
-        var res = await client.PutAsJsonAsync(Endpoints.SetAppDownload(resourceId), new object());
-
-        if (!res.IsSuccessStatusCode) return;
-        
+        await client.PutAsJsonAsync(Endpoints.SetAppDownload(resourceId), new object());
     }
 }

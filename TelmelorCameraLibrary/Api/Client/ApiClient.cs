@@ -121,9 +121,7 @@ namespace TelmelorCameraLibrary.Api.Client
             {
                 HttpResponseMessage result = await Client.GetAsync(Endpoint);
 
-                var statusCode = result.StatusCode;
-
-                switch (statusCode)
+                switch (result.StatusCode)
                 {
                     case HttpStatusCode.OK:
                         return Parser.Deserializer.Get<T>(await result.Content.ReadAsStreamAsync());

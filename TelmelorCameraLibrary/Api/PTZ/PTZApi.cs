@@ -35,7 +35,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task FocusIn(int FocusSpeed = 5)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.FocusIn, FocusSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
             
         }
 
@@ -46,7 +46,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task FocusOut(int FocusSpeed = 5)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.FocusOut, FocusSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
             
         }
 
@@ -58,7 +58,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task FocusStop(int FocusSpeed = 5)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.FocusStop, FocusSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
             
         }
 
@@ -70,7 +70,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task MoveDown(int PanSpeed = 10, int TiltSpeed = 10)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.MoveDown, PanSpeed, TiltSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
             
         }
 
@@ -81,7 +81,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task MoveLeft(int PanSpeed = 10, int TiltSpeed = 10)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.MoveLeft, PanSpeed, TiltSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
             
         }
 
@@ -92,7 +92,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task MoveRight(int PanSpeed = 10, int TiltSpeed = 10)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.MoveRight, PanSpeed, TiltSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
             
         }
 
@@ -103,7 +103,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task MoveStop(int PanSpeed = 10, int TiltSpeed = 10)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.MoveStop, PanSpeed, TiltSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
             
         }
 
@@ -115,7 +115,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         {
         
             string request = EndpointParser.Get(Setting.Api.PTZ.MoveUp, PanSpeed, TiltSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
             
         }
 
@@ -129,7 +129,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         {
 
             string request = EndpointParser.Get(Setting.Api.PTZ.MoveHome, PanSpeed, TiltSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
 
         }
 
@@ -142,7 +142,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         {
 
             string request = EndpointParser.Get(Setting.Api.PTZ.SetPosition, Position);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
 
         }
 
@@ -157,7 +157,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
             try
             {
                 string request = EndpointParser.Get(Setting.Api.PTZ.CallPosition, Position);
-                System.IO.Stream res = await Client.GetRawAsync(request);
+                await Client.GetRawAsync(request);
             }
             catch (Exception ex)
             {
@@ -172,7 +172,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task ZoomIn(int ZoomSpeed = 5)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.ZoomIn, ZoomSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task ZoomOut(int ZoomSpeed = 5)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.ZoomOut, ZoomSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace TelmelorCameraLibrary.Api.PTZ
         public async Task ZoomStop(int ZoomSpeed = 5)
         {
             string request = EndpointParser.Get(Setting.Api.PTZ.ZoomStop, ZoomSpeed);
-            System.IO.Stream res = await Client.GetRawAsync(request);
+            await Client.GetRawAsync(request);
         }
 
     }

@@ -185,7 +185,7 @@ public sealed class CentralUnitStandIn : IStandIn
         var dump = new byte[123];
         dump[1] = 0x70;
         dump[2] = _mode;
-        dump[3] = SpeakerCounts[Math.Min((int)_speakers, SpeakerCounts.Length - 1)];
+        dump[3] = SpeakerCounts[Math.Min(_speakers, SpeakerCounts.Length - 1)];
         dump[4] = _language;
         dump[5] = _lineIn;
         dump[6] = _lineOut;

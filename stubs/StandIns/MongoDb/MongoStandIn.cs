@@ -363,7 +363,7 @@ public sealed class MongoStandIn : IStandIn
         return new BsonDocument
         {
             { "lastErrorObject", new BsonDocument { { "n", document == null ? 0 : 1 }, { "updatedExisting", document != null } } },
-            { "value", (BsonValue?)value ?? BsonNull.Value },
+            { "value", value ?? BsonNull.Value },
             { "ok", 1.0 }
         };
     }

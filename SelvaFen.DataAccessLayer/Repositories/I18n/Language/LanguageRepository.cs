@@ -40,7 +40,7 @@ namespace SelvaFen.DataAccessLayer.Repositories.I18n.Language
                 Description = item.Description,
             };
 
-            var res = await dbContext.Languages.AddAsync(newItem);
+            await dbContext.Languages.AddAsync(newItem);
             await dbContext.SaveChangesAsync();
 
             // The response is built from the tracked entity after SaveChangesAsync, so Id and any
