@@ -30,7 +30,7 @@ namespace ConferenceIntegration
         private readonly MainModel mainModel;
         private readonly AppSetting appSetting;
         private readonly HomeControl homeControl;
-        private readonly UsersControl userControl;
+        private readonly UsersControl usersControl;
         private readonly SettingsControl settingsControl;
         private readonly MicrophoneControl microphoneControl;
         private readonly CentralUnitControl centralUnitControl;
@@ -40,7 +40,7 @@ namespace ConferenceIntegration
         private readonly IntegrationTest integrationTest;
         private readonly Loader loader;
 
-        public MainWindow(ILogger<MainWindow> logger, IIntegrationService integrationService, SettingsControl settingsControl, Loader loader, HomeControl homeControl, MainModel mainModel, AppSetting appSetting, UsersControl userControl, CentralUnitControl centralUnitControl, SpeakersControl speakersControl, MicrophoneControl microphoneControl,
+        public MainWindow(ILogger<MainWindow> logger, IIntegrationService integrationService, SettingsControl settingsControl, Loader loader, HomeControl homeControl, MainModel mainModel, AppSetting appSetting, UsersControl usersControl, CentralUnitControl centralUnitControl, SpeakersControl speakersControl, MicrophoneControl microphoneControl,
             IArchiver archiver, CameraControl cameraControl, TestModeControl testModeControl, ILanguageSwitcher languageSwitcher, INotificationService notificationService, IConfiguration config, IntegrationTest integrationTest)
         {
             this.logger = logger;
@@ -56,7 +56,7 @@ namespace ConferenceIntegration
             this.mainModel.AppVersion = Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion?.Split("+").FirstOrDefault() ?? string.Empty;
             this.logger.LogInformation("Integracja zainicjowana w wersji: " + this.mainModel.AppVersion);
             this.settingsControl = settingsControl;
-            this.userControl = userControl;
+            this.usersControl = usersControl;
             this.cameraControl = cameraControl;
             this.centralUnitControl = centralUnitControl;
             this.speakersControl = speakersControl;
@@ -155,7 +155,7 @@ namespace ConferenceIntegration
                     break;
                 case 1:
                     GridPrincipal.Children.Clear();
-                    GridPrincipal.Children.Add(userControl);
+                    GridPrincipal.Children.Add(usersControl);
                     break;
                 case 2:
                     GridPrincipal.Children.Clear();

@@ -80,7 +80,7 @@ namespace ConferenceIntegration.Services
       {
         Uid = uid,
         MicrophoneId = microphoneID,
-        Timespan = DateTime.Now
+        Timestamp = DateTime.Now
       });
       InternalDebug();
       PredictCameraUser();
@@ -94,7 +94,7 @@ namespace ConferenceIntegration.Services
       {
         Uid = uid,
         MicrophoneId = microphoneID,
-        Timespan = DateTime.Now
+        Timestamp = DateTime.Now
       });
       InternalDebug();
       PredictCameraUser();
@@ -108,7 +108,7 @@ namespace ConferenceIntegration.Services
       {
         Uid = uid,
         MicrophoneId = microphoneID,
-        Timespan = DateTime.Now
+        Timestamp = DateTime.Now
       });
       InternalDebug();
       PredictCameraUser();
@@ -116,7 +116,7 @@ namespace ConferenceIntegration.Services
 
     /// <summary>
     /// Participants come before chairmen, and chairmen before Prio. Within a queue the earliest
-    /// Timespan wins, so whoever spoke first stays on camera. For example, participants opened at
+    /// Timestamp wins, so whoever spoke first stays on camera. For example, participants opened at
     /// 10:00:05 and 10:00:02 give the 10:00:02 one. With all three queues empty, NoCameraUser is
     /// raised.
     /// </summary>
@@ -124,22 +124,22 @@ namespace ConferenceIntegration.Services
     {
       if (_mainModel.CameraInfo.Participants.Count > 0)
       {
-        var query = _mainModel.CameraInfo.Participants.OrderBy(x => x.Timespan).First();
-        _mainModel.CameraInfo.Events.HandlerCurrentCameraUser(this, new CurrentCameraUserArgs(query.Uid, query.MicrophoneId));
+        var firstInQueue = _mainModel.CameraInfo.Participants.OrderBy(x => x.Timestamp).First();
+        _mainModel.CameraInfo.Events.HandlerCurrentCameraUser(this, new CurrentCameraUserArgs(firstInQueue.Uid, firstInQueue.MicrophoneId));
       }
       else
       {
         if (_mainModel.CameraInfo.Charimans.Count > 0)
         {
-          var query = _mainModel.CameraInfo.Charimans.OrderBy(x => x.Timespan).First();
-          _mainModel.CameraInfo.Events.HandlerCurrentCameraUser(this, new CurrentCameraUserArgs(query.Uid, query.MicrophoneId));
+          var firstInQueue = _mainModel.CameraInfo.Charimans.OrderBy(x => x.Timestamp).First();
+          _mainModel.CameraInfo.Events.HandlerCurrentCameraUser(this, new CurrentCameraUserArgs(firstInQueue.Uid, firstInQueue.MicrophoneId));
         }
         else
         {
           if (_mainModel.CameraInfo.Prio.Count > 0)
           {
-            var query = _mainModel.CameraInfo.Prio.OrderBy(x => x.Timespan).First();
-            _mainModel.CameraInfo.Events.HandlerCurrentCameraUser(this, new CurrentCameraUserArgs(query.Uid, query.MicrophoneId));
+            var firstInQueue = _mainModel.CameraInfo.Prio.OrderBy(x => x.Timestamp).First();
+            _mainModel.CameraInfo.Events.HandlerCurrentCameraUser(this, new CurrentCameraUserArgs(firstInQueue.Uid, firstInQueue.MicrophoneId));
           }
           else
             _mainModel.CameraInfo.Events.HandlerNoCameraUser(this, new NoCameraUserArgs());

@@ -137,8 +137,8 @@ namespace ConferenceIntegration.Services
 
                     // On slot readers a re-read only confirms that the card is still inserted, so
                     // presence is reported again and nobody is logged out.
-                    bool logoutResult = await _ralreRoApi.SetPresence(user.Uid, PresenceStatus.Presence, e.MicrophoneId);
-                    if (!logoutResult)
+                    bool presenceResult = await _ralreRoApi.SetPresence(user.Uid, PresenceStatus.Presence, e.MicrophoneId);
+                    if (!presenceResult)
                     {
                         _logger.LogWarning("Nie udało się zgłosić braku obecności do eSesji -> przerywam procedurę");
                     }

@@ -102,11 +102,11 @@ namespace ConferenceIntegration.Services
                 // Only users present last time and absent now are selected; newly arrived users
                 // are ignored. On the first tick LastPresence decides whether anyone is logged
                 // out.
-                var symmetricDifference = _mainModel.Presence.LastPresence.Where(userId => !currentPresence.Contains(userId)).ToArray();
-                if (symmetricDifference.Length != 0)
+                var droppedUserIds = _mainModel.Presence.LastPresence.Where(userId => !currentPresence.Contains(userId)).ToArray();
+                if (droppedUserIds.Length != 0)
                 {
-                    _logger.LogTrace($"Użytkowników: {string.Join(", ", symmetricDifference)} należy wylogować");
-                    foreach (var userId in symmetricDifference)
+                    _logger.LogTrace($"Użytkowników: {string.Join(", ", droppedUserIds)} należy wylogować");
+                    foreach (var userId in droppedUserIds)
                     {
                         try
                         {

@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Logging;
-using Helpers = ConferenceIntegration.Helpers.Global;
 using ralreRo.Rest.Client.Enums;
 using ConferenceIntegration.Enums;
 using ConferenceIntegration.Models.Global;

@@ -40,7 +40,7 @@ namespace ConferenceIntegration.Services
         private readonly IVotingMapperService _votingMapperService;
         private readonly MainModel _mainModel;
         private readonly AppSetting _appSettings;
-        private readonly SysTimer _microphoneVotingResult;
+        private readonly SysTimer _votingResultDisplayTimer;
 
         public VotingService(ILogger<VotingService> logger,
             IeSesjaWSClient ralreRoWebSocket,
@@ -64,13 +64,13 @@ namespace ConferenceIntegration.Services
 
             // One-shot timer: with AutoReset false it fires once for each finished vote and has to
             // be started again for the next one.
-            _microphoneVotingResult = new SysTimer
+            _votingResultDisplayTimer = new SysTimer
             {
                 Interval = TimeSpan.FromSeconds(MicrophoneVotingDisplayDelay).TotalMilliseconds,
                 Enabled = false,
                 AutoReset = false
             };
-            _microphoneVotingResult.Elapsed += MicrophoneVotingResult_Elapsed;
+            _votingResultDisplayTimer.Elapsed += MicrophoneVotingResult_Elapsed;
 
 
             _ralreRoWebSocket.Events.VoteStartRequest += ralreRo_VoteStartRequest;
@@ -292,8 +292,8 @@ namespace ConferenceIntegration.Services
 
                 if (_appSettings.ShowVotingResults)
                 {
-                    _microphoneVotingResult.Enabled = true;
-                    _microphoneVotingResult.Start();
+                    _votingResultDisplayTimer.Enabled = true;
+                    _votingResultDisplayTimer.Start();
                 }
                 else
                 {
@@ -332,8 +332,8 @@ namespace ConferenceIntegration.Services
                 // Non-chairman delegates who are speaking have their microphones turned off before
                 // voting starts. With NFC, logged-in users are addressed by the microphone they
                 // logged in at, everyone else by seat.
-                var usersAuthTransmit = _usersService.GetUsersThanNotChairman().Where(item => item.UserSpeakState == UserSpeakState.Speaking).ToList();
-                foreach (UserViewModel user in usersAuthTransmit)
+                var speakingNonChairmen = _usersService.GetUsersThanNotChairman().Where(item => item.UserSpeakState == UserSpeakState.Speaking).ToList();
+                foreach (UserViewModel user in speakingNonChairmen)
                 {
                     if(_appSettings.IsNFC)
                         {
@@ -356,7 +356,7 @@ namespace ConferenceIntegration.Services
                 // press can reach the result handler only once the model carries the new vote.
                 _usersService.ResetAllUserVoteState();
 
-                _microphoneVotingResult.Stop();
+                _votingResultDisplayTimer.Stop();
                 _mainModel.Voting.Id = e.VoteID;
                 // SignIn makes the mapper turn every press into YES.
                 _mainModel.Voting.Mode = e.IsCheckPresent ? VotingMode.SignIn : VotingMode.Voting;

@@ -42,21 +42,21 @@ public partial class CameraControl : UserControl
         _camerasService = camerasService;
         InitializeComponent();
 
-        string pluginPath = Directory.GetCurrentDirectory();
+        string workingDirectory = Directory.GetCurrentDirectory();
         // libVLC native binaries are loaded from a per-architecture folder under the working
         // directory; IntPtr.Size is 4 in a 32-bit process, which picks win-x86, otherwise win-x64.
-        DirectoryInfo videoSource = new DirectoryInfo(Path.Combine(pluginPath, "libvlc", IntPtr.Size == 4 ? "win-x86" : "win-x64"));
+        DirectoryInfo libVlcDirectory = new DirectoryInfo(Path.Combine(workingDirectory, "libvlc", IntPtr.Size == 4 ? "win-x86" : "win-x64"));
         // Every media played by this player gets the ":grayscale" option applied.
         string[] defaultOptions = new string[] { ":grayscale" };
         // The player must be created before any MediaPlayer event is hooked or any play call is
         // made, since MediaPlayer is only available after CreatePlayer.
-        MyControl.SourceProvider.CreatePlayer(videoSource, defaultOptions);
+        vlcPlayer.SourceProvider.CreatePlayer(libVlcDirectory, defaultOptions);
         // Set some events
-        MyControl.SourceProvider.MediaPlayer.MediaChanged += MediaPlayer_MediaChanged;
-        MyControl.SourceProvider.MediaPlayer.Opening += MediaPlayer_Opening;
-        MyControl.SourceProvider.MediaPlayer.Playing += MediaPlayer_Playing;
-        MyControl.SourceProvider.MediaPlayer.Stopped += MediaPlayer_Stopped;
-        MyControl.SourceProvider.MediaPlayer.Paused += MediaPlayer_Paused;
+        vlcPlayer.SourceProvider.MediaPlayer.MediaChanged += MediaPlayer_MediaChanged;
+        vlcPlayer.SourceProvider.MediaPlayer.Opening += MediaPlayer_Opening;
+        vlcPlayer.SourceProvider.MediaPlayer.Playing += MediaPlayer_Playing;
+        vlcPlayer.SourceProvider.MediaPlayer.Stopped += MediaPlayer_Stopped;
+        vlcPlayer.SourceProvider.MediaPlayer.Paused += MediaPlayer_Paused;
 
         SizeChanged += CameraControl_SizeChanged;
         Loaded += CameraControl_Loaded1;
@@ -73,8 +73,8 @@ public partial class CameraControl : UserControl
     {
         // Keeps the video area at 16:9 from its rendered height, e.g. an ActualHeight of 360 gives
         // a width of 640.
-        MyControl.Width = MyControl.ActualHeight * (double)16 / 9;
-        Debug.WriteLine($" Height: {MyControl.Height}, ActualHeight: {MyControl.ActualHeight}");
+        vlcPlayer.Width = vlcPlayer.ActualHeight * (double)16 / 9;
+        Debug.WriteLine($" Height: {vlcPlayer.Height}, ActualHeight: {vlcPlayer.ActualHeight}");
     }
 
     private void MediaPlayer_Paused(object? sender, VlcMediaPlayerPausedEventArgs e)
@@ -115,11 +115,11 @@ public partial class CameraControl : UserControl
     /// continuous move and disposes it; the movement goes on until the button-up handler sends
     /// MoveStop.
     /// </summary>
-    private async void btnTest_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+    private async void btnMoveLeft_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
     {
         try
         {
-            _logger.LogTrace(nameof(btnTest_PreviewMouseLeftButtonDown));
+            _logger.LogTrace(nameof(btnMoveLeft_PreviewMouseLeftButtonDown));
             var currentCameraIp = _camerasService.GetCurrentManualCamera();
             if (string.IsNullOrEmpty(currentCameraIp)) throw new ArgumentNullException(nameof(currentCameraIp));
 
@@ -130,7 +130,7 @@ public partial class CameraControl : UserControl
         }
         catch (Exception ex)
         {
-            _logger.LogError(ex, nameof(btnTest_PreviewMouseLeftButtonDown));
+            _logger.LogError(ex, nameof(btnMoveLeft_PreviewMouseLeftButtonDown));
         }
     }
 
@@ -154,7 +154,7 @@ public partial class CameraControl : UserControl
             _logger.LogError(ex, nameof(CallCameraStop));
         }
     }
-    private async void btnTest_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+    private async void btnMoveLeft_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
     {
         await CallCameraStop();
     }
@@ -401,21 +401,21 @@ public partial class CameraControl : UserControl
 
     private void startPlay_Click(object sender, RoutedEventArgs e)
     {
-        string pluginPath = Directory.GetCurrentDirectory();
+        string workingDirectory = Directory.GetCurrentDirectory();
         // The test video is looked up as film.avi in the working directory, not next to the
         // executable, so starting the app from another folder fails to find it.
-        var fileInfo = new FileInfo(Path.Combine(pluginPath, "film.avi"));
-        MyControl.SourceProvider.MediaPlayer.SetMedia(fileInfo);
+        var fileInfo = new FileInfo(Path.Combine(workingDirectory, "film.avi"));
+        vlcPlayer.SourceProvider.MediaPlayer.SetMedia(fileInfo);
         // Shows the media title in the bottom-right corner; -1 is passed as the display timeout.
-        MyControl.SourceProvider.MediaPlayer.SetVideoTitleDisplay(Vlc.DotNet.Core.Interops.Signatures.Position.BottomRight, -1);
-        MyControl.SourceProvider.MediaPlayer.Play();
+        vlcPlayer.SourceProvider.MediaPlayer.SetVideoTitleDisplay(Vlc.DotNet.Core.Interops.Signatures.Position.BottomRight, -1);
+        vlcPlayer.SourceProvider.MediaPlayer.Play();
     }
 
     private void stopPlay_Click(object sender, RoutedEventArgs e)
     {
         // Stop is queued to the thread pool so the click handler returns at once; calling Stop
         // from the UI thread while the player raises events there can block the dispatcher.
-        System.Threading.ThreadPool.QueueUserWorkItem(_ => MyControl.SourceProvider.MediaPlayer.Stop());
+        System.Threading.ThreadPool.QueueUserWorkItem(_ => vlcPlayer.SourceProvider.MediaPlayer.Stop());
     }
 
     private void CameraControlCall(object sender, RoutedEventArgs e)
@@ -430,12 +430,12 @@ public partial class CameraControl : UserControl
             _camerasService.SetManualCamera(cameraIpAddress);
             // Only a playing stream is stopped before switching, so a paused stream is not stopped
             // first.
-            bool wasPlaying = MyControl.SourceProvider.MediaPlayer.IsPlaying();
+            bool wasPlaying = vlcPlayer.SourceProvider.MediaPlayer.IsPlaying();
             System.Threading.ThreadPool.QueueUserWorkItem(_ =>
             {
                 if (wasPlaying)
-                    MyControl.SourceProvider.MediaPlayer.Stop();
-                MyControl.SourceProvider.MediaPlayer.Play(new Uri($"rtsp://{cameraIpAddress}/2"));
+                    vlcPlayer.SourceProvider.MediaPlayer.Stop();
+                vlcPlayer.SourceProvider.MediaPlayer.Play(new Uri($"rtsp://{cameraIpAddress}/2"));
             });
         }
         catch (Exception ex)
@@ -448,7 +448,7 @@ public partial class CameraControl : UserControl
     {
         // Stop is queued only when something is playing; clicking with nothing playing does
         // nothing.
-        if (MyControl.SourceProvider.MediaPlayer.IsPlaying())
-            System.Threading.ThreadPool.QueueUserWorkItem(_ => MyControl.SourceProvider.MediaPlayer.Stop());
+        if (vlcPlayer.SourceProvider.MediaPlayer.IsPlaying())
+            System.Threading.ThreadPool.QueueUserWorkItem(_ => vlcPlayer.SourceProvider.MediaPlayer.Stop());
     }
 }

@@ -71,11 +71,11 @@ namespace ConferenceIntegration.Views
                         Timestamp = DateTime.Now
                     });
                 }
-                catch (Exception thx)
+                catch (Exception ex)
                 {
                     // A failed add is only logged, so one bad event does not throw back into the
                     // device library's event call.
-                    _logger.LogError(thx, nameof(Device_DeviceConnecting));
+                    _logger.LogError(ex, nameof(Device_DeviceConnecting));
                 }
             }));
         }
@@ -93,9 +93,9 @@ namespace ConferenceIntegration.Views
                         Timestamp = DateTime.Now
                     });
                 }
-                catch (Exception thx)
+                catch (Exception ex)
                 {
-                    _logger.LogError(thx, nameof(Device_DeviceDisconnecting));
+                    _logger.LogError(ex, nameof(Device_DeviceDisconnecting));
                 }
             }));
         }
@@ -115,9 +115,9 @@ namespace ConferenceIntegration.Views
                         Timestamp = DateTime.Now
                     });
                 }
-                catch (Exception thx)
+                catch (Exception ex)
                 {
-                    _logger.LogError(thx, nameof(Device_DeviceReady));
+                    _logger.LogError(ex, nameof(Device_DeviceReady));
                 }
             }));
         }
@@ -135,9 +135,9 @@ namespace ConferenceIntegration.Views
                         Timestamp = DateTime.Now
                     });
                 }
-                catch (Exception thx)
+                catch (Exception ex)
                 {
-                    _logger.LogError(thx, nameof(Device_DeviceDisconnected));
+                    _logger.LogError(ex, nameof(Device_DeviceDisconnected));
                 }
             }));
         }
@@ -155,9 +155,9 @@ namespace ConferenceIntegration.Views
                         Timestamp = DateTime.Now
                     });
                 }
-                catch (Exception thx)
+                catch (Exception ex)
                 {
-                    _logger.LogError(thx, nameof(Device_DeviceConnected));
+                    _logger.LogError(ex, nameof(Device_DeviceConnected));
                 }
             }));
         }
@@ -178,9 +178,9 @@ namespace ConferenceIntegration.Views
                         Timestamp = DateTime.Now
                     });
                 }
-                catch (Exception thx)
+                catch (Exception ex)
                 {
-                    _logger.LogError(thx, nameof(Common_AppToDevicePacket));
+                    _logger.LogError(ex, nameof(Common_AppToDevicePacket));
                 }
             }));
         }
@@ -198,14 +198,14 @@ namespace ConferenceIntegration.Views
                         Timestamp = DateTime.Now
                     });
                 }
-                catch (Exception thx)
+                catch (Exception ex)
                 {
-                    _logger.LogError(thx, nameof(Common_DeviceToAppPacket));
+                    _logger.LogError(ex, nameof(Common_DeviceToAppPacket));
                 }
             }));
         }
 
-        private void filterTextBlock_KeyUp(object sender, KeyEventArgs e)
+        private void filterTextBox_KeyUp(object sender, KeyEventArgs e)
         {
             try
             {
@@ -217,13 +217,13 @@ namespace ConferenceIntegration.Views
                 {
                     // The text is copied into a new string before the box is cleared. An empty box
                     // still adds an empty filter.
-                    _mainModel.TelmelorDiagnostics.Filters.Add(new string(filterTextBlock.Text.AsSpan()));
-                    this.filterTextBlock.Text = string.Empty;
+                    _mainModel.TelmelorDiagnostics.Filters.Add(new string(filterTextBox.Text.AsSpan()));
+                    this.filterTextBox.Text = string.Empty;
                 }));
             }
-            catch (Exception thx)
+            catch (Exception ex)
             {
-                _logger.LogError(thx, nameof(filterTextBlock_KeyUp));
+                _logger.LogError(ex, nameof(filterTextBox_KeyUp));
             }
         }
 
@@ -240,9 +240,9 @@ namespace ConferenceIntegration.Views
                     _mainModel.TelmelorDiagnostics.Filters.Clear();
                 }));
             }
-            catch (Exception thx)
+            catch (Exception ex)
             {
-                _logger.LogError(thx, nameof(clearFilters_Click));
+                _logger.LogError(ex, nameof(clearFilters_Click));
             }
         }
 
@@ -255,9 +255,9 @@ namespace ConferenceIntegration.Views
                     _mainModel.TelmelorDiagnostics.Items.Clear();
                 }));
             }
-            catch (Exception thx)
+            catch (Exception ex)
             {
-                _logger.LogError(thx, nameof(clearLogs_Click));
+                _logger.LogError(ex, nameof(clearLogs_Click));
             }
         }
     }

@@ -52,7 +52,7 @@ namespace ConferenceIntegration.Views
             _logger.LogTrace($"Obecny tryb: {_mainModel.WorkMode}");
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void toggleTestVoting_Click(object sender, RoutedEventArgs e)
         {
             _testService.ToogleVoting();
         }
@@ -63,24 +63,24 @@ namespace ConferenceIntegration.Views
         /// </summary>
         private void testRedDiode_Click(object sender, RoutedEventArgs e)
         {
-            var button = sender as MenuItem;
+            var menuItem = sender as MenuItem;
             // A missing MenuItem or Tag falls back to seat 0, so a click from an unexpected sender
             // still reaches the service with seat 0 rather than throwing.
-            int Seat = Convert.ToInt32(button?.Tag ?? 0);
+            int Seat = Convert.ToInt32(menuItem?.Tag ?? 0);
             _testService.TurnOnRedDiod(Seat);
         }
 
         private void testGreenDiode_Click(object sender, RoutedEventArgs e)
         {
-            var button = sender as MenuItem;
-            int Seat = Convert.ToInt32(button?.Tag ?? 0);
+            var menuItem = sender as MenuItem;
+            int Seat = Convert.ToInt32(menuItem?.Tag ?? 0);
             _testService.TurnOnGreenDiod(Seat);
         }
 
         private void testTurnOfDiods_Click(object sender, RoutedEventArgs e)
         {
-            var button = sender as MenuItem;
-            int Seat = Convert.ToInt32(button?.Tag ?? 0);
+            var menuItem = sender as MenuItem;
+            int Seat = Convert.ToInt32(menuItem?.Tag ?? 0);
             _testService.TurnOffDiods(Seat);
         }
 

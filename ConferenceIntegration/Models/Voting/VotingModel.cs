@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
-using Scs = System.Collections.Specialized;
 using ConferenceIntegration.Enums;
 
 namespace ConferenceIntegration.Models.Voting

@@ -7,7 +7,7 @@ namespace ConferenceIntegration.Services.CameraControl.Models
     {
         public int Uid { get; set; }
         public int MicrophoneId { get; set; }
-        public DateTime Timespan { get; set; }
+        public DateTime Timestamp { get; set; }
 
         public ParticipantItem()
         { }
