@@ -1518,9 +1518,9 @@ namespace Telmelor.Library
             // sequence. Duplicate ids get one logout each and count once each.
             MicrophoneToLogout = new List<int>(Ids);
             ToDisconnect = true;
-            foreach (var x in MicrophoneToLogout)
+            foreach (var microphoneId in MicrophoneToLogout)
             {
-                _senderManager.AddCommand(_sender.LogoutMicrophone(x), TelegramSendType.MicrophoneLogout);
+                _senderManager.AddCommand(_sender.LogoutMicrophone(microphoneId), TelegramSendType.MicrophoneLogout);
             }
         }
 

@@ -19,7 +19,7 @@ namespace Telmelor.CameraLibraryOnvif.Components
         }
 
         /// <summary>
-        /// Parametrize ws falta security
+        /// Builds the SOAP 1.1 binding with a WS-Security UsernameToken over HTTP
         /// </summary>
         /// <returns></returns>
         public CustomBinding GetBinding()

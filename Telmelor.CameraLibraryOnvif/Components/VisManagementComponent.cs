@@ -43,11 +43,11 @@ namespace Telmelor.CameraLibraryOnvif.Components
         /// </summary>
         private DeviceClient GetClient()
         {       
-            DeviceClient _client = new DeviceClient(_commonComponents?.GetBinding(), GetEndpointAddress(_cameraParametrize.IpAddress, _cameraParametrize.Port));
-            _client.ChannelFactory.Credentials.UserName.UserName = _cameraParametrize.Username;
-            _client.ChannelFactory.Credentials.UserName.Password = _cameraParametrize.Password;
+            DeviceClient client = new DeviceClient(_commonComponents?.GetBinding(), GetEndpointAddress(_cameraParametrize.IpAddress, _cameraParametrize.Port));
+            client.ChannelFactory.Credentials.UserName.UserName = _cameraParametrize.Username;
+            client.ChannelFactory.Credentials.UserName.Password = _cameraParametrize.Password;
 
-            return _client;
+            return client;
         }
 
         /// <summary>

@@ -213,11 +213,11 @@ namespace Telmelor.Library.Receiver
                         return;
 
                     // tryb konferencji
-                    var x = m[2];
+                    var modeByte = m[2];
                     // Mode is sent as a low nibble but the enum uses the high nibble, e.g. 0x02
                     // becomes 0x20.
-                    x = (byte)(x << 4);
-                    Events.ControlUnit.HandlerConferenceMode(this, new ConferenceModeArgs((ConferenceMode)x));
+                    modeByte = (byte)(modeByte << 4);
+                    Events.ControlUnit.HandlerConferenceMode(this, new ConferenceModeArgs((ConferenceMode)modeByte));
 
                     // 03 - liczba głośników
                     switch (m[3])
@@ -423,14 +423,14 @@ namespace Telmelor.Library.Receiver
                             {
                                 // High nibble is the conference mode and low nibble the speaker
                                 // count, e.g. 0x32 gives mode 0x30 and speakers 0x02.
-                                byte l = (byte)parsedMessage.Message;
+                                byte conferenceModeBits = (byte)parsedMessage.Message;
 
-                                l &= 0xF0;
-                                byte ll = (byte)parsedMessage.Message;
-                                ll &= 0x0F;
+                                conferenceModeBits &= 0xF0;
+                                byte speakersBits = (byte)parsedMessage.Message;
+                                speakersBits &= 0x0F;
 
-                                Events.ControlUnit.HandlerConferenceMode(this, new ConferenceModeArgs((ConferenceMode)l));
-                                Events.ControlUnit.HandlerSpeakersAmount(this, new SpeakersAmountArgs((Speakers)ll));
+                                Events.ControlUnit.HandlerConferenceMode(this, new ConferenceModeArgs((ConferenceMode)conferenceModeBits));
+                                Events.ControlUnit.HandlerSpeakersAmount(this, new SpeakersAmountArgs((Speakers)speakersBits));
                                 Events.ControlUnit.HandlerReceiveCurrentConfiguration(this, new ReceiveCurrentConfigurationArgs());
                             }
                             else if (parsedMessage.State == 0x11)

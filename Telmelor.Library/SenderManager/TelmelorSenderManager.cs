@@ -106,22 +106,22 @@ namespace Telmelor.Library.SenderManager
                 return;
             try
             {
-            SendQueueItem x;
+            SendQueueItem item;
             lock (this)
             {
                 if (commands.Count == 0)
                     return;
 
-                x = commands.Dequeue();
+                item = commands.Dequeue();
             }
-            if (x == null)
+            if (item == null)
                 return;
 
             // Stamped before the event is raised; the monitor timer reads this stamp.
             LastSentCommad = DateTime.Now;
 
-            _logger?.LogInformation("Telegram: {0}, Typ: {1}, Czas oczekiwania na wysyłkę: {2}ms", BitConverter.ToString(x.Telegram).Replace("-", " "), x.TelegramType, (DateTime.Now - x.AddedDate).TotalMilliseconds);
-            Events.HandlerRequestSendCommand(this, new RequestSendCommandArgs(x.Telegram, x.TelegramType));
+            _logger?.LogInformation("Telegram: {0}, Typ: {1}, Czas oczekiwania na wysyłkę: {2}ms", BitConverter.ToString(item.Telegram).Replace("-", " "), item.TelegramType, (DateTime.Now - item.AddedDate).TotalMilliseconds);
+            Events.HandlerRequestSendCommand(this, new RequestSendCommandArgs(item.Telegram, item.TelegramType));
             }
             finally
             {

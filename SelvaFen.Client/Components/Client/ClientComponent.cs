@@ -22,7 +22,7 @@ internal class ClientComponent : IClientComponent
     public HttpClient GetClient(int timeout = 10)
     {
         HttpClient client = new HttpClient() { Timeout = TimeSpan.FromSeconds(timeout) };
-        client = GetBaseAddress(client);
+        client = SetBaseAddress(client);
         client = AddBearerToken(client);
         return client;
     }
@@ -39,7 +39,7 @@ internal class ClientComponent : IClientComponent
         EventRunId = eventRunId;
     }
 
-    private HttpClient GetBaseAddress(HttpClient client)
+    private HttpClient SetBaseAddress(HttpClient client)
     {
         client.BaseAddress = new Uri(BaseAddress);
         return client;

@@ -454,11 +454,11 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
             // it stays under 11 characters. For example, "1.2.3" becomes "d042-1.2.3" (10
             // characters) and is renamed, while "1.10.0" would give 11 characters and keeps its
             // text. In both cases the row is still marked deleted.
-            string temp = "d" + DateTime.Now.ToString("fff") + "-" + item.Version;
+            string deletedVersion = "d" + DateTime.Now.ToString("fff") + "-" + item.Version;
             
-            if(temp.Length < 11)
+            if(deletedVersion.Length < 11)
             {
-                item.Version = temp;
+                item.Version = deletedVersion;
             }
 
             item.IsDeleted = true;

@@ -51,14 +51,14 @@ namespace Telmelor.Library.Receiver.Parser
                 if (hexLevel == 0)
                     return 0;
 
-                ushort x = (ushort)Math.Ceiling((((decimal)hexLevel * 8) - 1100) / 691m * 100m);
+                ushort level = (ushort)Math.Ceiling((((decimal)hexLevel * 8) - 1100) / 691m * 100m);
 
-                if (x > 100)
+                if (level > 100)
                 {
-                    x = 100;
+                    level = 100;
                 }
 
-                return x;
+                return level;
 
             }
             catch (Exception)
