@@ -36,7 +36,7 @@ public static class CameraCgiExample
             camera.SetPosition(preset);
             await Task.Delay(500);
             camera.CallPosition(preset);
-            await Task.Delay(500); // the preset calls are sent in the background
+            await Task.Delay(500); // the recall is sent in the background
         }
         catch (Exception e) // a refusal (a non-200 answer) is thrown, not logged
         {

@@ -32,7 +32,7 @@ namespace ConferenceIntegration.Tests.TelmelorCameraLibrary
             await ptz.FocusIn(3);
             await ptz.FocusOut(8);
             await ptz.FocusStop();
-            ptz.SetPosition(3);          // both are sent in the background
+            ptz.SetPosition(3);          // stored before it returns; the recall is sent in the background
             WaitForRequests(camera, 13);
             ptz.CallPosition(254);
             WaitForRequests(camera, 14);
