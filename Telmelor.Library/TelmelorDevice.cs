@@ -275,14 +275,20 @@ namespace Telmelor.Library
             try
             {
                 _senderManager.HandShakeLock();
-                _logger.LogWarning("Request to resend startup command");
-                byte[] data = _sender.StartupCommand();
-                Client?.Send(data);
-                if (_configuration.GetValue<bool>("Global:Debug", false))
+                try
                 {
-                    Events.Common.HandlerAppToDevicePacket(this, new AppToDevicePacketArgs(data, DateTime.Now));
+                    _logger.LogWarning("Request to resend startup command");
+                    byte[] data = _sender.StartupCommand();
+                    Client?.Send(data);
+                    if (_configuration.GetValue<bool>("Global:Debug", false))
+                    {
+                        Events.Common.HandlerAppToDevicePacket(this, new AppToDevicePacketArgs(data, DateTime.Now));
+                    }
                 }
-                _senderManager.HandShakeRelease();
+                finally
+                {
+                    _senderManager.HandShakeRelease();
+                }
             }
             catch (Exception exc)
             {
