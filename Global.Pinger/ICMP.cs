@@ -110,22 +110,25 @@ namespace Global.Pinger
 			        this.Events.HandlerPingResult(this, new PingResultArgs(reply.Status, reply.Address.ToString()));
 		        }
 
-		        // Fires once per outage: MissingPings must exceed the limit, so with the limit at
-		        // 5 the sixth consecutive miss raises it, and IsMissing blocks repeats until a
-		        // success.
-		        if (this.MissingPings > this.AllowedMissingPingsInRow&& !this.IsMissing) {
-			        this.IsMissing = true;
-			        this.Events.HandlerEndpointMissing(this, new EndpointMissingArgs(this.Endpoint));
-		        }
+		        RaiseEndpointMissingOverLimit();
             }
             catch (Exception ex)
             {
                 Logger?.Info(ex, "ICMP: PingTimer_Elapsed ERROR: " + ralreRo.Helper.Global.Dumper.Dump(e, Newtonsoft.Json.Formatting.Indented));
                 this.MissingPings++;
-                if (this.MissingPings > this.AllowedMissingPingsInRow && !this.IsMissing) {
-                    this.IsMissing = true;
-                    this.Events.HandlerEndpointMissing(this, new EndpointMissingArgs(this.Endpoint));
-                }
+                RaiseEndpointMissingOverLimit();
+            }
+        }
+
+        /// <summary>
+        /// Fires once per outage: MissingPings must exceed the limit, so with the limit at 5 the
+        /// sixth consecutive miss raises it, and IsMissing blocks repeats until a success.
+        /// </summary>
+        private void RaiseEndpointMissingOverLimit()
+        {
+            if (this.MissingPings > this.AllowedMissingPingsInRow && !this.IsMissing) {
+                this.IsMissing = true;
+                this.Events.HandlerEndpointMissing(this, new EndpointMissingArgs(this.Endpoint));
             }
         }
 
