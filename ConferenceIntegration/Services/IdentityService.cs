@@ -224,7 +224,14 @@ namespace ConferenceIntegration.Services
             {
                 // Every NFC user is marked absent before the reader mode is switched off and on,
                 // so the seats can only be filled again by fresh card reads.
-                await SetAllAbsent();
+                try
+                {
+                    await SetAllAbsent();
+                }
+                catch (Exception ex)
+                {
+                    _logger.LogError(ex, nameof(Device_DeviceReady));
+                }
                 _telmelorDevice.DisableNFCMode();
                 await Task.Delay(200);
                 _telmelorDevice.EnableNFCMode();
