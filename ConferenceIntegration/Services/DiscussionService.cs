@@ -284,12 +284,13 @@ namespace ConferenceIntegration.Services
 
                 _logger.LogTrace(nameof(Microphone_CharimanRequestAllOff));
                 // Priority microphones are taken out of the set, so the chairman's all-off never
-                // closes them. A user's microphone is the logged-in one under NFC and the seat
-                // otherwise. Values of zero or less mean no microphone and are dropped.
+                // closes them. A user's microphone is the logged-in one under NFC when it is
+                // non-zero and the seat otherwise. Values of zero or less mean no microphone and
+                // are dropped.
                 var AllMicrophonesWithoutPiorityId = _microphoneService.GetAllMicrophones().Where((micId) => !_microphoneService.IsPiority(micId)).ToHashSet();
                 var microphoneToOff = _mainModel.Users.Users
                                                       .Where((item) => item.UserSpeakState == UserSpeakState.Speaking)
-                                                      .Select((item) => _appSetting.IsNFC ? item.LoggedMicID : item.Seat)
+                                                      .Select((item) => _appSetting.IsNFC ? item.LoggedMicID != 0 ? item.LoggedMicID : item.Seat : item.Seat)
                                                       .Where((item) => item > 0)
                                                       .Where((item) => AllMicrophonesWithoutPiorityId.Contains(item))
                                                       .ToHashSet();
