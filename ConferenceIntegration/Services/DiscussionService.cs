@@ -474,9 +474,9 @@ namespace ConferenceIntegration.Services
                             // fetched to find this user's entry. A null result means the user is
                             // not in it.
                             var discussionItem = await GeteSesjaDiscusstionItemByUser(e.UserId);
-                            // In Open mode a delegate who is already speaking keeps the floor,
+                            // In Apply mode a delegate who is already speaking keeps the floor,
                             // and a later Waiting entry from the session does not demote them.
-                            if (user.UserSpeakState == UserSpeakState.Speaking && _appSetting.VirtualApplicationMode == Telmelor.Library.Models.ConferenceMode.Open)
+                            if (user.UserSpeakState == UserSpeakState.Speaking && _appSetting.VirtualApplicationMode == Telmelor.Library.Models.ConferenceMode.Apply)
                             {
                                 _logger.LogWarning($"Uzytkownik {user} już mówi (potencjalnie włączony mikrofon). Ominięto przejście w tryb czekania");
                                 break;
