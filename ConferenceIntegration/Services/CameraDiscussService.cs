@@ -85,8 +85,8 @@ namespace ConferenceIntegration.Services
 
         _logger.LogTrace($"CameraDiscussService -> CharimanRequestAllOff({e.ChairmanMicrophoneID})");
 
-        // Clears participants and priority entries but leaves chairmen, so a chairman who is still
-        // speaking can remain on camera.
+        // Clears participants and chairmen, whose microphones the all-off closes, but leaves
+        // priority entries, so a chairman still speaking on a priority microphone remains on camera.
         _cameraQueueService.ClearAllParticipants();
 
       }
@@ -209,8 +209,8 @@ namespace ConferenceIntegration.Services
 
         _logger.LogTrace($"CameraDiscussService -> MicrophoneClose : {e.MicrophoneID}");
 
-        // A microphone with no known user yields uid -1, so all unassigned microphones share one
-        // queue slot.
+        // A microphone with no known user yields uid -1; the queue tells such microphones apart by
+        // their id.
         var user = _usersService.GetUserByMicrophone(e.MicrophoneID);
 
         // The priority check comes before the chairman check, so a chairman on a priority

@@ -8,8 +8,8 @@ using Microsoft.Extensions.Logging;
 namespace ConferenceIntegration.Services
 {
   /// <summary>
-  /// Keeps three speaker queues in MainModel.CameraInfo, keyed by uid. After every change it
-  /// announces who should be on camera.
+  /// Keeps three speaker queues in MainModel.CameraInfo, keyed by uid and microphone id. After
+  /// every change it announces who should be on camera.
   /// </summary>
   internal class CameraQueueService : ICameraQueueService
   {
@@ -22,12 +22,12 @@ namespace ConferenceIntegration.Services
     }
     public void RemoveChairman(int uid, int microphoneID)
     {
-      // Entries are matched by uid only; microphoneID is not used for removal.
-      if (!_mainModel.CameraInfo.Charimans.Any(x => x.Uid == uid))
+      // Entries are matched by uid and microphone id together.
+      if (!_mainModel.CameraInfo.Charimans.Any(x => x.Uid == uid && x.MicrophoneId == microphoneID))
       {
         return;
       }
-      var item = _mainModel.CameraInfo.Charimans.FirstOrDefault(x => x.Uid == uid);
+      var item = _mainModel.CameraInfo.Charimans.FirstOrDefault(x => x.Uid == uid && x.MicrophoneId == microphoneID);
       if (item != null)
       {
         _mainModel.CameraInfo.Charimans.Remove(item);
@@ -38,12 +38,13 @@ namespace ConferenceIntegration.Services
     }
     public void RemoveParticipant(int uid, int microphoneID)
     {
-      if (!_mainModel.CameraInfo.Participants.Any(x => x.Uid == uid))
+      if (!_mainModel.CameraInfo.Participants.Any(x => x.Uid == uid && x.MicrophoneId == microphoneID))
       {
         return;
       }
-      // Single is safe here because the Set methods never add a duplicate uid to a queue.
-      var item = _mainModel.CameraInfo.Participants.Single(x => x.Uid == uid);
+      // Single is safe here because the Set methods never add a duplicate uid and microphone id
+      // pair to a queue.
+      var item = _mainModel.CameraInfo.Participants.Single(x => x.Uid == uid && x.MicrophoneId == microphoneID);
       _mainModel.CameraInfo.Participants.Remove(item);
       InternalDebug();
       PredictCameraUser();
@@ -53,18 +54,18 @@ namespace ConferenceIntegration.Services
     public void ClearAllParticipants()
     {
       _mainModel.CameraInfo.Participants.Clear();
-      _mainModel.CameraInfo.Prio.Clear();
+      _mainModel.CameraInfo.Charimans.Clear();
       InternalDebug();
       PredictCameraUser();
     }
 
     public void RemovePrioParticipant(int uid, int microphoneID)
     {
-      if (!_mainModel.CameraInfo.Prio.Any(x => x.Uid == uid))
+      if (!_mainModel.CameraInfo.Prio.Any(x => x.Uid == uid && x.MicrophoneId == microphoneID))
       {
         return;
       }
-      var item = _mainModel.CameraInfo.Prio.Single(x => x.Uid == uid);
+      var item = _mainModel.CameraInfo.Prio.Single(x => x.Uid == uid && x.MicrophoneId == microphoneID);
       _mainModel.CameraInfo.Prio.Remove(item);
       InternalDebug();
       PredictCameraUser();
@@ -72,9 +73,9 @@ namespace ConferenceIntegration.Services
 
     public void SetActiveChariman(int uid, int microphoneID)
     {
-      // A uid that is already queued keeps its original timestamp, so reopening does not move it
-      // to the back.
-      if (_mainModel.CameraInfo.Charimans.Any(x => x.Uid == uid))
+      // A uid and microphone that are already queued keep their original timestamp, so reopening
+      // does not move them to the back.
+      if (_mainModel.CameraInfo.Charimans.Any(x => x.Uid == uid && x.MicrophoneId == microphoneID))
         return;
       _mainModel.CameraInfo.Charimans.Add(new ParticipantItem()
       {
@@ -88,7 +89,7 @@ namespace ConferenceIntegration.Services
 
     public void SetActiveParticipant(int uid, int microphoneID)
     {
-      if (_mainModel.CameraInfo.Participants.Any(x => x.Uid == uid))
+      if (_mainModel.CameraInfo.Participants.Any(x => x.Uid == uid && x.MicrophoneId == microphoneID))
         return;
       _mainModel.CameraInfo.Participants.Add(new ParticipantItem()
       {
@@ -102,7 +103,7 @@ namespace ConferenceIntegration.Services
 
     public void SetActivePrioParticipant(int uid, int microphoneID)
     {
-      if (_mainModel.CameraInfo.Prio.Any(x => x.Uid == uid))
+      if (_mainModel.CameraInfo.Prio.Any(x => x.Uid == uid && x.MicrophoneId == microphoneID))
         return;
       _mainModel.CameraInfo.Prio.Add(new ParticipantItem()
       {
