@@ -163,10 +163,10 @@ namespace ConferenceIntegration.Views
                         {
                             if (item.UserSpeakState == UserSpeakState.Speaking)
                             {
-                                // The service is told the speaker is waiting again; the local
-                                // state goes to Idle whatever the result, and a failed call is
-                                // only logged.
-                                var result = await ralreRoApi.SetDisscus(item.Uid, DiscussionStatus.RequestVoice);
+                                // The speaker is taken off the service's speakers' list; the
+                                // local state goes to Idle whatever the result, and a failed call
+                                // is only logged.
+                                var result = await ralreRoApi.SetDisscus(item.Uid, DiscussionStatus.Resignation);
                                 usersService.UpdateUserSpeakState(item.Uid, UserSpeakState.Idle);
                                 if (!result)
                                 {
@@ -183,7 +183,7 @@ namespace ConferenceIntegration.Views
                         var item = user.First();
                         if (item.UserSpeakState == UserSpeakState.Speaking)
                         {
-                            var result = await ralreRoApi.SetDisscus(item.Uid, DiscussionStatus.RequestVoice);
+                            var result = await ralreRoApi.SetDisscus(item.Uid, DiscussionStatus.Resignation);
                             telmelor.TurnMicrophoneOff(user.Key);
                             if (!result)
                             {
