@@ -10,8 +10,8 @@ using System.Runtime.CompilerServices;
 namespace ConferenceIntegration.Models.Notification;
 
 /// <summary>
-/// Bindable pop-up notice. Its colour, icon and countdown bar all derive from Type, Duration and
-/// CreatedAt.
+/// Bindable pop-up notice. Its colour and icon derive from Type, its countdown bar from Duration
+/// and the time StartProgress ran.
 /// </summary>
 public class NotificationItem : INotifyPropertyChanged
 {
@@ -177,12 +177,12 @@ public class NotificationItem : INotifyPropertyChanged
             SystemSounds.Hand.Play();
         }
 
+        var startedAt = DateTime.UtcNow;
         _timer = new DispatcherTimer(TimeSpan.FromMilliseconds(33), DispatcherPriority.Background, (_, __) =>
         {
-            // Elapsed time counts from construction, not from this call, so an item created
-            // earlier starts partly drained. For example, with a Duration of 3 s and 1.5 s
-            // elapsed, (1 - 1500/3000) * 100 = 50.
-            var elapsed = DateTime.UtcNow - this.CreatedAt;
+            // Elapsed time counts from this call, so an item queued behind others starts full.
+            // For example, with a Duration of 3 s and 1.5 s elapsed, (1 - 1500/3000) * 100 = 50.
+            var elapsed = DateTime.UtcNow - startedAt;
             var p = Math.Clamp(1.0 - elapsed.TotalMilliseconds / this.Duration.TotalMilliseconds, 0, 1) * 100;
             this.Progress = p;
             // When the bar reaches 0 the timer stops itself and Progress stays at 0.
