@@ -132,6 +132,7 @@ public class MicrophoneItem : INotifyPropertyChanged
             // as the default. This also overwrites any model set through SelectedMicrophoneModel.
             _selectedMicrophoneModel = value.Replace("-", "").ToEnum<MicrophoneModel>(MicrophoneModel.None);
             NotifyPropertyChanged();
+            NotifyPropertyChanged("SelectedMicrophoneModel");
             NotifyPropertyChanged("InternalMicrophoneModel");
             NotifyPropertyChanged("IsWireless");
             NotifyPropertyChanged("VisibilityForWireless");
