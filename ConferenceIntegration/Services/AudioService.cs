@@ -137,38 +137,38 @@ namespace ConferenceIntegration.Services
             try
             {
                 // Gain for a frequency outside the seven known bands is dropped without notice.
+                // A received gain leaves its band enabled only under the Custom preset, as the
+                // preset handler does.
+                bool isCustom = _mainModel.ControlUnitInfo.Equalizer.CurrentVoicePreset == (int)EqualizerVoicePresets.Custom;
                 switch (e.EqualizerFrequency)
                 {
                     case EqualizerFrequency.EQ100Hz:
                         _mainModel.ControlUnitInfo.Equalizer._100Hz.Volume = e.Gain;
-                        // Receiving a band gain enables that band even if a non-custom preset had
-                        // disabled it, so the order of preset and gain events decides the final
-                        // state.
-                        _mainModel.ControlUnitInfo.Equalizer._100Hz.IsEnable = true;
+                        _mainModel.ControlUnitInfo.Equalizer._100Hz.IsEnable = isCustom;
                         break;
                     case EqualizerFrequency.EQ215Hz:
                         _mainModel.ControlUnitInfo.Equalizer._215Hz.Volume = e.Gain;
-                        _mainModel.ControlUnitInfo.Equalizer._215Hz.IsEnable = true;
+                        _mainModel.ControlUnitInfo.Equalizer._215Hz.IsEnable = isCustom;
                         break;
                     case EqualizerFrequency.EQ400Hz:
                         _mainModel.ControlUnitInfo.Equalizer._400Hz.Volume = e.Gain;
-                        _mainModel.ControlUnitInfo.Equalizer._400Hz.IsEnable = true;
+                        _mainModel.ControlUnitInfo.Equalizer._400Hz.IsEnable = isCustom;
                         break;
                     case EqualizerFrequency.EQ1000Hz:
                         _mainModel.ControlUnitInfo.Equalizer._1000Hz.Volume = e.Gain;
-                        _mainModel.ControlUnitInfo.Equalizer._1000Hz.IsEnable = true;
+                        _mainModel.ControlUnitInfo.Equalizer._1000Hz.IsEnable = isCustom;
                         break;
                     case EqualizerFrequency.EQ2200Hz:
                         _mainModel.ControlUnitInfo.Equalizer._2200Hz.Volume = e.Gain;
-                        _mainModel.ControlUnitInfo.Equalizer._2200Hz.IsEnable = true;
+                        _mainModel.ControlUnitInfo.Equalizer._2200Hz.IsEnable = isCustom;
                         break;
                     case EqualizerFrequency.EQ5000Hz:
                         _mainModel.ControlUnitInfo.Equalizer._5000Hz.Volume = e.Gain;
-                        _mainModel.ControlUnitInfo.Equalizer._5000Hz.IsEnable = true;
+                        _mainModel.ControlUnitInfo.Equalizer._5000Hz.IsEnable = isCustom;
                         break;
                     case EqualizerFrequency.EQ11500Hz:
                         _mainModel.ControlUnitInfo.Equalizer._11500Hz.Volume = e.Gain;
-                        _mainModel.ControlUnitInfo.Equalizer._11500Hz.IsEnable = true;
+                        _mainModel.ControlUnitInfo.Equalizer._11500Hz.IsEnable = isCustom;
                         break;
                     default:
                         break;
