@@ -191,10 +191,9 @@ namespace ConferenceIntegration.Services
                 if (errorList.Any())
                 {
                     var text = string.Join(Environment.NewLine, errorList);
-                    // The collected error text is built but not shown; the box always displays the
-                    // same fixed warning.
+                    // The box shows the collected error text, one message a line.
                     MessageBox.Show(
-                        "Wygląda na to, że system ralreRo pracuje w trybie wdrożenia lokalnego. Upewnij się, że adresy usług są poprawne"
+                        text
                         , "Prawdopobna praca integracji w lokalnym wdrożeniu eSesji"
                         , MessageBoxButton.OK
                         , MessageBoxImage.Warning);
