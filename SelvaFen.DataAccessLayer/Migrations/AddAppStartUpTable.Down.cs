@@ -113,7 +113,7 @@ namespace SelvaFen.DataAccessLayer.Migrations
                     LogTypeID = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     ReleaseID = table.Column<int>(type: "int", nullable: false),
                     Created = table.Column<DateTime>(type: "datetime2", nullable: false),
-                    Description = table.Column<string>(type: "nvarchar(max)", nullable: false),
+                    Entry = table.Column<string>(type: "nvarchar(max)", nullable: false),
                     IsDeleted = table.Column<bool>(type: "bit", nullable: false),
                     Kid = table.Column<int>(type: "int", nullable: false),
                     Processed = table.Column<bool>(type: "bit", nullable: false),
@@ -249,7 +249,7 @@ namespace SelvaFen.DataAccessLayer.Migrations
                     LogMicrophoneTypeID = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     LogTypeID = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
                     Created = table.Column<DateTime>(type: "datetime2", nullable: false),
-                    Date = table.Column<DateTime>(type: "datetime2", nullable: false),
+                    EventDate = table.Column<DateTime>(type: "datetime2", nullable: false),
                     IsDeleted = table.Column<bool>(type: "bit", nullable: false),
                     Kid = table.Column<int>(type: "int", nullable: false),
                     MicrophoneID = table.Column<int>(type: "int", nullable: false),
@@ -296,7 +296,7 @@ namespace SelvaFen.DataAccessLayer.Migrations
                     Created = table.Column<DateTime>(type: "datetime2", nullable: false),
                     IsDeleted = table.Column<bool>(type: "bit", nullable: false),
                     Kid = table.Column<int>(type: "int", nullable: false),
-                    MeetingID = table.Column<int>(type: "int", nullable: false),
+                    MicrophoneID = table.Column<int>(type: "int", nullable: false),
                     Rid = table.Column<int>(type: "int", nullable: false),
                     Token = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: false),
                     Updated = table.Column<DateTime>(type: "datetime2", nullable: false)
@@ -319,19 +319,6 @@ namespace SelvaFen.DataAccessLayer.Migrations
                         principalTable: "LogVoteResultTypes",
                         principalColumn: "Id",
                         onDelete: ReferentialAction.Cascade);
-                });
-
-            // Languages is not created in this method, so it must already exist. These rows are
-            // inserted with explicit int Ids. If rows with Ids 1 to 3 are already present, the
-            // primary key rejects the insert and the rollback stops here.
-            migrationBuilder.InsertData(
-                table: "Languages",
-                columns: new[] { "Id", "Created", "Culture", "Description", "IsDeleted", "Name", "ShortCulture", "Updated" },
-                values: new object[,]
-                {
-                    { 1, new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(8317), "en-US", "English", false, "English", "en", new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(8400) },
-                    { 2, new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(8404), "pl-PL", "Polski", false, "Polski", "pl", new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(8406) },
-                    { 3, new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(8408), "de-DE", "Deutsch", false, "Deutsch", "de", new DateTime(2023, 1, 13, 20, 36, 33, 695, DateTimeKind.Local).AddTicks(8410) }
                 });
 
             // Seed rows are inserted before the unique indexes are built. Each seed set must
@@ -391,7 +378,7 @@ namespace SelvaFen.DataAccessLayer.Migrations
                 });
 
             // On each entry table, single-column indexes are created for Created, Updated,
-            // IsDeleted, Kid, Rid, Token and each foreign key column. Description is nvarchar(max)
+            // IsDeleted, Kid, Rid, Token and each foreign key column. Entry is nvarchar(max)
             // and is not indexed, because SQL Server cannot use such a column as an index key.
             migrationBuilder.CreateIndex(
                 name: "IX_LogDeviceEntries_Created",
