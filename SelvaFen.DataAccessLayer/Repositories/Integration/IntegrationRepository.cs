@@ -528,10 +528,9 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
                 .Where(x => x.File != null)
                 .Select(x => x.File.Size)
                 .ForEachAsync(x => {
-                    // The running total is a nullable ulong, so adding a null size makes it null
-                    // from then on. Convert.ToUInt64 turns null into 0, so the method then returns
-                    // 0 instead of a partial sum. With sizes 100 and 250 the result is 350.
-                    computedFilesSize = computedFilesSize + x;
+                    // A file with no recorded size adds nothing; the others still count, so sizes
+                    // 100, none and 250 give 350.
+                    computedFilesSize = computedFilesSize + (x ?? 0);
                 });
 
             return Convert.ToUInt64(computedFilesSize);

@@ -55,6 +55,19 @@ public class IntegrationRepositoryTests
     }
 
     [Fact]
+    public async Task ReleasesSize_FileWithoutSizeAddsNothing()
+    {
+        using var dal = new DataAccessLayerHarness();
+        var integration = dal.Repository.Integration;
+        foreach (var (version, size) in new (string, ulong?)[] { ("1.0.0", 100), ("1.1.0", null), ("1.2.0", 250) })
+        {
+            var file = await dal.Repository.Resource.Add(File("app-" + version + ".zip", null, size));
+            Assert.True(await integration.AssignFileToRelease(await integration.AddRelease(new AddIntegrationReleaseRequest { Version = version }), file!.Id.ToString()!));
+        }
+        Assert.Equal(350ul, await integration.GetReleasesSize());
+    }
+
+    [Fact]
     public async Task Downloads_RecordListDescribeAndTypes()
     {
         using var dal = new DataAccessLayerHarness();
