@@ -31,9 +31,9 @@ namespace SelvaFen.DataAccessLayer.Repositories.Integration
             Guid guidFileId = Guid.Parse(fileId);
             if (await dbContext.Resources.AnyAsync(x => x.Id.Equals(guidFileId)) == false) return -1;
 
-            // A resource linked to no release also gives -1. With several linked releases, the id
-            // of the first one loaded is returned.
-            return (await dbContext.Resources.Include(x => x.IntegrationReleases).SingleAsync(x => x.Id.Equals(guidFileId))).IntegrationReleases.FirstOrDefault()?.Id ?? -1;
+            // Soft-deleted releases are skipped, so a resource linked to no live release also
+            // gives -1. With several live linked releases, the first one loaded is returned.
+            return (await dbContext.Resources.Include(x => x.IntegrationReleases).SingleAsync(x => x.Id.Equals(guidFileId))).IntegrationReleases.FirstOrDefault(x => x.IsDeleted == false)?.Id ?? -1;
         }
 
         public async Task<IEnumerable<IntegrationReleaseChangeSimpleItem>> AddChange(AddIntegrationChangeRequest request)

@@ -68,6 +68,24 @@ public class IntegrationRepositoryTests
     }
 
     [Fact]
+    public async Task FileMovedFromDeletedRelease_DownloadGoesToTheNewRelease()
+    {
+        using var dal = new DataAccessLayerHarness();
+        var integration = dal.Repository.Integration;
+        var file = (await dal.Repository.Resource.Add(File("app.zip", null, 100)))!.Id.ToString()!;
+        var old = await integration.AddRelease(new AddIntegrationReleaseRequest { Version = "1.0.0" });
+        Assert.True(await integration.AssignFileToRelease(old, file));
+        await integration.DeleteRelease(old);
+        var current = await integration.AddRelease(new AddIntegrationReleaseRequest { Version = "1.0.1" });
+        Assert.True(await integration.AssignFileToRelease(current, file));
+
+        var release = await integration.GetReleaseByFileId(file);
+        Assert.Equal(current, release);
+        var application = await integration.GetDownloadTypeIdByName("Application");
+        Assert.NotNull(await integration.AddDownloadItem(new AddIntegrationDownloadRequest { IntegrationReleaseId = release, DownloadTypeId = application!.Value }));
+    }
+
+    [Fact]
     public async Task Downloads_RecordListDescribeAndTypes()
     {
         using var dal = new DataAccessLayerHarness();
