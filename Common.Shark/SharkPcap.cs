@@ -115,12 +115,13 @@ namespace Common.Shark
         {
             NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
 
-            // First throws InvalidOperationException when no adapter of that type is up, excluding
-            // loopback, tunnel, vEthernet and adapters described as virtual.
-            NetworkInterface activeAdapter = networkInterfaces
-                .First(x => x.NetworkInterfaceType != NetworkInterfaceType.Loopback && x.NetworkInterfaceType != NetworkInterfaceType.Tunnel && x.NetworkInterfaceType == ConnectedInterface && x.OperationalStatus == OperationalStatus.Up && !x.Name.StartsWith("vEthernet") &&
+            // The first adapter of that type that is up, excluding loopback, tunnel, vEthernet and
+            // adapters described as virtual; when there is none, there is no interface to capture.
+            NetworkInterface? activeAdapter = networkInterfaces
+                .FirstOrDefault(x => x.NetworkInterfaceType != NetworkInterfaceType.Loopback && x.NetworkInterfaceType != NetworkInterfaceType.Tunnel && x.NetworkInterfaceType == ConnectedInterface && x.OperationalStatus == OperationalStatus.Up && !x.Name.StartsWith("vEthernet") &&
                                               !x.Description.Contains("Virtual") &&
                                               !x.Description.Contains("virtual"));
+            if (activeAdapter == null) return false;
             var devices = CaptureDeviceList.Instance;
             // The adapter is matched to a pcap device by its description text only.
             if (!devices.Any(x => x.Description.Equals(activeAdapter.Description)))
