@@ -102,9 +102,9 @@ internal sealed class ralreRoApi : IeSesjaApi
             if (response.IsSuccessStatusCode)
             {
                 var stringResponse = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
-                // The service reports failure with an "error" body while still returning a success
-                // status. The match here is exact, unlike the prefix checks in the other methods.
-                if (stringResponse == "error")
+                // The service reports failure with a body starting with "error" in any case while
+                // still returning a success status, so the prefix is checked as in the other methods.
+                if (stringResponse.StartsWith("error", StringComparison.OrdinalIgnoreCase))
                 {
                     _kid = string.Empty;
                 }
