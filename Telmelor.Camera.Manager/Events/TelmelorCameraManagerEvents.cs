@@ -7,9 +7,8 @@ public class TelmelorCameraManagerEvents
 
     public event EventHandler<ManagerReadyArgs> ManagerReady;
     /// <summary>
-    /// Raises ManagerReady with this events object as the sender, not the sender passed in, so
-    /// subscribers never see the manager here.
+    /// Raises ManagerReady with the sender passed in, so subscribers see the manager.
     /// </summary>
-    public void HandlerManagerReady(object sender, ManagerReadyArgs args) => ManagerReady?.Invoke(this, args);
+    public void HandlerManagerReady(object sender, ManagerReadyArgs args) => ManagerReady?.Invoke(sender, args);
 
 }

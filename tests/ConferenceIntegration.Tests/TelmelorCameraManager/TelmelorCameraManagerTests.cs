@@ -13,13 +13,15 @@ namespace ConferenceIntegration.Tests.TelmelorCameraManager
             camera.Start();
             var manager = new Telmelor.Camera.Manager.TelmelorCameraManager(true) { Username = "admin", Password = "secret", Port = camera.Port };
             var homesAtReady = new List<int>();
-            manager.Events.ManagerReady += (_, _) => homesAtReady.Add(camera.Requests.Count(r => r.Operation == "GotoHomePosition"));
+            object? readySender = null;
+            manager.Events.ManagerReady += (sender, _) => { readySender = sender; homesAtReady.Add(camera.Requests.Count(r => r.Operation == "GotoHomePosition")); };
 
             await manager.AddCameras(new[] { "127.0.0.1", "localhost" });
             Assert.Empty(camera.Requests);
             await manager.ControlUnitReconnect();
             await manager.ControlUnitReconnect();
             Assert.Equal(new[] { 2 }, homesAtReady);
+            Assert.Same(manager, readySender);
 
             await manager.MoveLeft("localhost");
             await manager.ZoomIn("localhost");
