@@ -84,18 +84,18 @@ namespace Telmelor.CameraLibraryOnvif.Components
 
                     _logger.LogInformation("Camera [" + _cameraParametrize.IpAddress + "] query GetDNSAsync");
                     var dnsData = await connection.GetDNSAsync();
-                    // Only DNSManual entries are logged; a null list here throws and jumps to the
-                    // catch block.
-                    var dnsLog = dnsData.DNSManual.Select(data => $"Type: {data.Type}, IPv4: {data.IPv4Address}, IPv6: {data.IPv6Address}");
+                    // Only DNSManual entries are logged; a camera taking its DNS from DHCP sends
+                    // none, which logs as an empty list.
+                    var dnsLog = (dnsData.DNSManual ?? Array.Empty<IPAddress>()).Select(data => $"Type: {data.Type}, IPv4: {data.IPv4Address}, IPv6: {data.IPv6Address}");
                     _logger.LogInformation("Camera [" + _cameraParametrize.IpAddress + "] result GetDNSAsync -> " + String.Join(";", dnsLog));
 
                     var hostnameData = await connection.GetHostnameAsync();
                     _logger.LogInformation("Camera [" + _cameraParametrize.IpAddress + "] result GetHostnameAsync -> " + hostnameData.Name);
 
                     var networkData = await connection.GetNetworkInterfacesAsync();
-                    // Reads Info and Link.OperSettings on every interface without null checks; a
-                    // camera that leaves them out makes this throw into the catch.
-                    var networkDataLog = networkData.NetworkInterfaces.Select(item => $"Name: {item.Info.Name}, HwAddress {item.Info.HwAddress}, MTU: {item.Info.MTU}, Speed: {item.Link.OperSettings.Speed}, AutoNegotiation: {item.Link.OperSettings.AutoNegotiation}, Duplex: {item.Link.OperSettings.Duplex}, InterfaceType: {item.Link.InterfaceType}");
+                    // Info, Link and Link.OperSettings are optional; what a camera leaves out logs
+                    // as empty.
+                    var networkDataLog = networkData.NetworkInterfaces.Select(item => $"Name: {item.Info?.Name}, HwAddress {item.Info?.HwAddress}, MTU: {item.Info?.MTU}, Speed: {item.Link?.OperSettings?.Speed}, AutoNegotiation: {item.Link?.OperSettings?.AutoNegotiation}, Duplex: {item.Link?.OperSettings?.Duplex}, InterfaceType: {item.Link?.InterfaceType}");
                     _logger.LogInformation("Camera [" + _cameraParametrize.IpAddress + "] result GetNetworkInterfacesAsync -> " + String.Join(";", networkDataLog));
 
                     var protocolData = await connection.GetNetworkProtocolsAsync();

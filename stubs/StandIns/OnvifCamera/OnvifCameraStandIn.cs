@@ -54,6 +54,8 @@ public sealed class OnvifCameraStandIn : IStandIn
 
     public int Port { get; private set; }
     public string Hostname { get; set; } = "onvif-camera";
+    // A camera that takes its DNS from DHCP reports it in DNSFromDHCP and sends no DNSManual.
+    public bool DnsFromDhcp { get; set; }
 
     public IReadOnlyList<Request> Requests { get { lock (_lock) return _requests.ToList(); } }
     public IReadOnlyList<Move> Moves { get { lock (_lock) return _moves.ToList(); } }
@@ -169,8 +171,8 @@ public sealed class OnvifCameraStandIn : IStandIn
         {
             case "GetDNS":
                 return new XElement(Tds + "GetDNSResponse", new XElement(Tds + "DNSInformation",
-                    new XElement(Tt + "FromDHCP", false),
-                    new XElement(Tt + "DNSManual", new XElement(Tt + "Type", "IPv4"), new XElement(Tt + "IPv4Address", "127.0.0.1"))));
+                    new XElement(Tt + "FromDHCP", DnsFromDhcp),
+                    new XElement(Tt + (DnsFromDhcp ? "DNSFromDHCP" : "DNSManual"), new XElement(Tt + "Type", "IPv4"), new XElement(Tt + "IPv4Address", "127.0.0.1"))));
             case "GetHostname":
                 return new XElement(Tds + "GetHostnameResponse", new XElement(Tds + "HostnameInformation",
                     new XElement(Tt + "FromDHCP", false), new XElement(Tt + "Name", Hostname)));

@@ -89,6 +89,22 @@ namespace ConferenceIntegration.Tests.TelmelorCameraLibraryOnvif
         }
 
         [Fact]
+        public async Task ManagementInit_OnACameraTakingItsDnsFromDhcp_StillReportsConnected()
+        {
+            using var camera = new OnvifCameraStandIn(0, "admin", "secret") { DnsFromDhcp = true };
+            camera.Start();
+            await using var management = Create<VisManagementComponent>(camera, "secret");
+            ComponentType? connected = null;
+            management.Events.ComponentConnected += (_, e) => connected = e.ComponentType;
+
+            await management.Init();
+
+            Assert.Equal(ComponentType.Management, connected);
+            Assert.Contains(_log.Entries, e => e.Message.EndsWith("result GetDNSAsync -> "));
+            Assert.DoesNotContain(_log.Entries, e => e.Level >= LogLevel.Error);
+        }
+
+        [Fact]
         public async Task RefusedCall_IsLoggedWithTheCamerasFault()
         {
             using var camera = new OnvifCameraStandIn(0, "admin", "secret");
