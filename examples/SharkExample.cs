@@ -34,7 +34,7 @@ public static class SharkExample
             await Task.Delay(TimeSpan.FromSeconds(seconds));
             shark.Stop();
         }
-        catch (Exception e) when (e is PlatformNotSupportedException or InvalidOperationException or DllNotFoundException)
+        catch (Exception e) when (e is PlatformNotSupportedException or DllNotFoundException)
         {
             Console.Error.WriteLine($"cannot capture here: {e.Message}");
             return 1;
