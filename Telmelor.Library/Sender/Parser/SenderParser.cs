@@ -13,12 +13,8 @@ namespace Telmelor.Library.Sender.Parser
             byte modeSpeaker = 0x00;
 
             modeSpeaker += (byte)mode;
-            // Speaker20 is sent as 0x02 instead of its enum value; every other count is added as
-            // its raw enum value.
-            if (speaker == Speakers.Speaker20)
-                modeSpeaker += 0x02;
-            else
-                modeSpeaker += (byte)speaker;
+            // Every count is added as its enum value, which is its wire code.
+            modeSpeaker += (byte)speaker;
 
             return modeSpeaker;
         }
