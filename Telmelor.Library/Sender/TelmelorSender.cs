@@ -14,7 +14,7 @@ namespace Telmelor.Library.Sender
         /// <summary>
         /// Eight-byte template that every command starts from. Bytes 3 to 5 carry the command
         /// group, the sub-command and a one-byte parameter, and the other bytes keep the values
-        /// given here unless a method overwrites them. Most methods copy it with ToArray() so one
+        /// given here unless a method overwrites them. Every method copies it with ToArray() so one
         /// call's edits do not show up in the next frame.
         /// </summary>
         readonly byte[] rawMessage = { 0x00, 0x06, 0x00, 0x01, 0x00, 0xff, 0xfc, 0xfc };
@@ -132,7 +132,7 @@ namespace Telmelor.Library.Sender
 
         public byte[] IndicatorTurnOff(int MicrophoneID)
         {
-            var request = rawMessage;
+            var request = rawMessage.ToArray();
             request[3] = 0x22;
             request[4] = 0x00;
             SetMicrophoneId(request, MicrophoneID);
@@ -142,7 +142,7 @@ namespace Telmelor.Library.Sender
 
         public byte[] IndicatorRedTurnOn(int MicrophoneID)
         {
-            var request = rawMessage;
+            var request = rawMessage.ToArray();
             request[3] = 0x24;
             request[4] = 0x00;
             SetMicrophoneId(request, MicrophoneID);
@@ -151,7 +151,7 @@ namespace Telmelor.Library.Sender
         }
         public byte[] IndicatorGreenTurnOn(int MicrophoneID)
         {
-            var request = rawMessage;
+            var request = rawMessage.ToArray();
             request[3] = 0x25;
             request[4] = 0x00;
             SetMicrophoneId(request, MicrophoneID);
@@ -373,17 +373,8 @@ namespace Telmelor.Library.Sender
             var request = rawMessage.ToArray();
             request[3] = 0x02;
             request[4] = 0x00;
-            // Only Vote and Election are mapped. Any other VoteMode value leaves byte 5 at the
-            // template's 0x00, which is the same byte Vote sends.
-            switch (mode)
-            {
-                case VoteMode.Vote:
-                    request[5] = 0x0;
-                    break;
-                case VoteMode.Election:
-                    request[5] = 0x1;
-                    break;
-            }
+            // The VoteMode value is sent directly as the parameter byte.
+            request[5] = (byte)mode;
             Debug.WriteLine("SetVoteMode, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device SetVoteMode: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
