@@ -400,14 +400,12 @@ namespace Telmelor.Library.Sender
         public byte[] StartSuplementaryCheckSignIn(int microphoneID)
         {
             var request = rawMessage.ToArray();
-            // IDs above 255 are sent as 255 rather than throwing as Convert.ToByte would.
-            if (microphoneID > 255) microphoneID = 255;
             request[0] = 0x00;
             request[1] = 0x06;
             request[2] = 0x00;
             request[3] = 0x03;
             request[4] = 0x05;
-            request[5] = (byte)microphoneID;
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("StartSuplementaryCheckSignIn, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device StartSuplementaryCheckSignIn: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -430,14 +428,12 @@ namespace Telmelor.Library.Sender
         public byte[] ProhibitSignIn(int microphoneID)
         {
             var request = rawMessage.ToArray();
-            // IDs above 255 are sent as 255.
-            if (microphoneID > 255) microphoneID = 255;
             request[0] = 0x00;
             request[1] = 0x06;
             request[2] = 0x00;
             request[3] = 0x0c;
             request[4] = 0x06;
-            request[5] = (byte)microphoneID;
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("ProhibitSignIn, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device ProhibitSignIn: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
@@ -446,14 +442,12 @@ namespace Telmelor.Library.Sender
         public byte[] PermitSignIn(int microphoneID)
         {
             var request = rawMessage.ToArray();
-            // IDs above 255 are sent as 255.
-            if (microphoneID > 255) microphoneID = 255;
             request[0] = 0x00;
             request[1] = 0x06;
             request[2] = 0x00;
             request[3] = 0x0c;
             request[4] = 0x07;
-            request[5] = (byte)microphoneID;
+            SetMicrophoneId(request, microphoneID);
             Debug.WriteLine("PermitSignIn, Przygotowana wiadomość: {0}", BitConverter.ToString(request).Replace("-", " "));
             _logger?.LogInformation($"App -> Device PermitSignIn: {BitConverter.ToString(request).Replace("-", " ")}");
             return request;
