@@ -709,8 +709,8 @@ namespace Telmelor.Library
         /// <summary>
         /// A single connect call that keeps retrying for up to 60000 ms (1 minute). On timeout or
         /// socket error it reports the attempt number, increments ConnectAttempt, and blocks the
-        /// calling thread for IntervalBeetwenConnectAttempt, 1000 ms by default. It does not try
-        /// again itself. Other exception types propagate to the caller.
+        /// calling thread for IntervalBeetwenConnectAttempt, 1000 ms by default. Its callers try
+        /// again while DesireState is Connected. Other exception types propagate to the caller.
         /// </summary>
         private void TryToConnect()
         {
@@ -736,8 +736,9 @@ namespace Telmelor.Library
 
         /// <summary>
         /// Stores the target, builds a new client and clears any pending logout/NFC-disable state
-        /// before DesireState becomes Connected. The connect runs synchronously, so the call can
-        /// block for about a minute plus the retry pause.
+        /// before DesireState becomes Connected. The connect runs synchronously and, like the
+        /// reconnect in Events_Disconnected, keeps trying until the client is connected or
+        /// Disconnect() is called, so the call blocks until then.
         /// </summary>
         public void Connect(string ipAddress, ControlUnitModel controlUnitModel = ControlUnitModel.VISDCP1000)
         {
@@ -752,7 +753,10 @@ namespace Telmelor.Library
                 ToDisabledNFC = false;
                 DesireState = DeviceState.Connected;
                 Events.Device.HandlerDeviceConnecting(this, new Telmelor.Library.Event.Device.Args.DeviceConnectingArgs(AdressIP, DeviceState.Connecting));
-                TryToConnect();
+                while (DesireState == DeviceState.Connected && Client != null && !Client.IsConnected)
+                {
+                    TryToConnect();
+                }
             }
             catch (Exception e)
             {
