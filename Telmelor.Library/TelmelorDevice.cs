@@ -72,9 +72,14 @@ namespace Telmelor.Library
         private DeviceLibraryEvent _events = new DeviceLibraryEvent();
         /// <summary>
         /// Microphones still awaiting logout during a disconnect sequence. Entries are consumed one
-        /// per completed send.
+        /// per completed logout send.
         /// </summary>
         private List<int> MicrophoneToLogout = new List<int>();
+        /// <summary>
+        /// Type of the queued telegram being written, so Events_DataSent can tell it from a
+        /// handshake reply; null outside Events_RequestSendCommand.
+        /// </summary>
+        private TelegramSendType? SendingTelegramType;
         private bool DeviceReady = false;
         private bool ToDisconnect = false;
         private bool ToDisabledNFC = false;
@@ -321,7 +326,9 @@ namespace Telmelor.Library
             else
             {
 
+                SendingTelegramType = e.Type;
                 Client?.Send(e.Command);
+                SendingTelegramType = null;
                 if (_configuration.GetValue<bool>("Global:Debug", false))
                 {
                     Events.Common.HandlerAppToDevicePacket(this, new AppToDevicePacketArgs(e.Command, DateTime.Now));
@@ -601,15 +608,15 @@ namespace Telmelor.Library
 
         /// <summary>
         /// Drives the logout-then-disconnect sequence started by
-        /// Disconnect(IEnumerable&lt;int&gt;). Each completed send removes one entry from
-        /// MicrophoneToLogout. Removal is by count, not by matching the microphone just sent. When
-        /// the list empties, NFC mode is disabled and ToDisabledNFC is set. The next completed send
-        /// after that closes the connection. With an empty list, the first send goes straight to
-        /// the NFC-disable step.
+        /// Disconnect(IEnumerable&lt;int&gt;). Each completed logout send removes one entry from
+        /// MicrophoneToLogout; other sends, handshake replies included, remove none. When the list
+        /// empties, NFC mode is disabled and ToDisabledNFC is set. The completed NFC-disable send
+        /// closes the connection. With an empty list, the first send goes straight to the
+        /// NFC-disable step.
         /// </summary>
         private void Events_DataSent(object sender, DataSentEventArgs e)
         {
-            if (ToDisconnect && !ToDisabledNFC)
+            if (ToDisconnect && !ToDisabledNFC && (MicrophoneToLogout.Count == 0 || SendingTelegramType == TelegramSendType.MicrophoneLogout))
             {
 
                 if (MicrophoneToLogout.Count > 0)
@@ -628,7 +635,7 @@ namespace Telmelor.Library
                     ToDisabledNFC = true;
                 }
             }
-            else if (ToDisconnect && ToDisabledNFC)
+            else if (ToDisconnect && ToDisabledNFC && SendingTelegramType == TelegramSendType.NfcDisabled)
             {
                 Disconnect();
             }
@@ -1514,7 +1521,7 @@ namespace Telmelor.Library
 
         /// <summary>
         /// Queues one logout per microphone and arms ToDisconnect. The socket is closed later by
-        /// Events_DataSent, after the logouts and one NFC-disable command have gone out. On
+        /// Events_DataSent, once the logouts and then one NFC-disable command have gone out. On
         /// VISDCP1000, or with no live connection, it returns without queuing anything and
         /// ToDisconnect stays false.
         /// </summary>
