@@ -48,21 +48,21 @@ namespace Telmelor.Library.Receiver.Parser
         }
 
         /// <summary>
-        /// Below 40 gives 4 bars; 46–49 gives 3, 56–59 gives 2, 66–69 gives 1. Every other value,
-        /// gaps like 40–45 included, gives 0.
+        /// Below 40 gives 4 bars, below 50 gives 3, below 60 gives 2, below 70 gives 1; 70 and
+        /// above gives 0.
         /// </summary>
         private static uint GetSignalBars(byte strenght)
         {
             if (strenght < 40)
                 return 4;
 
-            if (strenght > 45 && strenght < 50)
+            if (strenght < 50)
                 return 3;
 
-            if (strenght > 55 && strenght < 60)
+            if (strenght < 60)
                 return 2;
 
-            if (strenght > 65 && strenght < 70)
+            if (strenght < 70)
                 return 1;
 
             return 0;
