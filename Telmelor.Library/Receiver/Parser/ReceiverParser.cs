@@ -97,6 +97,7 @@ namespace Telmelor.Library.Receiver.Parser
                 case ReceiveMethod.RequestOnOff:
                 case ReceiveMethod.VoteResult:
                 case ReceiveMethod.ContronUnitAction:
+                case ReceiveMethod.NfcCardReRead:
                     // Prepends the length nibble to byte 3 as hex text; len 1 and "2C" give "12C",
                     // which is 300.
                     var hexMessage = len.ToString("X") + matches[3].Value;
