@@ -124,9 +124,10 @@ namespace Telmelor.Library.Receiver
                     IsPartsEquals(message, index, new byte[] { 0x00, 0x16, 0x12 }) ||
                     IsPartsEquals(message, index, new byte[] { 0x00, 0x16, 0x11 }))
                 {
-                    // Status-list frames have variable length and end at the first FC FC pair,
-                    // which is included in the frame.
-                    var doubleFcPosition = FindDoubleFc(message, index);
+                    // Status-list frames are 24 bytes when bytes 22-23 are FC FC, whatever FC
+                    // bytes the data holds; otherwise they end at the first FC FC pair, which is
+                    // included in the frame.
+                    var doubleFcPosition = IsPartsEquals(message, index + 22, new byte[] { 0xfc, 0xfc }) ? index + 22 : FindDoubleFc(message, index);
                     // With no terminating pair the header is skipped one byte at a time like
                     // noise.
                     if (doubleFcPosition >= 0)
