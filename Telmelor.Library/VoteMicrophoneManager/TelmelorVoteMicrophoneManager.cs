@@ -61,8 +61,8 @@ namespace Telmelor.Library.VoteMicrophoneManager
             DeactivateTimers = new Timer();
             DeactivateTimers.Enabled = false;
             DeactivateTimers.AutoReset = true;
-            // The deactivate loop repeats every 300 seconds, that is 300000 milliseconds.
-            DeactivateTimers.Interval = TimeSpan.FromSeconds(300).TotalMilliseconds;
+            // The deactivate loop repeats every 300 milliseconds, as the activate loop does.
+            DeactivateTimers.Interval = TimeSpan.FromMilliseconds(300).TotalMilliseconds;
             DeactivateTimers.Elapsed += DeactivateTimers_Elapsed;
 
             this._logger = logger;
