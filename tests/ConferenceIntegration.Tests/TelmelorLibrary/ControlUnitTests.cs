@@ -83,6 +83,32 @@ namespace ConferenceIntegration.Tests.TelmelorLibrary
         }
 
         [Fact]
+        public void TwentySpeakers_SendTheirOwnCode()
+        {
+            using var link = new CentralUnitLink();
+            link.Device.Events.ControlUnit.SpeakersAmount += (_, e) => link.Log($"speakers {e.Amount}");
+
+            link.Device.SetConferenceModeSpeakers(ConferenceMode.Voice, Speakers.Speaker20);
+
+            link.ExpectTelegrams("01 00 24");
+            link.ExpectEvents("speakers Speaker20");
+        }
+
+        [Fact]
+        public void OnlineFrame_WithTwoFcDataBytes_IsReportedWhole()
+        {
+            using var link = new CentralUnitLink();
+            var online = new[] { 3, 4, 5, 6, 7, 8, 11, 12, 13, 14, 15, 16 };
+            foreach (var microphone in online)
+                link.Unit.SetOnline(microphone);
+            link.Device.Events.ControlUnit.OnlineStatus += (_, e) => link.Log("online " + string.Join(",", e.OnlineStatuses.Where(s => s.Status == OnlineStatus.Online).Select(s => s.MicrophoneID)));
+
+            link.Services.GetRequiredService<ITelmelorOnlineStatus>().GetOnlineStatus();
+
+            link.ExpectEvents("online " + string.Join(",", online), "online ");
+        }
+
+        [Fact]
         public void OnlineBatteryAndSignal_ComeBackForTheOnlineMicrophones()
         {
             using var link = new CentralUnitLink(ControlUnitModel.VISDCP2000W);

@@ -77,6 +77,17 @@ namespace ConferenceIntegration.Tests.TelmelorLibrary
         }
 
         [Fact]
+        public void LedThenVoteMode_LeavesNoLedIdInTheVoteMode()
+        {
+            using var link = new CentralUnitLink();
+
+            link.Device.IndicatorRedTurnOn(7);
+            link.Device.SetVoteMode(VoteMode.Rating);
+
+            link.ExpectTelegrams("24 00 07", "02 00 02");
+        }
+
+        [Fact]
         public void MicrophoneAbove255_CarriesItsUpperBitsAboveTheSubCommand()
         {
             using var link = new CentralUnitLink();

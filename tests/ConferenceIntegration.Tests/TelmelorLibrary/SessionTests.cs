@@ -27,6 +27,46 @@ namespace ConferenceIntegration.Tests.TelmelorLibrary
         }
 
         [Fact]
+        public void NfcReRead_FromAbove255_KeepsTheWholeId()
+        {
+            using var link = new CentralUnitLink(ControlUnitModel.VISDCP2000D);
+            link.Device.Events.Nfc.RequestNFCReRead += (_, e) => link.Log($"re-read {e.MicrophoneId}");
+
+            link.Unit.SendTelegram(0x19, 0x00, 300);
+
+            link.ExpectEvents("re-read 300");
+        }
+
+        [Fact]
+        public void SignInCallsAbove255_CarryTheUpperBitsAboveTheSubCommand()
+        {
+            using var link = new CentralUnitLink(ControlUnitModel.VISDCP2000D);
+
+            link.Device.StartSuplementaryCheckIn(300);
+            link.Device.ProhibitSignIn(300);
+            link.Device.PermitSignIn(300);
+
+            link.ExpectTelegrams("03 15 2C", "0C 16 2C", "0C 17 2C");
+        }
+
+        [Fact]
+        public void DisconnectWithLogouts_AHandshakeInBetween_StillLogsAllOutThenTurnsNfcOff()
+        {
+            using var link = new CentralUnitLink(ControlUnitModel.VISDCP2000D);
+            link.Device.Events.Device.DeviceDisconnected += (_, _) => link.Log("disconnected");
+            var before = link.Unit.Received.Count;
+
+            link.Device.Disconnect(new[] { 4, 5, 6, 7, 8 });
+            link.Unit.SendTelegram(0x00, 0x0E, 0);
+
+            link.ExpectTelegrams("21 00 04", "21 00 05", "21 00 06", "21 00 07", "21 00 08", "00 07 00");
+            CentralUnitLink.WaitUntil(() => link.Events.Contains("disconnected"));
+            // The handshake reply went out before NFC off, so it fell inside the sequence.
+            var sent = link.Unit.Received.Skip(before).Select(t => $"{t[3]:X2} {t[4]:X2} {t[5]:X2}").ToList();
+            Assert.InRange(sent.IndexOf("00 0E 00"), 0, sent.IndexOf("00 07 00"));
+        }
+
+        [Fact]
         public void Voting_ModeEnableResultsWithdraw_PerMicrophoneAcknowledged_VoteKeysRaiseResults()
         {
             using var link = new CentralUnitLink(ControlUnitModel.VISDCP2000D);
