@@ -23,6 +23,18 @@ namespace ConferenceIntegration.Tests.TelmelorCameraLibraryOnvif
             return provider.GetRequiredService<ITelmelorCameraOnvif>().CreateComponnet<T>("admin", password, "127.0.0.1", camera.Port);
         }
 
+        // Starts the camera, runs the management component's Init and gives the type it reported
+        // connected, null when it reported none.
+        private async Task<ComponentType?> InitManagement(OnvifCameraStandIn camera, string password)
+        {
+            camera.Start();
+            await using var management = Create<VisManagementComponent>(camera, password);
+            ComponentType? connected = null;
+            management.Events.ComponentConnected += (_, e) => connected = e.ComponentType;
+            await management.Init();
+            return connected;
+        }
+
         [Fact]
         public async Task ManualPtz_MovesStopsHomesZooms_SetsCallsAndListsPresets()
         {
@@ -71,14 +83,8 @@ namespace ConferenceIntegration.Tests.TelmelorCameraLibraryOnvif
         public async Task ManagementInit_ReadsAndLogsTheCameraInformation_ThenReportsConnected()
         {
             using var camera = new OnvifCameraStandIn(0, "admin", "secret") { Hostname = "hall-camera" };
-            camera.Start();
-            await using var management = Create<VisManagementComponent>(camera, "secret");
-            ComponentType? connected = null;
-            management.Events.ComponentConnected += (_, e) => connected = e.ComponentType;
 
-            await management.Init();
-
-            Assert.Equal(ComponentType.Management, connected);
+            Assert.Equal(ComponentType.Management, await InitManagement(camera, "secret"));
             Assert.Equal(new[] { "GetDNS", "GetHostname", "GetNetworkInterfaces", "GetNetworkProtocols" }, camera.Requests.Select(r => r.Operation));
             var log = string.Join("\n", _log.Entries.Select(e => e.Message));
             Assert.Contains("result GetDNSAsync -> Type: IPv4, IPv4: 127.0.0.1, IPv6: ", log);
@@ -92,14 +98,8 @@ namespace ConferenceIntegration.Tests.TelmelorCameraLibraryOnvif
         public async Task ManagementInit_OnACameraTakingItsDnsFromDhcp_StillReportsConnected()
         {
             using var camera = new OnvifCameraStandIn(0, "admin", "secret") { DnsFromDhcp = true };
-            camera.Start();
-            await using var management = Create<VisManagementComponent>(camera, "secret");
-            ComponentType? connected = null;
-            management.Events.ComponentConnected += (_, e) => connected = e.ComponentType;
 
-            await management.Init();
-
-            Assert.Equal(ComponentType.Management, connected);
+            Assert.Equal(ComponentType.Management, await InitManagement(camera, "secret"));
             Assert.Contains(_log.Entries, e => e.Message.EndsWith("result GetDNSAsync -> "));
             Assert.DoesNotContain(_log.Entries, e => e.Level >= LogLevel.Error);
         }
@@ -123,14 +123,8 @@ namespace ConferenceIntegration.Tests.TelmelorCameraLibraryOnvif
         public async Task ManagementInit_OnARefusedPassword_DoesNotReportConnected()
         {
             using var camera = new OnvifCameraStandIn(0, "admin", "secret");
-            camera.Start();
-            await using var management = Create<VisManagementComponent>(camera, "wrong");
-            bool connected = false;
-            management.Events.ComponentConnected += (_, _) => connected = true;
 
-            await management.Init();
-
-            Assert.False(connected);
+            Assert.Null(await InitManagement(camera, "wrong"));
             Assert.Equal("GetDNS", camera.Requests.Single().Operation);
         }
     }
