@@ -17,26 +17,26 @@ namespace SelvaFen.DataAccessLayer.Configuration.Integration
         /// <param name="builder"></param>
         public void Configure(EntityTypeBuilder<IntegrationReleaseDownloadType> builder)
         {
-            // Keys are new Guids on each model build, so code must find these rows by Name
-            // ("Application", "Web"), not by Id.
+            // Keys and dates are fixed, so every model build gives the same rows and downloads keep
+            // their type.
             builder.HasData(
                 new IntegrationReleaseDownloadType()
                 {
-                    Id = Guid.NewGuid(),
-                    Created = DateTime.Now,
+                    Id = new Guid("4e1d1062-a15c-452b-9bae-2efcc8810ac8"),
+                    Created = new DateTime(2023, 1, 16, 7, 46, 21, DateTimeKind.Local),
                     Name = "Application",
                     Description = "Download from integration application",
                     IsDeleted = false,
-                    Updated = DateTime.Now
+                    Updated = new DateTime(2023, 1, 16, 7, 46, 21, DateTimeKind.Local)
                 },
                 new IntegrationReleaseDownloadType()
                 {
-                    Id = Guid.NewGuid(),
-                    Created = DateTime.Now,
+                    Id = new Guid("d8a11405-2329-473e-9503-dbd48cc39500"),
+                    Created = new DateTime(2023, 1, 16, 7, 46, 21, DateTimeKind.Local),
                     Name = "Web",
                     Description = "Download from web application",
                     IsDeleted = false,
-                    Updated = DateTime.Now
+                    Updated = new DateTime(2023, 1, 16, 7, 46, 21, DateTimeKind.Local)
                 }
             );
         }

@@ -1,4 +1,10 @@
 using System.Net;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
+using SelvaFen.DataAccessLayer.Data;
 using SelvaFen.DataAccessLayer.Models.DataTransferObject.Request.Integration;
 using SelvaFen.DataAccessLayer.Models.DataTransferObject.Request.Res;
 using SelvaFen.DataAccessLayer.Models.DataTransferObject.Response.Integration;
@@ -83,6 +89,21 @@ public class IntegrationRepositoryTests
         Assert.Equal(current, release);
         var application = await integration.GetDownloadTypeIdByName("Application");
         Assert.NotNull(await integration.AddDownloadItem(new AddIntegrationDownloadRequest { IntegrationReleaseId = release, DownloadTypeId = application!.Value }));
+    }
+
+    // Adding a migration compares a new build of the model with the last one: the seeded statuses
+    // and download types must come out the same, or the migration replaces the rows that releases
+    // and downloads point at. Only the language timestamps are new on each build.
+    [Fact]
+    public void NewModelBuild_LeavesStatusAndDownloadTypeSeedsInPlace()
+    {
+        static TelmelorContext Context() => new(new DbContextOptionsBuilder<TelmelorContext>().UseSqlServer("Server=none").EnableServiceProviderCaching(false).Options);
+        static IRelationalModel Build() { using var context = Context(); return context.GetService<IDesignTimeModel>().Model.GetRelationalModel(); }
+        using var context = Context();
+
+        var operations = context.GetService<IMigrationsModelDiffer>().GetDifferences(Build(), Build());
+
+        Assert.All(operations, operation => Assert.Equal("Languages", Assert.IsType<UpdateDataOperation>(operation).Table));
     }
 
     [Fact]
