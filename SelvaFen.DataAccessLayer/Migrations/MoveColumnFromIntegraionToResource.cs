@@ -122,15 +122,9 @@ namespace SelvaFen.DataAccessLayer.Migrations
                 keyColumn: "Id",
                 keyValue: new Guid("ede7c87e-6ac7-4b49-97c7-54fedfd14e6e"));
 
-            // Existing checksum values are dropped with the column. Nothing in this method carries
-            // them over to Resources.
-            migrationBuilder.DropColumn(
-                name: "Checksum",
-                table: "IntegrationReleases");
-
-            // The column is non-nullable, so existing Resources rows need a default. Every such
-            // row receives the empty string until it is written again. No index is created on
-            // Resources.Checksum.
+            // The column is non-nullable, so existing Resources rows need a default. A file that
+            // a release points at then takes that release's checksum; any other file keeps the
+            // empty string until it is written again. No index is created on Resources.Checksum.
             migrationBuilder.AddColumn<string>(
                 name: "Checksum",
                 table: "Resources",
@@ -138,6 +132,13 @@ namespace SelvaFen.DataAccessLayer.Migrations
                 maxLength: 255,
                 nullable: false,
                 defaultValue: "");
+
+            migrationBuilder.Sql("UPDATE [r] SET [r].[Checksum] = [ir].[Checksum] FROM [Resources] AS [r] INNER JOIN [IntegrationReleases] AS [ir] ON [ir].[FileID] = [r].[Id];");
+
+            // The release checksums are dropped only once they stand in Resources.
+            migrationBuilder.DropColumn(
+                name: "Checksum",
+                table: "IntegrationReleases");
 
             // Only Created and Updated change. Language Ids 1 to 3 stay fixed, so the LanguageID
             // foreign keys in IntegrationReleaseChanges remain valid.
