@@ -489,13 +489,14 @@ namespace ConferenceIntegration.Services
                             }
                             else
                             {
-                                // The session service's WaitingWF becomes the local WaitingAV and
-                                // the reverse, so that the desk buttons match the queue types. Any
-                                // other type, including plain Waiting, maps to Waiting.
+                                // The queue type maps back the way the button handlers sent it
+                                // (WaitingAV as AdVocem, WaitingWF as FormalApplication), so a
+                                // second press of the same button withdraws. Any other type,
+                                // including plain Waiting, maps to Waiting.
                                 UserSpeakState userSpeakState = discussionItem.Type switch
                                 {
-                                    DiscussionStatus.FormalApplication => UserSpeakState.WaitingAV, // Reversed telegram
-                                    DiscussionStatus.AdVocem => UserSpeakState.WaitingWF, // Reversed telegram
+                                    DiscussionStatus.FormalApplication => UserSpeakState.WaitingWF,
+                                    DiscussionStatus.AdVocem => UserSpeakState.WaitingAV,
                                     _ => UserSpeakState.Waiting
                                 };
                                 _logger.LogInformation($"Dla użytkownika {user} opracowano stan oczekiwania: {userSpeakState}");
