@@ -4,6 +4,7 @@ using ConferenceIntegration.Models.Global;
 using ConferenceIntegration.Models.Setting;
 using ConferenceIntegration.Services.CameraControl.Models;
 using ConferenceIntegration.Services.Interfaces;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Telmelor.CameraLibraryOnvif.Components;
 using Telmelor.CameraLibraryOnvif.Interface;
@@ -33,6 +34,7 @@ namespace ConferenceIntegration.Services
 
     private readonly MainModel _mainModel;
     private readonly AppSetting _appSetting;
+    private readonly IConfiguration _configuration;
 
     public CameraDiscussService(ILogger<CameraDiscussService> logger,
       ICamerasService camerasService,
@@ -43,7 +45,8 @@ namespace ConferenceIntegration.Services
       MainModel mainModel,
       AppSetting appSetting,
       ITelmelorCameraOnvif cameraOnvif,
-      IvMixLibraryOverlay vMixOverlay)
+      IvMixLibraryOverlay vMixOverlay,
+      IConfiguration configuration)
     {
       _logger = logger;
 
@@ -58,6 +61,7 @@ namespace ConferenceIntegration.Services
 
       _cameraOnvif = cameraOnvif;
       _vMixOverlay = vMixOverlay;
+      _configuration = configuration;
 
       // Subscribing in the constructor means the handlers are live as soon as the instance is
       // resolved; Init only logs.
@@ -113,7 +117,7 @@ namespace ConferenceIntegration.Services
 
         // The PTZ component is disposed as soon as the preset is called; the overlay switch runs
         // only after the camera block finishes.
-        await using (var cameraClient = _cameraOnvif.CreateComponnet<VisPTZComponent>("admin", "admin", _mainModel.CameraInfo.CurrentCameraItem.IpAddress, 81, "MainProfileToken", "PT1M"))
+        await using (var cameraClient = _cameraOnvif.CreateComponnet<VisPTZComponent>(_configuration["Camera:Username"] ?? string.Empty, _configuration["Camera:Password"] ?? string.Empty, _mainModel.CameraInfo.CurrentCameraItem.IpAddress, 81, "MainProfileToken", "PT1M"))
         {
           // A null component from CreateComponnet skips the preset move, yet the overlay is still
           // switched.

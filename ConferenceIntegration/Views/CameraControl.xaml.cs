@@ -1,5 +1,6 @@
 using ConferenceIntegration.Models.Global;
 using ConferenceIntegration.Services.Interfaces;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Diagnostics;
@@ -22,8 +23,8 @@ namespace ConferenceIntegration.Views;
 /// </summary>
 public partial class CameraControl : UserControl
 {
-    private const string CameraUsername = "admin";
-    private const string CameraPassword = "admin";
+    private readonly string CameraUsername;
+    private readonly string CameraPassword;
 
     private readonly ILogger<CameraControl> _logger;
     private readonly ITelmelorCameraOnvif _cameraOnvif;
@@ -34,8 +35,10 @@ public partial class CameraControl : UserControl
     /// The overlay service is assigned after InitializeComponent and player setup; no handler that
     /// uses it can run before the constructor returns.
     /// </summary>
-    public CameraControl(ILogger<CameraControl> logger, ITelmelorCameraOnvif cameraOnvif, MainModel mainModel, ICamerasService camerasService, IvMixLibraryOverlay vMixOverlay)
+    public CameraControl(ILogger<CameraControl> logger, ITelmelorCameraOnvif cameraOnvif, MainModel mainModel, ICamerasService camerasService, IvMixLibraryOverlay vMixOverlay, IConfiguration configuration)
     {
+        CameraUsername = configuration["Camera:Username"] ?? string.Empty;
+        CameraPassword = configuration["Camera:Password"] ?? string.Empty;
         _logger = logger;
         _cameraOnvif = cameraOnvif;
         _mainModel = mainModel;
