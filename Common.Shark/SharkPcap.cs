@@ -192,17 +192,17 @@ namespace Common.Shark
 
 
             FileInfo fileInfo = new FileInfo(FullPath);
-            // Checked after every write; once over the limit, capture on the device is stopped and
-            // closed, then reopened by InternalCapture into a freshly named file.
+            // Checked after every write; once over the limit, the file is closed and the capture,
+            // which goes on here on its own thread, writes on into a freshly named file.
             if (fileInfo.Length > maxFileSies)
             {
                 // Runs on its own task, so the oldest file may be deleted while the next capture
                 // file is being opened.
                 CheckDriveCapacity();
-                device.StopCapture();
-                device.Close();
                 captureFileWriter.Close();
-                InternalCapture();
+                PredictLogFileName();
+                captureFileWriter = new CaptureFileWriterDevice(FullPath, FileMode.Open);
+                captureFileWriter.Open(device);
             }
 
         }
