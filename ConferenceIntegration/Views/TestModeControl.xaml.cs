@@ -59,7 +59,7 @@ namespace ConferenceIntegration.Views
 
         /// <summary>
         /// Each per-seat handler reads the seat from the context menu Tag, which the seat template
-        /// binds to the whole item.
+        /// binds to its whole item: the seat's Id, which the seat row hands the template.
         /// </summary>
         private void testRedDiode_Click(object sender, RoutedEventArgs e)
         {
